@@ -1,0 +1,400 @@
+using System.Windows.Forms;
+
+namespace BelroLix
+{
+    partial class CalibratorList
+    {
+        /// <summary>
+        /// Обязательная переменная конструктора.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Освободить все используемые ресурсы.
+        /// </summary>
+        /// <param name="disposing">истинно, если управляемый ресурс должен быть удален; иначе ложно.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Код, автоматически созданный конструктором форм Windows
+
+        /// <summary>
+        /// Требуемый метод для поддержки конструктора — не изменяйте 
+        /// содержимое этого метода с помощью редактора кода.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.btnReadCalibratorsList = new System.Windows.Forms.Button();
+            this.cbDelView = new System.Windows.Forms.CheckBox();
+            this.btnCardNumber = new System.Windows.Forms.Button();
+            this.btnClearTable = new System.Windows.Forms.Button();
+            this.btnAddJsonFile = new System.Windows.Forms.Button();
+            this.btnReadTxtFile = new System.Windows.Forms.Button();
+            this.btnWriteToFile = new System.Windows.Forms.Button();
+            this.btnReadFromFile = new System.Windows.Forms.Button();
+            this.btnWriteCalibratorsList = new System.Windows.Forms.Button();
+            this.btnDel = new System.Windows.Forms.Button();
+            this.gridCalibrators = new DevExpress.XtraGrid.GridControl();
+            this.bsBaseCalibrators = new System.Windows.Forms.BindingSource(this.components);
+            this.gvCalibrator = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gcEnabled = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemCheckEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            this.gcDeleted = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemCheckEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            this.gcCardID = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gсFirstName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gcLastName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gcMore = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repItButEdit_More = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.repositoryItemGridLookUpEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.repositoryItemGridLookUpEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit();
+            this.gridView2 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.openFileDialog2 = new System.Windows.Forms.OpenFileDialog();
+            ((System.ComponentModel.ISupportInitialize)(this.gridCalibrators)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bsBaseCalibrators)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvCalibrator)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repItButEdit_More)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemGridLookUpEdit1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemGridLookUpEdit2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView2)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btnReadCalibratorsList
+            // 
+            this.btnReadCalibratorsList.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btnReadCalibratorsList.Location = new System.Drawing.Point(5, 329);
+            this.btnReadCalibratorsList.Name = "btnReadCalibratorsList";
+            this.btnReadCalibratorsList.Size = new System.Drawing.Size(160, 25);
+            this.btnReadCalibratorsList.TabIndex = 53;
+            this.btnReadCalibratorsList.Text = "Считать список с прибора";
+            this.btnReadCalibratorsList.UseVisualStyleBackColor = true;
+            this.btnReadCalibratorsList.Click += new System.EventHandler(this.btnReadCalibratorList_Click);
+            // 
+            // cbDelView
+            // 
+            this.cbDelView.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.cbDelView.Location = new System.Drawing.Point(5, 360);
+            this.cbDelView.Name = "cbDelView";
+            this.cbDelView.Size = new System.Drawing.Size(160, 25);
+            this.cbDelView.TabIndex = 54;
+            this.cbDelView.Text = "Показывать удаленные";
+            this.cbDelView.UseVisualStyleBackColor = true;
+            // 
+            // btnCardNumber
+            // 
+            this.btnCardNumber.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btnCardNumber.Location = new System.Drawing.Point(379, 329);
+            this.btnCardNumber.Name = "btnCardNumber";
+            this.btnCardNumber.Size = new System.Drawing.Size(178, 25);
+            this.btnCardNumber.TabIndex = 52;
+            this.btnCardNumber.Text = "Добавить карту в список";
+            this.btnCardNumber.UseVisualStyleBackColor = true;
+            this.btnCardNumber.Click += new System.EventHandler(this.btnCardNumber_Click);
+            // 
+            // btnClearTable
+            // 
+            this.btnClearTable.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btnClearTable.Location = new System.Drawing.Point(574, 360);
+            this.btnClearTable.Name = "btnClearTable";
+            this.btnClearTable.Size = new System.Drawing.Size(155, 25);
+            this.btnClearTable.TabIndex = 51;
+            this.btnClearTable.Text = "Очистить список";
+            this.btnClearTable.UseVisualStyleBackColor = true;
+            this.btnClearTable.Click += new System.EventHandler(this.btnClearTable_Click);
+            // 
+            // btnAddJsonFile
+            // 
+            this.btnAddJsonFile.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btnAddJsonFile.Location = new System.Drawing.Point(379, 389);
+            this.btnAddJsonFile.Name = "btnAddJsonFile";
+            this.btnAddJsonFile.Size = new System.Drawing.Size(178, 25);
+            this.btnAddJsonFile.TabIndex = 50;
+            this.btnAddJsonFile.Text = "Добавить список из json-файла";
+            this.btnAddJsonFile.UseVisualStyleBackColor = true;
+            this.btnAddJsonFile.Click += new System.EventHandler(this.btnAddJsonFile_Click);
+            // 
+            // btnReadTxtFile
+            // 
+            this.btnReadTxtFile.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btnReadTxtFile.Location = new System.Drawing.Point(379, 360);
+            this.btnReadTxtFile.Name = "btnReadTxtFile";
+            this.btnReadTxtFile.Size = new System.Drawing.Size(178, 25);
+            this.btnReadTxtFile.TabIndex = 49;
+            this.btnReadTxtFile.Text = "Добавить список из txt-файла";
+            this.btnReadTxtFile.UseVisualStyleBackColor = true;
+            this.btnReadTxtFile.Click += new System.EventHandler(this.btnReadTxtFile_Click);
+            // 
+            // btnWriteToFile
+            // 
+            this.btnWriteToFile.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btnWriteToFile.Location = new System.Drawing.Point(182, 360);
+            this.btnWriteToFile.Name = "btnWriteToFile";
+            this.btnWriteToFile.Size = new System.Drawing.Size(172, 25);
+            this.btnWriteToFile.TabIndex = 48;
+            this.btnWriteToFile.Text = "Записать список в json-файл";
+            this.btnWriteToFile.UseVisualStyleBackColor = true;
+            this.btnWriteToFile.Click += new System.EventHandler(this.btnWriteToFile_Click);
+            // 
+            // btnReadFromFile
+            // 
+            this.btnReadFromFile.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btnReadFromFile.Location = new System.Drawing.Point(182, 329);
+            this.btnReadFromFile.Name = "btnReadFromFile";
+            this.btnReadFromFile.Size = new System.Drawing.Size(172, 25);
+            this.btnReadFromFile.TabIndex = 47;
+            this.btnReadFromFile.Text = "Считать список из json-файла";
+            this.btnReadFromFile.UseVisualStyleBackColor = true;
+            this.btnReadFromFile.Click += new System.EventHandler(this.btnReadFromFile_Click);
+            // 
+            // btnWriteCalibratorsList
+            // 
+            this.btnWriteCalibratorsList.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btnWriteCalibratorsList.Location = new System.Drawing.Point(5, 389);
+            this.btnWriteCalibratorsList.Name = "btnWriteCalibratorsList";
+            this.btnWriteCalibratorsList.Size = new System.Drawing.Size(160, 25);
+            this.btnWriteCalibratorsList.TabIndex = 46;
+            this.btnWriteCalibratorsList.Text = "Записать список в прибор";
+            this.btnWriteCalibratorsList.UseVisualStyleBackColor = true;
+            this.btnWriteCalibratorsList.Click += new System.EventHandler(this.btnWriteCalibratorList_Click);
+            // 
+            // btnDel
+            // 
+            this.btnDel.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btnDel.Location = new System.Drawing.Point(574, 329);
+            this.btnDel.Name = "btnDel";
+            this.btnDel.Size = new System.Drawing.Size(155, 25);
+            this.btnDel.TabIndex = 45;
+            this.btnDel.Text = "Удалить выбранную строку";
+            this.btnDel.UseVisualStyleBackColor = true;
+            this.btnDel.Click += new System.EventHandler(this.btnDel_Click);
+            // 
+            // gridCalibrators
+            // 
+            this.gridCalibrators.DataSource = this.bsBaseCalibrators;
+            this.gridCalibrators.Dock = System.Windows.Forms.DockStyle.Top;
+            this.gridCalibrators.Location = new System.Drawing.Point(0, 0);
+            this.gridCalibrators.MainView = this.gvCalibrator;
+            this.gridCalibrators.Name = "gridCalibrators";
+            this.gridCalibrators.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repItButEdit_More,
+            this.repositoryItemCheckEdit1,
+            this.repositoryItemCheckEdit2,
+            this.repositoryItemGridLookUpEdit1,
+            this.repositoryItemGridLookUpEdit2});
+            this.gridCalibrators.Size = new System.Drawing.Size(746, 315);
+            this.gridCalibrators.TabIndex = 44;
+            this.gridCalibrators.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvCalibrator});
+            // 
+            // gvCalibrator
+            // 
+            this.gvCalibrator.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gcEnabled,
+            this.gcDeleted,
+            this.gcCardID,
+            this.gсFirstName,
+            this.gcLastName,
+            this.gcMore});
+            this.gvCalibrator.GridControl = this.gridCalibrators;
+            this.gvCalibrator.Name = "gvCalibrator";
+            this.gvCalibrator.NewItemRowText = "[ + ] добавить новую запись";
+            this.gvCalibrator.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Top;
+            this.gvCalibrator.OptionsView.ShowGroupPanel = false;
+            this.gvCalibrator.OptionsView.ShowIndicator = false;
+            // 
+            // gcEnabled
+            // 
+            this.gcEnabled.AppearanceCell.Options.UseTextOptions = true;
+            this.gcEnabled.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcEnabled.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gcEnabled.AppearanceHeader.Options.UseTextOptions = true;
+            this.gcEnabled.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcEnabled.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gcEnabled.Caption = "Разр.";
+            this.gcEnabled.ColumnEdit = this.repositoryItemCheckEdit1;
+            this.gcEnabled.FieldName = "Enabled";
+            this.gcEnabled.Name = "gcEnabled";
+            this.gcEnabled.Visible = true;
+            this.gcEnabled.VisibleIndex = 0;
+            this.gcEnabled.Width = 37;
+            // 
+            // repositoryItemCheckEdit1
+            // 
+            this.repositoryItemCheckEdit1.AutoHeight = false;
+            this.repositoryItemCheckEdit1.Name = "repositoryItemCheckEdit1";
+            // 
+            // gcDeleted
+            // 
+            this.gcDeleted.AppearanceCell.Options.UseTextOptions = true;
+            this.gcDeleted.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcDeleted.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gcDeleted.AppearanceHeader.Options.UseTextOptions = true;
+            this.gcDeleted.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcDeleted.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gcDeleted.Caption = "Удал.";
+            this.gcDeleted.ColumnEdit = this.repositoryItemCheckEdit2;
+            this.gcDeleted.FieldName = "Deleted";
+            this.gcDeleted.MinWidth = 40;
+            this.gcDeleted.Name = "gcDeleted";
+            this.gcDeleted.Visible = true;
+            this.gcDeleted.VisibleIndex = 1;
+            this.gcDeleted.Width = 40;
+            // 
+            // repositoryItemCheckEdit2
+            // 
+            this.repositoryItemCheckEdit2.AutoHeight = false;
+            this.repositoryItemCheckEdit2.Name = "repositoryItemCheckEdit2";
+            // 
+            // gcCardID
+            // 
+            this.gcCardID.AppearanceCell.Options.UseTextOptions = true;
+            this.gcCardID.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcCardID.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gcCardID.AppearanceHeader.Options.UseTextOptions = true;
+            this.gcCardID.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcCardID.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gcCardID.Caption = "Номер карты";
+            this.gcCardID.FieldName = "CardID";
+            this.gcCardID.MaxWidth = 80;
+            this.gcCardID.Name = "gcCardID";
+            this.gcCardID.Visible = true;
+            this.gcCardID.VisibleIndex = 2;
+            this.gcCardID.Width = 80;
+            // 
+            // gсFirstName
+            // 
+            this.gсFirstName.AppearanceCell.Options.UseTextOptions = true;
+            this.gсFirstName.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gсFirstName.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gсFirstName.AppearanceHeader.Options.UseTextOptions = true;
+            this.gсFirstName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gсFirstName.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gсFirstName.Caption = "Имя";
+            this.gсFirstName.FieldName = "FirstName";
+            this.gсFirstName.Name = "gсFirstName";
+            this.gсFirstName.Visible = true;
+            this.gсFirstName.VisibleIndex = 3;
+            this.gсFirstName.Width = 147;
+            // 
+            // gcLastName
+            // 
+            this.gcLastName.AppearanceCell.Options.UseTextOptions = true;
+            this.gcLastName.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcLastName.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gcLastName.AppearanceHeader.Options.UseTextOptions = true;
+            this.gcLastName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcLastName.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gcLastName.Caption = "Фамилия";
+            this.gcLastName.FieldName = "LastName";
+            this.gcLastName.Name = "gcLastName";
+            this.gcLastName.Visible = true;
+            this.gcLastName.VisibleIndex = 4;
+            this.gcLastName.Width = 147;
+            // 
+            // gcMore
+            // 
+            this.gcMore.Caption = "...";
+            this.gcMore.ColumnEdit = this.repItButEdit_More;
+            this.gcMore.FieldName = "...";
+            this.gcMore.Name = "gcMore";
+            this.gcMore.OptionsColumn.AllowSize = false;
+            this.gcMore.OptionsColumn.FixedWidth = true;
+            this.gcMore.Visible = true;
+            this.gcMore.VisibleIndex = 5;
+            this.gcMore.Width = 21;
+            // 
+            // repItButEdit_More
+            // 
+            this.repItButEdit_More.AutoHeight = false;
+            this.repItButEdit_More.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.repItButEdit_More.Name = "repItButEdit_More";
+            this.repItButEdit_More.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            // 
+            // repositoryItemGridLookUpEdit1
+            // 
+            this.repositoryItemGridLookUpEdit1.AutoHeight = false;
+            this.repositoryItemGridLookUpEdit1.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.repositoryItemGridLookUpEdit1.Name = "repositoryItemGridLookUpEdit1";
+            this.repositoryItemGridLookUpEdit1.PopupView = this.gridView1;
+            // 
+            // gridView1
+            // 
+            this.gridView1.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.gridView1.Name = "gridView1";
+            this.gridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridView1.OptionsView.ShowGroupPanel = false;
+            // 
+            // repositoryItemGridLookUpEdit2
+            // 
+            this.repositoryItemGridLookUpEdit2.AutoHeight = false;
+            this.repositoryItemGridLookUpEdit2.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.repositoryItemGridLookUpEdit2.Name = "repositoryItemGridLookUpEdit2";
+            this.repositoryItemGridLookUpEdit2.PopupView = this.gridView2;
+            // 
+            // gridView2
+            // 
+            this.gridView2.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.gridView2.Name = "gridView2";
+            this.gridView2.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridView2.OptionsView.ShowGroupPanel = false;
+            // 
+            // openFileDialog1
+            // 
+            this.openFileDialog1.FileName = "openFileDialog1";
+            // 
+            // openFileDialog2
+            // 
+            this.openFileDialog2.FileName = "openFileDialog2";
+            // 
+            // CalibratorList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(746, 438);
+            this.Controls.Add(this.btnReadCalibratorsList);
+            this.Controls.Add(this.cbDelView);
+            this.Controls.Add(this.btnCardNumber);
+            this.Controls.Add(this.btnClearTable);
+            this.Controls.Add(this.btnAddJsonFile);
+            this.Controls.Add(this.btnReadTxtFile);
+            this.Controls.Add(this.btnWriteToFile);
+            this.Controls.Add(this.btnReadFromFile);
+            this.Controls.Add(this.btnWriteCalibratorsList);
+            this.Controls.Add(this.btnDel);
+            this.Controls.Add(this.gridCalibrators);
+            this.Name = "CalibratorList";
+            this.Text = "CalibratorList";
+            ((System.ComponentModel.ISupportInitialize)(this.gridCalibrators)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bsBaseCalibrators)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvCalibrator)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repItButEdit_More)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemGridLookUpEdit1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemGridLookUpEdit2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView2)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+    }
+}
