@@ -117,7 +117,7 @@ namespace BelroLix
             return transport.Open();
         }
 
-        public (string Name, string Value, byte[] bBuffer) ParseCommandString(byte[] data)
+        public (string cmd, string param, byte[] data) ParseCommandString(byte[] data)
         {
             if (data == null)
             {
@@ -151,7 +151,7 @@ namespace BelroLix
             }
         }
 
-        public (string Name, byte[] bBuffer) ParseCommandJson(byte[] data)
+        public (string cmd, byte[] data) ParseCommandJson(byte[] data)
         {
             if (data == null)
             {
@@ -177,7 +177,7 @@ namespace BelroLix
             else
                 return ("", Encoding.UTF8.GetBytes(""));
         }
-        public (string Name, string Value) ParseCommandJsonString(byte[] data)
+        public (string cmd, string param) ParseCommandJsonString(byte[] data)
         {
             if (data == null)
             {

@@ -1,0 +1,9 @@
+namespace BelroLix
+{
+    public enum AGUsbState
+    {
+        stNew,
+        stInitialize,
+        stRemoved
+    }
+}

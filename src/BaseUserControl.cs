@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace BelroLix
+{
+    public class BaseUserControl : UserControl
+    {
+        public BaseUserControl()
+        {
+        }
+    }
+}

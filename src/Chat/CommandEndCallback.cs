@@ -1,0 +1,6 @@
+namespace BelroLix.Chat
+{
+    public delegate int CommandEndCallback(byte[] response, TransferError error);
+
+    public delegate void TaskEndCallback(ChatTask task);
+}

@@ -1,0 +1,7 @@
+namespace BelroLix
+{
+    public enum Errors
+    {
+        NO_ERROR = 0
+    }
+}

@@ -1,0 +1,8 @@
+namespace BelroLix
+{
+    public enum TransferError
+    {
+        success,
+        timeoutError
+    }
+}
