@@ -342,10 +342,11 @@ namespace BelroLix
                 foreach (ContainerEntity container in containerEntities)
                 {
                     // Only type 125 containers are answered. Their text is trimmed of '\0' padding
-                    // and split at the first ':'.
+                    // and a trailing ';', and split at the first ':' or '=' ("NAME:?", "NAME=?;").
                     if (container.Type == 125)
                     {
-                        string[] arr = Encoding.UTF8.GetString(container.data).Trim('\0').Split(new char[] { ':' }, 2);
+                        string text = Encoding.UTF8.GetString(container.data).Trim('\0').TrimEnd(';');
+                        string[] arr = text.Split(new char[] { ':', '=' }, 2);
                         if (2 == arr.Length)
                         {
                             ContainerEntityAck entityToAck = new ContainerEntityAck();
@@ -364,7 +365,7 @@ namespace BelroLix
                                     // names are echoed without being stored.
                                     if (arr[1] == "?")
                                     {
-                                        entityToAck.data = Encoding.UTF8.GetBytes(arr[0] + ":" + commands[arr[0]]);
+                                        entityToAck.data = Encoding.UTF8.GetBytes(arr[0] + text[arr[0].Length] + commands[arr[0]]);
                                     }
                                     else
                                     {

@@ -305,6 +305,12 @@ namespace BelroLix
                             CommandContainer container = new CommandContainer(Encoding.Default.GetBytes(item.cmd + ":?"), new CommandEndCallback(ReadConfigJsonCallback));
                             task.AddCommand(container);
                         }
+                        else if (TypeCommand.rw == item.type)
+                        {
+                            // String commands are asked as "NAME=?;" and answered as "NAME=value;".
+                            dictionary.Add(item.cmd, item);
+                            task.AddCommand(new CommandContainer(Encoding.Default.GetBytes(item.cmd + "=?;"), new CommandEndCallback(ReadConfigCallback)));
+                        }
                     }
                 }
             }
@@ -380,7 +386,7 @@ namespace BelroLix
             {
                 foreach (var item in parentConfig.TableCommands)
                 {
-                    if ((TypeCommand.jwo == item.type) || (TypeCommand.jrw == item.type))
+                    if ((TypeCommand.jwo == item.type) || (TypeCommand.jrw == item.type) || (TypeCommand.rw == item.type))
                     {
                         byte[] data = item.getWriteData?.Invoke(item, null);
                         if (data != null)
@@ -388,7 +394,7 @@ namespace BelroLix
                             string str = item.cmd + "=" + Encoding.UTF8.GetString(data);
                             ListCommands.Add(str);
 
-                            string cmd = item.cmd + ":" + Encoding.UTF8.GetString(data);
+                            string cmd = item.type == TypeCommand.rw ? item.cmd + "=" + Encoding.UTF8.GetString(data) + ";" : item.cmd + ":" + Encoding.UTF8.GetString(data);
                             // Dictionary.Add throws on a duplicate name, so callers clear the
                             // dictionary before each pass, and two modules must not share a
                             // command name.
@@ -396,7 +402,8 @@ namespace BelroLix
 
                             if (task != null)
                             {
-                                CommandContainer container = new CommandContainer(Encoding.UTF8.GetBytes(cmd), new CommandEndCallback(WriteConfigJsonCallback));
+                                // A string command's reply "NAME=value;" is read back into its page.
+                                CommandContainer container = new CommandContainer(Encoding.UTF8.GetBytes(cmd), new CommandEndCallback(item.type == TypeCommand.rw ? ReadConfigCallback : WriteConfigJsonCallback));
                                 task.AddCommand(container);
                             }
                         }
@@ -788,9 +795,7 @@ namespace BelroLix
 
         /// <summary>
         /// Lines are trimmed of NUL and spaces, then a trailing ';' is removed. The line is split
-        /// at the first '=' only, so '=' inside the JSON stays intact. The file is split on '\n'
-        /// alone, so lines written by WriteLine keep a trailing '\r'. That blocks the ';' trim, but
-        /// Json.NET ignores it as whitespace. The first CONFIG_SCHEMA wins, and the result is null
+        /// at the first '=' only, so '=' inside the JSON stays intact. The first CONFIG_SCHEMA wins, and the result is null
         /// if there is none.
         /// </summary>
         private ConfigShcema FindSchema(string[] devParams)
@@ -831,9 +836,9 @@ namespace BelroLix
             {
                 if (openFileDialog.FileName != "")
                 {
-                    string fileContent = File.ReadAllText(openFileDialog.FileName, Encoding.Default);
+                    string fileContent = File.ReadAllText(openFileDialog.FileName, Encoding.UTF8);
 
-                    string[] commands = fileContent.Split('\n');
+                    string[] commands = fileContent.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
 
                     if (currentDevice != null)
                     {
@@ -856,12 +861,13 @@ namespace BelroLix
                                 continue;
                             foreach (CommandContainer item in task.commands)
                             {
-                                // This matches against the part before ':' of the query text
-                                // "name:?".
-                                string[] splitList = Encoding.Default.GetString(item.cmd).Split(new char[] { ':' }, 2);
+                                // This matches against the part before ':' or '=' of the query text
+                                // "name:?" or "name=?;", and answers in the same form.
+                                string query = Encoding.Default.GetString(item.cmd);
+                                string[] splitList = query.Split(new char[] { ':', '=' }, 2);
                                 if (splitList[0] == command[0])
                                 {
-                                    item.callback(Encoding.Default.GetBytes(command[0] +":"+ command[1]), TransferError.success);
+                                    item.callback(Encoding.Default.GetBytes(command[0] + query[command[0].Length] + command[1]), TransferError.success);
                                     break;
                                 }
                             }
@@ -885,6 +891,7 @@ namespace BelroLix
             if(currentDevice != null && currentDevice.isVirtual)
             {
                 currentDevice.state = AGUsbState.stRemoved;
+                currentDevice = null;
                 listDevices.Where(item => item.state == AGUsbState.stRemoved).ForEach(i => i.Dispose());
                 listDevices.RemoveAll(item => item.state == AGUsbState.stRemoved);
                 Invoke(new Action(() =>
@@ -893,7 +900,6 @@ namespace BelroLix
                     cbListDevices.DataSource = listDevices;
                     cbListDevices.DisplayMember = "descriptorAG";
                 }));
-                currentDevice = null;
                 openDevFromFileToolStripMenuItem.Text = "Открыть файл прибора";
             }
             else
@@ -907,9 +913,9 @@ namespace BelroLix
                 {
                     if (openFileDialog.FileName != "")
                     {
-                        string fileContent = File.ReadAllText(openFileDialog.FileName, Encoding.Default);
+                        string fileContent = File.ReadAllText(openFileDialog.FileName, Encoding.UTF8);
 
-                        string[] commands = fileContent.Split('\n');
+                        string[] commands = fileContent.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
                        
                         ConfigShcema schema = FindSchema(commands);
 
@@ -919,7 +925,7 @@ namespace BelroLix
                             currentDevice = new TalraDex(container.container, true);
                             currentDevice.intervalTimer = timerIntervalRequest;
                             IDeviceTransport usb = new FileTransport(commands, openFileDialog.FileName);
-                            currentDevice.chat = new DeviceChat(ActiveForm, usb);
+                            currentDevice.chat = new DeviceChat(this, usb);
                             currentDevice.configShcema = schema;
                             currentDevice.isSupportState = false;
                             currentDevice.descriptorAG += "Файл";
