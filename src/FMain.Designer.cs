@@ -305,6 +305,7 @@ namespace BelroLix
             this.Location = global::BelroLix.Properties.Settings.Default.FormMainLocation;
             this.MainMenuStrip = this.menuStrip;
             this.Name = "FMain";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "AGConf";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FMain_FormClosing);
             this.Load += new System.EventHandler(this.FMain_Load);

@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using BelroLix.Chat;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace BelroLix.Tests
+{
+    /// <summary>
+    /// The start, the AGTP framing, and the read and write passes of FMain through DeviceChat.
+    /// </summary>
+    public class CoreTests
+    {
+        internal static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        internal static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        /// <summary>Runs the window's messages until the condition holds or the time is up.</summary>
+        internal static void PumpUntil(Func<bool> condition, int milliseconds = 20000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            Assert.True(condition());
+        }
+
+        /// <summary>
+        /// Makes a device file with the given lines, opens it as FMain does, builds its tree and
+        /// runs the read pass.
+        /// </summary>
+        internal static (FMain form, TalraDex dev, string path) OpenDeviceFile(params string[] lines)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".atc");
+            File.WriteAllLines(path, lines);
+            var form = new FMain();
+            form.CreateControl();
+            string[] commands = File.ReadAllText(path, Encoding.UTF8).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+            var dev = new TalraDex(DryContainer.GetInstance().container, true)
+            {
+                chat = new DeviceChat(form, new FileTransport(commands, path)),
+                configShcema = (ConfigShcema)Call(form, "FindSchema", new object[] { commands })
+            };
+            typeof(FMain).GetField("currentDevice", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, dev);
+            var tree = Field<TreeView>(form, "tvListModules");
+            Call(form, "FillTreeNode", dev.configShcema.modules, tree.Nodes, null);
+            RunPass(form, "ReadConfig", dev);
+            return (form, dev, path);
+        }
+
+        internal static void RunPass(FMain form, string pass, TalraDex dev)
+        {
+            var progress = Field<ProgressBar>(form, "progressBar");
+            Call(form, pass, dev);
+            PumpUntil(() => !progress.Visible);
+        }
+
+        [Fact]
+        public void ModuleFactoryBuildsThePageTheSchemaNamesForADeviceScope()
+        {
+            var factory = new ModuleFactory();
+            var scope = DryContainer.GetInstance().container.OpenScope();
+
+            var page = factory.GetModule("gps", scope);
+
+            Assert.IsType<GPSSettings>(page);
+            Assert.Equal("GPS", page.Descriptor);
+            Assert.Null(factory.GetModule("GPS", scope));
+        }
+
+        [Fact]
+        public void ParseBytesTakesWholeContainersOnlyAndRefusesACorruptOne()
+        {
+            byte[] frame = Agtp.MakeFrame(new[] { new ContainerEntity(125, Encoding.ASCII.GetBytes("GPS_MODE:?"), 7), new ContainerEntity(125, new byte[] { 1, 2 }, 8) });
+            var list = new List<ContainerEntity>();
+
+            Assert.Equal(0, Agtp.ParseBytes(frame.Take(10).ToArray(), list));
+            Assert.Empty(list);
+            Assert.Equal(19, Agtp.ParseBytes(frame.Take(25).ToArray(), list));
+            Assert.Equal("GPS_MODE:?", Encoding.ASCII.GetString(list.Single().data));
+            Assert.Equal(7, list[0].uniq);
+
+            list.Clear();
+            Assert.Equal(frame.Length, Agtp.ParseBytes(frame, list));
+            Assert.Equal(2, list.Count);
+
+            frame[8] ^= 0xFF;
+            Assert.True(Agtp.ParseBytes(frame, new List<ContainerEntity>()) < 0);
+        }
+
+        [Fact]
+        public void Crc16IsModbusWithTheGivenInitialValue()
+        {
+            byte[] check = Encoding.ASCII.GetBytes("123456789");
+            Assert.Equal(0x4B37, AGCrc.Crc.CRC16(0xFFFF, check, 0, check.Length));
+            Assert.Equal(0x4B37, AGCrc.Crc.CRC16(0xFFFF, new byte[] { 0, 0 }.Concat(check).ToArray(), 2, check.Length));
+        }
+
+        [Fact]
+        public void DeviceFileIsReadAndAnEditIsWrittenIntoIt()
+        {
+            var (form, dev, path) = OpenDeviceFile("CONFIG_SCHEMA={\"modules\":[{\"name\":\"gps\",\"version\":\"1\"}]}", "GPS_MODE=glonass");
+            var page = (GPSSettings)Field<TreeView>(form, "tvListModules").Nodes[0].Tag;
+            Assert.Equal("glonass", Encoding.ASCII.GetString(page.GetGpsMode(null, null)));
+
+            Field<RadioButton>(page, "rbGps").Checked = true;
+            RunPass(form, "WriteConfig", dev);
+
+            string[] lines = File.ReadAllLines(path);
+            Assert.Contains("GPS_MODE=gps", lines);
+            Assert.Contains(lines, l => l.StartsWith("CONFIG_SCHEMA={"));
+            Assert.DoesNotContain(lines, l => l.EndsWith("\r"));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void SavedSettingsHoldTheSchemaAndEachPagesValue()
+        {
+            var (form, dev, path) = OpenDeviceFile("CONFIG_SCHEMA={\"modules\":[{\"name\":\"gps\",\"version\":\"1\"}]}", "GPS_MODE=gpsglonass");
+            var lines = new List<string>();
+            Call(form, "FillWriteCmdStruct", Field<TreeView>(form, "tvListModules").Nodes[0], null, lines);
+
+            Assert.Equal(new[] { "GPS_MODE=gpsglonass" }, lines);
+            form.Dispose();
+        }
+    }
+}
