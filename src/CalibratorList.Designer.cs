@@ -323,6 +323,7 @@ namespace BelroLix
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.repItButEdit_More.Name = "repItButEdit_More";
             this.repItButEdit_More.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.repItButEdit_More.Click += new System.EventHandler(this.repItButEdit_More_Click);
             // 
             // repositoryItemGridLookUpEdit1
             // 

@@ -164,11 +164,11 @@ namespace BelroLix
 
         private void repItButEdit_More_Click(object sender, EventArgs e)
         {
-            Passenger passenger = gvCalibrator.GetFocusedRow() as Passenger;
-            if (passenger != null)
+            Calibrator calibrator = gvCalibrator.GetFocusedRow() as Calibrator;
+            if (calibrator != null)
             {
-                FormPassenger formPassenger = new FormPassenger();
-                formPassenger.EditPassenger(passenger);
+                FormCalibrator formCalibrator = new FormCalibrator();
+                formCalibrator.EditCalibrator(calibrator);
                 gridCalibrators.RefreshDataSource();
             }
         }

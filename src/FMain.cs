@@ -684,6 +684,11 @@ namespace BelroLix
                     {
                         formPassenger.UpdateState(state);
                     }
+
+                    if (formCalibrator.Visible)
+                    {
+                        formCalibrator.UpdateState(state);
+                    }
                 }
             }
             else
