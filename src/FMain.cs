@@ -691,6 +691,11 @@ namespace BelroLix
                     {
                         formPassenger.UpdateState(state);
                     }
+
+                    if (formCalibrator.Visible)
+                    {
+                        formCalibrator.UpdateState(state);
+                    }
                 }
             }
             else
