@@ -34,7 +34,7 @@ namespace BelroLix.CAN
 
         IM2MineCanSettings config = null;
 
-        private IContainer components = null;
+        private System.ComponentModel.IContainer components = null;
         public CANMinetruck(IResolverContext scope) : base(scope)
         {
             
@@ -47,6 +47,10 @@ namespace BelroLix.CAN
             if (!container.container.IsRegistered<IM2MineCanSettings>())
             {
                 container.container.Register<IM2MineCanSettings, TaldaRenCanSettings>(Reuse.Scoped);
+            }
+            if (!container.container.IsRegistered<ICANBusConfig>())
+            {
+                container.container.Register<ICANBusConfig, CANBusConfig>(Reuse.Scoped);
             }
             this.commands = new CmdStruct[] {
                 new CmdStruct
@@ -337,6 +341,7 @@ namespace BelroLix.CAN
             // The interface list is filled before SelectedIndex is bound; bound earlier, the
             // stored index would have no item to select.
             SetIntefaces(canmodule.interfaces);
+            config = DryIoc.Resolver.Resolve<IM2MineCanSettings>(scope, IfUnresolved.Throw);
             cbListInterfaces.DataBindings.Clear();
             cbListInterfaces.DataBindings.Add("SelectedIndex", config, "canInterface");
 

@@ -22,6 +22,10 @@ namespace BelroLix.CAN
             {
                 dryContainer.container.Register<IDoorsStatesControl, DoorsStatesControl>(Reuse.Scoped);
             }
+            if (!dryContainer.container.IsRegistered<ICANBusConfig>())
+            {
+                dryContainer.container.Register<ICANBusConfig, CANBusConfig>(Reuse.Scoped);
+            }
 
             commands = new CmdStruct[] {
                 new CmdStruct("DOORS_CONTROL", TypeCommand.jrw, null, readCallback, writeCallback, getWriteData)
@@ -41,7 +45,7 @@ namespace BelroLix.CAN
             {
                 string json = Encoding.UTF8.GetString(result);
 
-                // config stays unset until the first successful read.
+                // The same scoped instance Load binds to, so the read refreshes the bound combo.
                 config = scope.Resolve<IDoorsStatesControl>();
                     config.Clear();
                 // PopulateObject overwrites only the properties present in the JSON. Any others
@@ -87,6 +91,7 @@ namespace BelroLix.CAN
         {
             ICANBusConfig canBusConfig = scope.Resolve<ICANBusConfig>();
             SetIntefaces(canBusConfig.interfaces);
+            config = scope.Resolve<IDoorsStatesControl>();
 
             // Clearing the bindings prevents a duplicate binding if Load runs again.
             listInterfaces.DataBindings.Clear();

@@ -12,7 +12,7 @@ namespace BelroLix.CAN
         public int PeriodWrite { get; set; }
 
         [JsonProperty("params")]
-        public List<CANParamTaldaRen> canParams { get; set; }
+        public List<CANParamTaldaRen> canParams { get; set; } = new List<CANParamTaldaRen>();
 
         public void Clear()
         {

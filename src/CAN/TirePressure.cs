@@ -46,6 +46,10 @@ namespace BelroLix.CAN
             {
                 dry.container.Register<ITirePressureCAN, TirePressureCAN>(Reuse.Scoped);
             }
+            if (!dry.container.IsRegistered<ICANBusConfig>())
+            {
+                dry.container.Register<ICANBusConfig, CANBusConfig>(Reuse.Scoped);
+            }
 
             commands = new CmdStruct[]{
                 new CmdStruct("CAN_TIRE_PRESSURE", TypeCommand.jrw, null, new ReadCallback(OnReadConfigiration), new WriteCallback(OnAfterWriteConfiguration), new GetWriteData(OnGetConfiguration))
@@ -126,6 +130,7 @@ namespace BelroLix.CAN
             // The items must exist before SelectedIndex is bound, or the bound index has nothing
             // to select.
             SetIntefaces(can.interfaces);
+            config = scope.Resolve<ITirePressureCAN>();
 
             // Clear keeps a repeated Load from adding a second binding to the same property, which
             // WinForms rejects.
