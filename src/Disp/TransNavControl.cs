@@ -26,7 +26,7 @@ namespace BelroLix.Disp
         private TransNavSettings config = null;
         private Button button1;
 
-        private IContainer components = null;
+        private System.ComponentModel.IContainer components = null;
 
         public TransNavControl(IResolverContext scope) : base(scope)
         {

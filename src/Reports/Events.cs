@@ -32,6 +32,9 @@ namespace BelroLix.Reports
             {
                 dryContainer.container.Register<IReportEventConfig, ReportEventConfig>(Reuse.Scoped);
             }
+            // The voice page that owns the phone numbers is not here, so they are registered here.
+            if (!dryContainer.container.IsRegistered<IJsonVoice>())
+                dryContainer.container.Register<IJsonVoice, JsonVoice>(Reuse.Scoped);
 
             commands = new CmdStruct[]
             {

@@ -1,5 +1,4 @@
 using BelroLix.Chat;
-using BelroLix.Converters;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -46,6 +45,11 @@ namespace BelroLix.Reports
             {
                 di.container.Register<IReportConfig, ReportConfig>(Reuse.Scoped);
             }
+            // LogicSensors resolves these two; no page of their own registers them.
+            if (!di.container.IsRegistered<IParJson>())
+                di.container.Register<IParJson, ParJson>(Reuse.Scoped);
+            if (!di.container.IsRegistered<IModBusConfig>())
+                di.container.Register<IModBusConfig, ModBusConfig>(Reuse.Scoped);
             // There is one JSON read/write command. The payload sent to the device comes from
             // GetSettings, and the device's reply goes to SettingsReadCallback.
             commands = new CmdStruct[] { new CmdStruct("REPORT_SETTINGS", TypeCommand.jrw, null, SettingsReadCallback, WriteCallback, GetSettings) };

@@ -1,4 +1,3 @@
-using BelroLix.Converters;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
 
