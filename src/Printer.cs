@@ -139,6 +139,7 @@ namespace BelroLix
 
         private void Printer_Load(object sender, EventArgs e)
         {
+            if (config == null) config = scope.Resolve<IPrinterConfig>(DryIoc.IfUnresolved.Throw);
             ISerialInterfacesConfig serialInterfaces = scope.Resolve<ISerialInterfacesConfig>(DryIoc.IfUnresolved.Throw);
 
             SetIntefaces(serialInterfaces.interfaces);
