@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using DryIoc;
 using Newtonsoft.Json;
-using static BelroLix.JSONObjects;
+using BelroLix.JSONObjects;
 
 namespace BelroLix
 {
