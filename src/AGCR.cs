@@ -30,6 +30,7 @@ namespace BelroLix
             {
                 container.container.Register<IJsonAGCR, JsonAGCR>(Reuse.Scoped);
             }
+            config = scope?.Resolve<IJsonAGCR>();
             commands = new CmdStruct[1]
             {
                 new CmdStruct("AGCR_SETTINGS",TypeCommand.jrw,null,new ReadCallback(ReadCallback),new WriteCallback(RS485WriteCallback),new GetWriteData(GetSettings))

@@ -23,6 +23,7 @@ namespace BelroLix
 
             if (!container.container.IsRegistered<ILCSSettings>())
                 container.container.Register<ILCSSettings, LCSSettings>(Reuse.Scoped);
+            config = scope?.Resolve<ILCSSettings>();
 
             commands = new CmdStruct[]
             {

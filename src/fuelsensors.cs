@@ -34,6 +34,7 @@ namespace BelroLix
             {
                 container.container.Register<IFuelSensorsSettings, FuelSensorsSettings>(Reuse.Scoped);
             }
+            config = scope?.Resolve<IFuelSensorsSettings>();
 
             commands = new[]
              {
