@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using BelroLix.InputPrms;
 
 
 namespace BelroLix

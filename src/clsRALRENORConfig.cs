@@ -66,6 +66,7 @@ namespace BelroLix
                 this.agcr_address = Convert.ToInt32(value,10);
             } }
         public int agcr_address { get; set; } = 0;
+        int IAGFCConfig.norlafen_address { get => agcr_address; set => agcr_address = value; }
         public BindingList<FuelPump> pumps { get; set; } = new BindingList<FuelPump>();
 
         /// <summary>
