@@ -147,22 +147,27 @@ namespace BelroLix
 
         private void EthernetConfig_Load(object sender, EventArgs e)
         {
+            // Load can come before the first read; the scoped instance is the one the read fills.
+            if (config == null)
+                config = scope.Resolve<IEthernetSettings>();
             // Clear first so that a repeated Load does not add a second binding to the same
             // property.
             cbDHCP.DataBindings.Clear();
             cbDHCP.DataBindings.Add(new Binding("Checked", config, "dhcp"));
 
+            // The address boxes only show config: their TextChanged handlers alone store into it,
+            // and only checked, normalized text.
             tbIP.DataBindings.Clear();
-            tbIP.DataBindings.Add(new Binding("Text", config, "ip"));
+            tbIP.DataBindings.Add(new Binding("Text", config, "ip", false, DataSourceUpdateMode.Never));
 
             tbMask.DataBindings.Clear();
-            tbMask.DataBindings.Add(new Binding("Text", config, "mask"));
+            tbMask.DataBindings.Add(new Binding("Text", config, "mask", false, DataSourceUpdateMode.Never));
 
             tbGateway.DataBindings.Clear();
-            tbGateway.DataBindings.Add(new Binding("Text", config, "gateway"));
+            tbGateway.DataBindings.Add(new Binding("Text", config, "gateway", false, DataSourceUpdateMode.Never));
 
             tbDNS.DataBindings.Clear();
-            tbDNS.DataBindings.Add(new Binding("Text", config, "dns"));
+            tbDNS.DataBindings.Add(new Binding("Text", config, "dns", false, DataSourceUpdateMode.Never));
 
         }
 
