@@ -1,5 +1,4 @@
 using BelroLix.CAN;
-using BelroLix.HttpUpgrade;
 using DryIoc;
 using System.Collections.Generic;
 using System.Windows.Forms;
