@@ -46,7 +46,7 @@ namespace BelroLix
             int pos = 0;
             while (buf.Length - pos >= 5)
             {
-                long length = buf[pos + 1] | (buf[pos + 2] << 8) | (buf[pos + 3] << 16) | ((long)buf[pos + 4] << 24);
+                uint length = (uint)(buf[pos + 1] | (buf[pos + 2] << 8) | (buf[pos + 3] << 16)) | ((uint)buf[pos + 4] << 24);
                 if (length < 9 || length > 64 * 1024 * 1024)
                     return -1;
                 if (buf.Length - pos < length)
