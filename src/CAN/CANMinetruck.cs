@@ -117,7 +117,7 @@ namespace BelroLix.CAN
                 // Raised only once the object is fully populated; ReBind then ties each signal
                 // block to the new list entries.
                 config.NotifyConfigChanged();
-                ReBind();
+                CANMinetruck_Load(this, EventArgs.Empty);
                 ret = 1;
             }
             return ret;

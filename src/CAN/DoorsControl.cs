@@ -52,6 +52,7 @@ namespace BelroLix.CAN
                 // keep their previous values.
                 JsonConvert.PopulateObject(json, config);
                 config.NotifyConfigChanged();
+                DoorsControlLoad(this, EventArgs.Empty);
                 ret = 1;
             }
 

@@ -77,6 +77,7 @@ namespace BelroLix.CAN
                 JsonConvert.PopulateObject(JSON, config);
                 // Raised after filling so that bound editors show the new values.
                 config.NotifyConfigChanged();
+                TirePressure_Load(this, EventArgs.Empty);
                 ret = 1;
             }
 
