@@ -79,12 +79,32 @@ namespace DeviceStandIn
                     return Text(name + ":" + can.Answer(name, value));
             }
 
-            if (!query)
+            if (!query && Accepts(data.Get(name), value))
                 data.Set(name, value);
             string stored = data.Get(name);
             if (stored == null)
                 Program.Log($"  {name}: nothing stored");
             return Reply(name, stored ?? "", jsonForm);
+        }
+
+        /// <summary>
+        /// A JSON setting (object or list) only takes JSON of the same kind, so e.g. "null" from a
+        /// page that was never read does not replace it; other values take anything.
+        /// </summary>
+        private static bool Accepts(string stored, string value)
+        {
+            if (stored == null || !(stored.StartsWith("{") || stored.StartsWith("[")))
+                return true;
+            try
+            {
+                if (JToken.Parse(value).Type == JToken.Parse(stored).Type)
+                    return true;
+            }
+            catch (Newtonsoft.Json.JsonException)
+            {
+            }
+            Program.Log($"  {Program.Short(value)} rejected: not JSON like the stored value");
+            return false;
         }
 
         /// <summary>

@@ -15,6 +15,7 @@ namespace DeviceStandIn
     class DeviceData
     {
         private readonly string path;
+        private readonly List<string> header = new List<string>();
         private readonly List<string> names = new List<string>();
         private readonly Dictionary<string, string> values = new Dictionary<string, string>();
         private readonly object sync = new object();
@@ -25,6 +26,12 @@ namespace DeviceStandIn
             foreach (string rawLine in File.ReadAllLines(this.path, Encoding.UTF8))
             {
                 string line = rawLine.Trim('\0', '\r', ' ');
+                if (line.StartsWith("#") && names.Count == 0)
+                {
+                    // Comment lines at the top are kept; AGConf skips them too (no '=').
+                    header.Add(line);
+                    continue;
+                }
                 int eq = line.IndexOf('=');
                 if (eq <= 0)
                     continue;
@@ -68,7 +75,7 @@ namespace DeviceStandIn
                 values[name] = value;
                 Program.Log($"{name} <- {Program.Short(value)}");
 
-                var lines = new List<string>();
+                var lines = new List<string>(header);
                 foreach (string n in names)
                     lines.Add(n + "=" + values[n]);
                 try
