@@ -403,7 +403,7 @@ namespace BelroLix
                             if (task != null)
                             {
                                 // A string command's reply "NAME=value;" is read back into its page.
-                                CommandContainer container = new CommandContainer(Encoding.UTF8.GetBytes(cmd), new CommandEndCallback(item.type == TypeCommand.rw ? ReadConfigCallback : WriteConfigJsonCallback));
+                                CommandContainer container = new CommandContainer(Encoding.UTF8.GetBytes(cmd), item.type == TypeCommand.rw ? new CommandEndCallback(ReadConfigCallback) : new CommandEndCallback(WriteConfigJsonCallback));
                                 task.AddCommand(container);
                             }
                         }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using BelroLix.Chat;
 using Newtonsoft.Json;
 using Xunit;
 using static BelroLix.Tests.CoreTests;
