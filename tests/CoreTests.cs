@@ -49,7 +49,7 @@ namespace BelroLix.Tests
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".atc");
             File.WriteAllLines(path, lines);
             var form = new FMain();
-            form.CreateControl();
+            form.Show();
             string[] commands = File.ReadAllText(path, Encoding.UTF8).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
             var dev = new TalraDex(DryContainer.GetInstance().container, true)
             {
@@ -133,6 +133,7 @@ namespace BelroLix.Tests
         {
             var (form, dev, path) = OpenDeviceFile("CONFIG_SCHEMA={\"modules\":[{\"name\":\"gps\",\"version\":\"1\"}]}", "GPS_MODE=gpsglonass");
             var lines = new List<string>();
+            Field<Dictionary<string, CmdStruct>>(form, "dictionary").Clear();
             Call(form, "FillWriteCmdStruct", Field<TreeView>(form, "tvListModules").Nodes[0], null, lines);
 
             Assert.Equal(new[] { "GPS_MODE=gpsglonass" }, lines);
