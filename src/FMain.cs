@@ -624,6 +624,10 @@ namespace BelroLix
             if(ack != null)
             {
                 byte[] result = ack.data;
+                ScreenShot screen = new ScreenShot(currentDevice.chat);
+                splitContainerConfig.Panel1.Controls.Clear();
+                splitContainerConfig.Panel1.Controls.Add(screen);
+                screen.ScreenCallback(result, TransferError.success);
             }
             else
             {

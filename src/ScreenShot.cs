@@ -62,7 +62,20 @@ namespace BelroLix
         {
             // The request is plain ASCII, so Encoding.Default yields the same bytes on any code
             // page.
-            devChat.SendMessage(Encoding.Default.GetBytes("DISP_SCREEN=?;"), null);
+            devChat.SendMessage(Encoding.Default.GetBytes("DISP_SCREEN=?;"), ScreenCallback);
+        }
+
+        /// <summary>
+        /// The reply to DISP_SCREEN is the device's screen as an image file; it is shown here and
+        /// is what the flip and save buttons work on.
+        /// </summary>
+        public int ScreenCallback(byte[] response, TransferError error)
+        {
+            if (error != TransferError.success || response == null)
+                return -1;
+            lastScreenshot = new Bitmap(new System.IO.MemoryStream(response));
+            pbSCREENSHOT.Image = lastScreenshot;
+            return 1;
         }
 
         protected override void Dispose(bool disposing)
