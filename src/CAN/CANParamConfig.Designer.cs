@@ -58,7 +58,7 @@ namespace BelroLix.CAN
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(3, 27);
+            this.label1.Location = new System.Drawing.Point(3, 39);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(50, 13);
             this.label1.TabIndex = 1;
@@ -66,7 +66,7 @@ namespace BelroLix.CAN
             // 
             // tbId
             // 
-            this.tbId.Location = new System.Drawing.Point(88, 24);
+            this.tbId.Location = new System.Drawing.Point(88, 36);
             this.tbId.Name = "tbId";
             this.tbId.Size = new System.Drawing.Size(75, 20);
             this.tbId.TabIndex = 2;
@@ -74,7 +74,7 @@ namespace BelroLix.CAN
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(3, 51);
+            this.label2.Location = new System.Drawing.Point(3, 60);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(72, 13);
             this.label2.TabIndex = 3;
@@ -82,7 +82,7 @@ namespace BelroLix.CAN
             // 
             // tbBitOffset
             // 
-            this.tbBitOffset.Location = new System.Drawing.Point(88, 48);
+            this.tbBitOffset.Location = new System.Drawing.Point(88, 57);
             this.tbBitOffset.Name = "tbBitOffset";
             this.tbBitOffset.Size = new System.Drawing.Size(75, 20);
             this.tbBitOffset.TabIndex = 4;
@@ -90,7 +90,7 @@ namespace BelroLix.CAN
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(3, 75);
+            this.label3.Location = new System.Drawing.Point(3, 81);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(70, 13);
             this.label3.TabIndex = 5;
@@ -98,7 +98,7 @@ namespace BelroLix.CAN
             // 
             // tbBitSize
             // 
-            this.tbBitSize.Location = new System.Drawing.Point(88, 72);
+            this.tbBitSize.Location = new System.Drawing.Point(88, 78);
             this.tbBitSize.Name = "tbBitSize";
             this.tbBitSize.Size = new System.Drawing.Size(75, 20);
             this.tbBitSize.TabIndex = 6;
@@ -106,7 +106,7 @@ namespace BelroLix.CAN
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(3, 99);
+            this.label4.Location = new System.Drawing.Point(3, 102);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(75, 13);
             this.label4.TabIndex = 7;
@@ -114,7 +114,7 @@ namespace BelroLix.CAN
             // 
             // tbCoef
             // 
-            this.tbCoef.Location = new System.Drawing.Point(88, 96);
+            this.tbCoef.Location = new System.Drawing.Point(88, 99);
             this.tbCoef.Name = "tbCoef";
             this.tbCoef.Size = new System.Drawing.Size(75, 20);
             this.tbCoef.TabIndex = 8;
@@ -138,7 +138,7 @@ namespace BelroLix.CAN
             // label6
             // 
             this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(3, 147);
+            this.label6.Location = new System.Drawing.Point(3, 145);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(78, 13);
             this.label6.TabIndex = 11;
@@ -148,7 +148,7 @@ namespace BelroLix.CAN
             // 
             this.cbLeBe.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbLeBe.FormattingEnabled = true;
-            this.cbLeBe.Location = new System.Drawing.Point(88, 144);
+            this.cbLeBe.Location = new System.Drawing.Point(88, 141);
             this.cbLeBe.Name = "cbLeBe";
             this.cbLeBe.Size = new System.Drawing.Size(75, 21);
             this.cbLeBe.TabIndex = 12;
@@ -157,7 +157,7 @@ namespace BelroLix.CAN
             // label7
             // 
             this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(3, 168);
+            this.label7.Location = new System.Drawing.Point(3, 21);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(55, 13);
             this.label7.TabIndex = 13;
@@ -166,7 +166,7 @@ namespace BelroLix.CAN
             // lbValue
             // 
             this.lbValue.AutoSize = true;
-            this.lbValue.Location = new System.Drawing.Point(88, 168);
+            this.lbValue.Location = new System.Drawing.Point(88, 21);
             this.lbValue.Name = "lbValue";
             this.lbValue.Size = new System.Drawing.Size(0, 13);
             this.lbValue.TabIndex = 14;

@@ -13,13 +13,13 @@ namespace BelroLix.CAN
         public CANParamConfig()
         {
             InitializeComponent();
-            cbLeBe.Items.AddRange(new object[] { "Little-endian", "Big-endian" });
+            cbLeBe.Items.AddRange(new object[] { "Обратный", "Прямой" });
             cbLeBe.SelectedIndex = 0;
         }
 
         /// <summary>
-        /// Byte order as its list index: 0 little-endian, 1 big-endian. LeBeChanged lets a binding
-        /// see the user's choice.
+        /// Byte order as its list index: 0 reverse (little-endian), 1 direct (big-endian).
+        /// LeBeChanged lets a binding see the user's choice.
         /// </summary>
         public int LeBe
         {
