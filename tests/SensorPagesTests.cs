@@ -70,18 +70,24 @@ namespace BelroLix.Tests
         [Fact]
         public void Agcr_ReaderTypeSetsRegister()
         {
+            new SerialInterfaces(null);
             var page = new AGCR(Scope());
-            Read(page, "{\"interface\":0,\"cardReaders\":[{\"address\":3,\"type\":1,\"registr\":5120}]}");
-            var reader = Field<IJsonAGCR>(page, "config").cardReaders[0];
-            page.CreateControl();
-            var bs = Field<BindingSource>(page, "bsAGCR");
-            bs.DataSource = Field<IJsonAGCR>(page, "config").cardReaders;
-            reader.type = 0;
-            Call(page, "repItType_EditValueChanged", null, System.EventArgs.Empty);
-            Assert.Equal(0x0000u, reader.registr);
-            reader.type = 1;
-            Call(page, "repItType_EditValueChanged", null, System.EventArgs.Empty);
-            Assert.Equal(0x1400u, reader.registr);
+            Read(page, "{\"interface\":0,\"cardReaders\":[{\"address\":3},{\"address\":4,\"type\":1,\"registr\":5120}]}");
+            var readers = Field<IJsonAGCR>(page, "config").cardReaders;
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                var gv = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gvAGCR");
+                gv.FocusedRowHandle = 1;
+                readers[1].type = 0;
+                Call(page, "repItType_EditValueChanged", null, System.EventArgs.Empty);
+                Assert.Equal(0x0000u, readers[1].registr);
+                gv.FocusedRowHandle = 0;
+                readers[0].type = 1;
+                Call(page, "repItType_EditValueChanged", null, System.EventArgs.Empty);
+                Assert.Equal(0x1400u, readers[0].registr);
+            }
         }
 
         [Fact]
