@@ -25,7 +25,7 @@ namespace BelroLix.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".atc");
             File.WriteAllLines(path, new[] { line });
-            form.CreateControl();
+            Assert.NotEqual(IntPtr.Zero, form.Handle);
             Call(form, "SetDevChat", new DeviceChat(form, new FileTransport(new[] { line }, path)));
             return path;
         }
@@ -124,7 +124,7 @@ namespace BelroLix.Tests
         {
             var main = new FMain();
             main.CreateControl();
-            var dev = new TalraDex(DryContainer.GetInstance().container, true) { chat = new DeviceChat(main, new FileTransport(new string[0], "")) };
+            var dev = new Chat.TalraDex(DryContainer.GetInstance().container, true) { chat = new DeviceChat(main, new FileTransport(new string[0], "")) };
             typeof(FMain).GetField("currentDevice", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, dev);
             var form = Field<CalibratorList>(main, "formCalibrator");
             form.Show();
@@ -148,8 +148,11 @@ namespace BelroLix.Tests
             form.ReadCalibratorsList();
             PumpUntil(() => Rows<Calibrator>(form, "bsBaseCalibrators").Length == 1);
 
+            form.Show();
+            Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvCalibrator").FocusedRowHandle = 0;
             OnModal<FormCalibrator>(f => ((CheckBox)f.Controls["cbEnabled"]).Checked = false);
-            Call(form, "repItButEdit_More_Click", null, EventArgs.Empty);
+            var more = Field<DevExpress.XtraEditors.Repository.RepositoryItem>(form, "repItButEdit_More");
+            Call(more, "RaiseClick", new object[] { null });
             Assert.False(Rows<Calibrator>(form, "bsBaseCalibrators")[0].Enabled);
             form.Dispose();
         }
