@@ -57,6 +57,11 @@ namespace BelroLix
             2147483647,
             0,
             0});
+            this.nudCardID.Minimum = new decimal(new int[] {
+            0,
+            -2147483648,
+            0,
+            -2147483648});
             this.nudCardID.Name = "nudCardID";
             this.nudCardID.Size = new System.Drawing.Size(200, 20);
             this.nudCardID.TabIndex = 1;
