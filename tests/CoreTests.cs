@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -48,6 +50,7 @@ namespace BelroLix.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".atc");
             File.WriteAllLines(path, lines);
+            Environment.SetEnvironmentVariable("AGDS_USB_ADDRESS", "127.0.0.1:" + FreePort());
             var form = new FMain();
             form.Show();
             string[] commands = File.ReadAllText(path, Encoding.UTF8).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
@@ -68,6 +71,67 @@ namespace BelroLix.Tests
             var progress = Field<ProgressBar>(form, "progressBar");
             Call(form, pass, dev);
             PumpUntil(() => !progress.Visible);
+        }
+
+        /// <summary>
+        /// Starts the device stand-in on a copy of its shipped data (with the given lines
+        /// replaced or added) and points the USB driver stand-in at it; the caller kills it.
+        /// </summary>
+        internal static Process StartStandIn(params string[] lines)
+        {
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/DeviceStandIn/");
+            string data = Path.GetTempFileName();
+            var content = File.ReadAllLines(dir + "device.atc").ToList();
+            foreach (string line in lines)
+            {
+                content.RemoveAll(l => l.StartsWith(line.Split('=')[0] + "="));
+                content.Add(line);
+            }
+            File.WriteAllLines(data, content);
+            int port = FreePort();
+            var standIn = Process.Start(new ProcessStartInfo("mono", $"\"{dir}bin/Debug/net48/DeviceStandIn.exe\" \"{data}\" {port} {FreePort()}") { UseShellExecute = false, RedirectStandardOutput = true });
+            standIn.BeginOutputReadLine();
+            Environment.SetEnvironmentVariable("AGDS_USB_ADDRESS", "127.0.0.1:" + port);
+            PumpUntil(() => new USBDevices.USBDeviceAG().EnumDevices("").Count > 0);
+            return standIn;
+        }
+
+        internal static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void UsbDeviceIsListedReadAndItsStateShownOnTheOpenPage()
+        {
+            var standIn = StartStandIn("SERIAL=AG0077");
+            try
+            {
+                var form = new FMain();
+                form.Show();
+                var devices = Field<ComboBox>(form, "cbListDevices");
+                var tree = Field<TreeView>(form, "tvListModules");
+                var progress = Field<ProgressBar>(form, "progressBar");
+                PumpUntil(() => devices.Items.Count > 0 && tree.Nodes.Count > 0);
+                PumpUntil(() => !progress.Visible, 60000);
+                Assert.Equal("AGDS - AG0077", devices.Text);
+
+                var gps = tree.Nodes.Cast<TreeNode>().Select(n => n.Tag).OfType<GPSSettings>().Single();
+                Assert.Equal("gpsglonass", Encoding.ASCII.GetString(gps.GetGpsMode(null, null)));
+
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Tag is LCS);
+                var status = Field<Label>(tree.SelectedNode.Tag, "lbStatus");
+                PumpUntil(() => status.Text == "СКЗ подключен");
+                form.Close();
+            }
+            finally
+            {
+                standIn.Kill();
+            }
         }
 
         [Fact]
