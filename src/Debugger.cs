@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -81,12 +82,14 @@ namespace BelroLix
 
             DebuggerConfig config = JsonConvert.DeserializeObject<DebuggerConfig>(strres);
 
-            foreach (int item in this.clbLevelFilter.CheckedIndices)
+            // A copy, as unchecking changes the collection being walked.
+            foreach (int item in this.clbLevelFilter.CheckedIndices.Cast<int>().ToList())
             {
                 clbLevelFilter.SetItemCheckState(item, CheckState.Unchecked);
             }
 
-            foreach (int item in this.clbSourceFilter.CheckedIndices)
+            // A copy, as unchecking changes the collection being walked.
+            foreach (int item in this.clbSourceFilter.CheckedIndices.Cast<int>().ToList())
             {
                 clbSourceFilter.SetItemCheckState(item, CheckState.Unchecked);
             }

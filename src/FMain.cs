@@ -484,10 +484,10 @@ namespace BelroLix
 
             try
             {
-                string path = "Conf\\" + currentDevice.Serial;
+                string path = Path.Combine("Conf", currentDevice.Serial);
                 Directory.CreateDirectory(path);
                 DateTime dateTime = DateTime.Now;
-                TextWriter tw = new StreamWriter(path + "\\" + currentDevice.Serial + "-" + dateTime.ToString("HHmmss-ddMMyy") + ".atc");
+                TextWriter tw = new StreamWriter(Path.Combine(path, currentDevice.Serial + "-" + dateTime.ToString("HHmmss-ddMMyy") + ".atc"));
                 foreach (string str in ListCommands)
                 {
                     tw.WriteLine(str);

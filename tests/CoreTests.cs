@@ -70,7 +70,7 @@ namespace BelroLix.Tests
         {
             var progress = Field<ProgressBar>(form, "progressBar");
             Call(form, pass, dev);
-            PumpUntil(() => !progress.Visible);
+            PumpUntil(() => !progress.Visible, 60000);
         }
 
         /// <summary>
@@ -122,6 +122,13 @@ namespace BelroLix.Tests
 
                 var gps = tree.Nodes.Cast<TreeNode>().Select(n => n.Tag).OfType<GPSSettings>().Single();
                 Assert.Equal("gpsglonass", Encoding.ASCII.GetString(gps.GetGpsMode(null, null)));
+
+                Field<RadioButton>(gps, "rbGps").Checked = true;
+                RunPass(form, "WriteConfig", (TalraDex)devices.SelectedItem);
+                Field<RadioButton>(gps, "rbGlonass").Checked = true;
+                RunPass(form, "ReadConfig", (TalraDex)devices.SelectedItem);
+                Assert.True(Field<RadioButton>(gps, "rbGps").Checked);
+                Assert.Contains("GPS_MODE=gps", File.ReadAllLines(Directory.GetFiles(Path.Combine("Conf", "AG0077")).Last()));
 
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Tag is LCS);
                 var status = Field<Label>(tree.SelectedNode.Tag, "lbStatus");
