@@ -51,6 +51,8 @@ namespace BelroLix
                 config.Clear();
                 JsonConvert.PopulateObject(js, config);
                 config.NotifyConfigChanged();
+                // Mono's simple bindings ignore PropertyChanged, so the controls are bound again.
+                EthernetConfig_Load(this, EventArgs.Empty);
 
                 ret = 1;
             }

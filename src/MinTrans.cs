@@ -43,6 +43,8 @@ namespace BelroLix
                 // PopulateObject sets properties without raising change events, so this refreshes
                 // every bound control.
                 config.NotifyConfigChanged();
+                // Mono's simple bindings ignore PropertyChanged, so the controls are bound again.
+                MinTrans_Load(this, EventArgs.Empty);
                 state = 1;
             }
 

@@ -109,5 +109,58 @@ namespace BelroLix.Tests
             Assert.Equal(Color.Red, dns.ForeColor);
             Assert.Equal("8.8.8.8,77.88.8.8", (string)Written(page)["dns"]);
         }
+    
+        [Fact]
+        public void MinTransShowsAndWritesSettings()
+        {
+            var page = Page<MinTrans>("mintrans");
+            Assert.Equal(1, Read(page, "{\"TID\":12345,\"alarmButtomInput\":6,\"smokeInput\":2,\"VIN\":\"XTA21099012345678\"," +
+                "\"vehicleType\":1,\"VPST\":5,\"speedInKnots\":false,\"gostType\":true}"));
+            Assert.Equal("12345", Find<TextBox>(page, "teTID").Text);
+            Assert.Equal(6, Find<ComboBox>(page, "cbInput").SelectedIndex);
+            Assert.Equal("XTA21099012345678", Find<TextBox>(page, "teVIN").Text);
+            Assert.True(Find<CheckBox>(page, "cbGOST").Checked);
+
+            Find<TextBox>(page, "teTID").Text = "777";
+            Find<ComboBox>(page, "cbInputSmoke").SelectedIndex = 3;
+            page.ValidateChildren();
+            JObject js = Written(page);
+            Assert.Equal(777, (int)js["TID"]);
+            Assert.Equal(3, (int)js["smokeInput"]);
+            Assert.Equal(6, (int)js["alarmButtomInput"]);
+            Assert.Equal(5, (int)js["VPST"]);
+        }
+
+        [Fact]
+        public void MinTransVpstIsTheOrOfTheCheckedFlags()
+        {
+            var page = Page<MinTrans>("mintrans");
+            Read(page, "{\"VPST\":5}");
+            var vpst = Find<DevExpress.XtraEditors.CheckedComboBoxEdit>(page, "chCbVPST");
+            Assert.Equal("Бензин, Сжатый_природный_газ", vpst.Text);
+
+            vpst.EditValue = (int)(VPSTFlags.Дизельное_топливо | VPSTFlags.Электричество);
+            page.ValidateChildren();
+            Assert.Equal(18, (int)Written(page)["VPST"]);
+        }
+
+        [Fact]
+        public void PersonalDetectEditSavesTheEditedCopyIntoTheItem()
+        {
+            var item = new BLE_SensorItem { sensor_name = "UWB_1", place = 0 };
+            var dlg = new PersonalDetectEdit();
+            dlg.Shown += (s, e) =>
+            {
+                DataGridView grid = dlg.Controls.Find("propScanerSettings", true)[0].Controls.OfType<DataGridView>().Single();
+                foreach (DataGridViewRow r in grid.Rows)
+                    if (((DevExpress.XtraVerticalGrid.Rows.BaseRow)r.Tag).Properties.FieldName == "sensor_name")
+                        r.Cells[1].Value = "UWB_7";
+                Assert.Equal("UWB_1", item.sensor_name);
+                ((Button)dlg.Controls.Find("button1", true)[0]).PerformClick();
+            };
+            dlg.EditScaner(item);
+            Assert.Equal("UWB_7", item.sensor_name);
+            Assert.Equal("Редактирование настроек сканера 8120000:UWB_1", dlg.Text);
+        }
     }
 }
