@@ -67,7 +67,7 @@ namespace BelroLix
         }
 
         /// <summary>
-        /// If no read has succeeded yet, config is still null and the JSON text "null" is sent.
+        /// If neither a read nor Load has run yet, config is still null and the JSON text "null" is sent.
         /// </summary>
         public byte[] GetSettings(CmdStruct cmd, string subcommand)
         {
