@@ -51,6 +51,8 @@ namespace BelroLix
                 config.Clear();
                 JsonConvert.PopulateObject(js, config);
                 config.NotifyConfigChanged();
+                // Mono's simple bindings ignore PropertyChanged, so the controls are bound again.
+                EthernetConfig_Load(this, EventArgs.Empty);
 
                 ret = 1;
             }
@@ -65,7 +67,7 @@ namespace BelroLix
         }
 
         /// <summary>
-        /// If no read has succeeded yet, config is still null and the JSON text "null" is sent.
+        /// If neither a read nor Load has run yet, config is still null and the JSON text "null" is sent.
         /// </summary>
         public byte[] GetSettings(CmdStruct cmd, string subcommand)
         {
