@@ -901,10 +901,13 @@ namespace BelroLix
             {
                 currentDevice.state = AGUsbState.stRemoved;
                 currentDevice = null;
+                cbListDevices.SelectedIndex = -1;
                 listDevices.Where(item => item.state == AGUsbState.stRemoved).ForEach(i => i.Dispose());
                 listDevices.RemoveAll(item => item.state == AGUsbState.stRemoved);
                 Invoke(new Action(() =>
                 {
+                    // The binding is told the list is shorter, so it keeps no position past its end.
+                    ((CurrencyManager)cbListDevices.BindingContext[listDevices]).Refresh();
                     cbListDevices.DataSource = null;
                     cbListDevices.DataSource = listDevices;
                     cbListDevices.DisplayMember = "descriptorAG";
