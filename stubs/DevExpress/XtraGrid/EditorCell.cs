@@ -1,5 +1,6 @@
 // Stand-in helper for DevExpress in-place editors (internal, not DevExpress API): a text cell
-// that also draws its repository item's buttons, and finds which button a click hit.
+// that keeps typed text as typed (the grid converts it), draws its repository item's buttons,
+// and finds which button a click hit.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -39,6 +40,13 @@ namespace DevExpress.XtraGrid
             for (int i = 0; i < item.Buttons.Count; i++)
                 if (ButtonRect(item, cell, i).Contains(p)) return i;
             return -1;
+        }
+
+        /// <summary>The typed text itself; the owner converts it to the property's type.</summary>
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+        {
+            return formattedValue;
         }
 
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex,

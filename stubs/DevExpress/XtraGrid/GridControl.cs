@@ -30,7 +30,9 @@ namespace DevExpress.XtraGrid
         int filling;       // cell values are being set by code, not by the user
         int quietList;     // list changes made here are not reloaded
         int adding;        // InitNewRow is running
-        object modifiedRow;
+        object modifiedRow;   // the row the user changed, validated when focus leaves it
+        object focusedRow;
+        bool blocked;         // focus is going back to a row that failed validation
         bool hasPending;
         object pendingRow, pendingValue;
         GridColumn pendingColumn;
@@ -148,8 +150,9 @@ namespace DevExpress.XtraGrid
                 col.Name = gc.Name;
                 col.HeaderText = gc.Caption ?? gc.FieldName;
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
-                // Drop-downs and button cells are handled here, never by the DataGridView's editor.
-                col.ReadOnly = !gc.Editable || (item != null && (item.ButtonsOnly || EditorCell.HasDropDown(item)));
+                // Check boxes, drop-downs and button cells are handled here, never by the
+                // DataGridView's editor; typed text is converted by Post.
+                col.ReadOnly = check || !gc.Editable || (item != null && (item.ButtonsOnly || EditorCell.HasDropDown(item)));
                 if (gc.OptionsColumn.FixedWidth || !gc.OptionsColumn.AllowSize)
                 {
                     col.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
@@ -382,8 +385,8 @@ namespace DevExpress.XtraGrid
 
         void CellClicked(int rowIndex, int columnIndex, Point p)
         {
-            // Focus did not reach this row (a changed row failed validation): nothing acts.
-            if (CurrentCell == null || CurrentCell.RowIndex != rowIndex) return;
+            // Focus did not reach this row, or a changed row failed validation: nothing acts.
+            if (blocked || CurrentCell == null || CurrentCell.RowIndex != rowIndex) return;
             if (rowIndex < Offset)
             {
                 int col = columnIndex;
@@ -391,6 +394,11 @@ namespace DevExpress.XtraGrid
                 return;
             }
             var gc = GridCol(columnIndex);
+            if (gc?.ColumnEdit is RepositoryItemCheckEdit)
+            {
+                Toggle(rowIndex - Offset, gc);
+                return;
+            }
             var item = gc?.ColumnEdit as RepositoryItemButtonEdit;
             if (item == null) return;
             var rect = GetCellDisplayRectangle(columnIndex, rowIndex, false);
@@ -402,6 +410,14 @@ namespace DevExpress.XtraGrid
             item.RaiseClick(this);
             int index = EditorCell.ButtonAt(item, rect, p);
             if (index >= 0) item.RaiseButtonClick(this, item.Buttons[index]);
+        }
+
+        void Toggle(int handle, GridColumn gc)
+        {
+            if (!gc.Editable) return;
+            var obj = GetRowObject(handle);
+            Post(handle, gc, !(ReadField(obj, gc) is bool b && b));
+            FillRowLater(obj);
         }
 
         void ShowDropDown(int handle, GridColumn gc, Rectangle rect)
@@ -439,6 +455,11 @@ namespace DevExpress.XtraGrid
                 AddNewRow(c.ColumnIndex);
                 e.Handled = true;
             }
+            else if (c.RowIndex >= Offset && e.KeyCode == Keys.Space && GridCol(c.ColumnIndex)?.ColumnEdit is RepositoryItemCheckEdit)
+            {
+                Toggle(c.RowIndex - Offset, GridCol(c.ColumnIndex));
+                e.Handled = true;
+            }
             else if (c.RowIndex >= Offset && (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down)))
             {
                 var gc = GridCol(c.ColumnIndex);
@@ -446,21 +467,6 @@ namespace DevExpress.XtraGrid
                     ShowDropDown(c.RowIndex - Offset, gc, GetCellDisplayRectangle(c.ColumnIndex, c.RowIndex, false));
                 e.Handled = true;
             }
-        }
-
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
-        {
-            base.OnCurrentCellDirtyStateChanged(e);
-            // A check box is written as soon as it is clicked.
-            if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell)
-                CommitEdit(DataGridViewDataErrorContexts.Commit);
-        }
-
-        protected override void OnCellParsing(DataGridViewCellParsingEventArgs e)
-        {
-            base.OnCellParsing(e);
-            // The typed text is kept as is; Post converts it to the property's type.
-            if (!e.ParsingApplied && !(Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)) e.ParsingApplied = true;
         }
 
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
@@ -475,27 +481,42 @@ namespace DevExpress.XtraGrid
             FillRowLater(GetRowObject(handle));
         }
 
-        protected override void OnRowValidating(DataGridViewCellCancelEventArgs e)
+        protected override void OnCurrentCellChanged(EventArgs e)
         {
-            base.OnRowValidating(e);
-            if (filling > 0 || modifiedRow == null || e.RowIndex < Offset) return;
-            int handle = e.RowIndex - Offset;
-            var obj = GetRowObject(handle);
-            if (obj != modifiedRow) return;
+            base.OnCurrentCellChanged(e);
+            var c = CurrentCell;
+            var now = c == null ? null : GetRowObject(c.RowIndex - Offset);
+            var left = focusedRow;
+            focusedRow = now;
+            if (filling == 0 && left != null && left != now && left == modifiedRow) ValidateLeftRow(left);
+        }
+
+        /// <summary>
+        /// Raises ValidateRow for a changed row that lost focus; if it is not valid, focus goes
+        /// back to it (once the move is over) and ErrorText is shown.
+        /// </summary>
+        void ValidateLeftRow(object obj)
+        {
+            int handle = List?.IndexOf(obj) ?? -1;
+            if (handle < 0) { modifiedRow = null; return; }
             var args = new ValidateRowEventArgs(handle, obj);
             busy++;
             try { View?.RaiseValidateRow(args); }
             finally { busy--; }
-            if (args.Valid)
-                modifiedRow = null;
-            else
-            {
-                e.Cancel = true;
-                if (!string.IsNullOrEmpty(args.ErrorText) && IsHandleCreated)
-                    BeginInvoke(new Action(() => MessageBox.Show(FindForm(), args.ErrorText, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning)));
-            }
             // The handler may have changed the row (for example clamped a value).
             FillRowLater(obj);
+            if (args.Valid) { modifiedRow = null; return; }
+            blocked = true;
+            int col = CurrentCell?.ColumnIndex ?? 0;
+            Action back = () =>
+            {
+                blocked = false;
+                int i = List?.IndexOf(obj) ?? -1;
+                if (i >= 0) SetCurrent(i + Offset, col);
+                if (!string.IsNullOrEmpty(args.ErrorText))
+                    MessageBox.Show(FindForm(), args.ErrorText, FindForm()?.Text ?? "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            };
+            if (IsHandleCreated) BeginInvoke(back); else back();
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)

@@ -42,16 +42,11 @@ namespace DevExpress.XtraVerticalGrid
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             grid.BackgroundColor = SystemColors.Window;
             grid.Columns.Add(new DataGridViewTextBoxColumn { ReadOnly = true, FillWeight = 45, SortMode = DataGridViewColumnSortMode.NotSortable });
-            grid.Columns.Add(new DataGridViewTextBoxColumn { FillWeight = 55, SortMode = DataGridViewColumnSortMode.NotSortable });
+            // Typed text is kept as text; Commit converts it to the property's type.
+            grid.Columns.Add(new DataGridViewColumn(new XtraGrid.EditorCell()) { FillWeight = 55, SortMode = DataGridViewColumnSortMode.NotSortable });
             grid.CellFormatting += OnCellFormatting;
-            grid.CellParsing += (s, e) => e.ParsingApplied = true;
             grid.CellValueChanged += OnCellValueChanged;
             grid.CellMouseClick += OnCellMouseClick;
-            grid.CurrentCellDirtyStateChanged += (s, e) =>
-            {
-                if (grid.IsCurrentCellDirty && grid.CurrentCell is DataGridViewCheckBoxCell)
-                    grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            };
             grid.DataError += (s, e) => e.ThrowException = false;
             Controls.Add(grid);
         }
@@ -110,7 +105,9 @@ namespace DevExpress.XtraVerticalGrid
                     var pd = Property(row);
                     var value = pd?.GetValue(selectedObject);
                     r.Cells[1].Value = r.Cells[1] is DataGridViewCheckBoxCell ? (value is bool ? value : false) : value;
-                    r.Cells[1].ReadOnly = pd == null || pd.IsReadOnly || (edit?.ReadOnly ?? false) || edit is RepositoryItemLookUpEdit;
+                    // Check boxes and lookups are changed by OnCellMouseClick.
+                    r.Cells[1].ReadOnly = pd == null || pd.IsReadOnly || (edit?.ReadOnly ?? false) || edit is RepositoryItemLookUpEdit
+                        || edit is RepositoryItemCheckEdit;
                 }
             }
             finally { filling--; }
@@ -165,10 +162,15 @@ namespace DevExpress.XtraVerticalGrid
         {
             if (e.Button != MouseButtons.Left || e.ColumnIndex != 1 || e.RowIndex < 0) return;
             var row = RowAt(e.RowIndex);
-            if (!(row?.Properties.RowEdit is RepositoryItemLookUpEdit lookup) || lookup.ReadOnly || Property(row) == null) return;
+            var pd = Property(row);
+            var edit = row?.Properties.RowEdit;
+            if (pd == null || pd.IsReadOnly || edit == null || edit.ReadOnly) return;
             int rowIndex = e.RowIndex;
-            EditorPopup.ShowChoices(grid, grid.GetCellDisplayRectangle(1, rowIndex, false), lookup.GetChoices(),
-                Property(row).GetValue(selectedObject), v => Commit(rowIndex, v));
+            if (edit is RepositoryItemCheckEdit)
+                Commit(rowIndex, !(pd.GetValue(selectedObject) is bool b && b));
+            else if (edit is RepositoryItemLookUpEdit lookup)
+                EditorPopup.ShowChoices(grid, grid.GetCellDisplayRectangle(1, rowIndex, false), lookup.GetChoices(),
+                    pd.GetValue(selectedObject), v => Commit(rowIndex, v));
         }
 
         protected override void OnHandleCreated(EventArgs e)
