@@ -455,11 +455,6 @@ namespace DevExpress.XtraGrid
                 AddNewRow(c.ColumnIndex);
                 e.Handled = true;
             }
-            else if (c.RowIndex >= Offset && e.KeyCode == Keys.Space && GridCol(c.ColumnIndex)?.ColumnEdit is RepositoryItemCheckEdit)
-            {
-                Toggle(c.RowIndex - Offset, GridCol(c.ColumnIndex));
-                e.Handled = true;
-            }
             else if (c.RowIndex >= Offset && (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down)))
             {
                 var gc = GridCol(c.ColumnIndex);
