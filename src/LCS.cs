@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using DryIoc;
 using Newtonsoft.Json;
-using static BelroLix.JSONObjects;
+using BelroLix.JSONObjects;
 
 namespace BelroLix
 {
@@ -23,6 +23,7 @@ namespace BelroLix
 
             if (!container.container.IsRegistered<ILCSSettings>())
                 container.container.Register<ILCSSettings, LCSSettings>(Reuse.Scoped);
+            config = scope?.Resolve<ILCSSettings>();
 
             commands = new CmdStruct[]
             {
