@@ -219,7 +219,9 @@ namespace DevExpress.XtraGrid
                     Rows.Clear();
                     if (wanted > 0) Rows.Add(wanted);
                     if (Offset > 0) Rows[0].ReadOnly = true;
-                    if (row < wanted) SetCurrent(row, col);
+                    // A focused data row stays focused; otherwise the first data row is.
+                    if (row >= Offset && row < wanted) SetCurrent(row, col);
+                    else if (wanted > Offset) SetCurrent(Offset, Math.Max(col, 0));
                 }
                 for (int i = 0; i < wanted - Offset; i++) FillRow(i);
             }
