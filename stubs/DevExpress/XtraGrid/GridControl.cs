@@ -45,7 +45,6 @@ namespace DevExpress.XtraGrid
             AllowUserToDeleteRows = false;
             AllowUserToResizeRows = false;
             AllowUserToOrderColumns = false;
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             MultiSelect = false;
             BackgroundColor = SystemColors.Window;
@@ -153,17 +152,8 @@ namespace DevExpress.XtraGrid
                 // Check boxes, drop-downs and button cells are handled here, never by the
                 // DataGridView's editor; typed text is converted by Post.
                 col.ReadOnly = check || !gc.Editable || (item != null && (item.ButtonsOnly || EditorCell.HasDropDown(item)));
-                if (gc.OptionsColumn.FixedWidth || !gc.OptionsColumn.AllowSize)
-                {
-                    col.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                    col.Width = Math.Max(gc.Width, 5);
-                    col.Resizable = DataGridViewTriState.False;
-                }
-                else
-                {
-                    col.FillWeight = Math.Max(gc.Width, 1);
-                    col.MinimumWidth = Math.Max(gc.MinWidth, 5);
-                }
+                col.Width = Math.Max(gc.Width, 5);
+                if (gc.OptionsColumn.FixedWidth || !gc.OptionsColumn.AllowSize) col.Resizable = DataGridViewTriState.False;
                 Columns.Add(col);
                 if (gc.ColumnEdit != null)
                 {
@@ -174,6 +164,29 @@ namespace DevExpress.XtraGrid
         }
 
         void OnItemChanged(object sender, EventArgs e) { Invalidate(); }
+
+        /// <summary>
+        /// Columns share the visible width in proportion to their Width (fixed-width columns keep
+        /// theirs), as DevExpress's auto column width does, so there is no horizontal scrolling.
+        /// </summary>
+        void FitColumns()
+        {
+            var cols = Columns.Cast<DataGridViewColumn>().ToList();
+            bool Fixed(DataGridViewColumn c) => !(GridCol(c)?.OptionsColumn is OptionsColumn o) || o.FixedWidth || !o.AllowSize;
+            bool vscroll = (ColumnHeadersVisible ? ColumnHeadersHeight : 0) + Rows.Cast<DataGridViewRow>().Sum(r => r.Height) > ClientSize.Height - 4;
+            int free = ClientSize.Width - 4 - (RowHeadersVisible ? RowHeadersWidth : 0)
+                - (vscroll ? SystemInformation.VerticalScrollBarWidth : 0) - cols.Where(Fixed).Sum(c => c.Width);
+            int weight = cols.Where(c => !Fixed(c)).Sum(c => Math.Max(GridCol(c).Width, 1));
+            if (free <= 0 || weight == 0) return;
+            foreach (var c in cols.Where(c => !Fixed(c)))
+                c.Width = Math.Max(Math.Max(GridCol(c).MinWidth, 5), free * Math.Max(GridCol(c).Width, 1) / weight);
+        }
+
+        protected override void OnClientSizeChanged(EventArgs e)
+        {
+            base.OnClientSizeChanged(e);
+            FitColumns();
+        }
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
@@ -226,6 +239,7 @@ namespace DevExpress.XtraGrid
                 for (int i = 0; i < wanted - Offset; i++) FillRow(i);
             }
             finally { filling--; }
+            FitColumns();
             if (modifiedRow != null && (list == null || !list.Contains(modifiedRow))) modifiedRow = null;
         }
 
