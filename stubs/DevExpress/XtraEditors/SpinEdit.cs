@@ -1,5 +1,5 @@
 // Stand-in for DevExpress SpinEdit over NumericUpDown: MinValue = MaxValue = 0 means no limit,
-// and values set by code are clamped instead of throwing.
+// and a value set by code outside the range widens it instead of throwing (the value is kept).
 using System;
 using System.Globalization;
 using System.Windows.Forms;
@@ -39,7 +39,9 @@ namespace DevExpress.XtraEditors
                     int scale = (decimal.GetBits(value / 1.0000000000000000000000000000m)[3] >> 16) & 0xFF;
                     DecimalPlaces = Math.Min(10, Math.Max(DecimalPlaces, scale));
                 }
-                base.Value = Math.Max(Minimum, Math.Min(Maximum, value));
+                if (value < Minimum) Minimum = value;
+                if (value > Maximum) Maximum = value;
+                base.Value = value;
             }
         }
 
