@@ -14,6 +14,7 @@ namespace BelroLix
         private System.Windows.Forms.Form parrent;
 
         ConcurrentQueue<ChatTask> tasks = new ConcurrentQueue<ChatTask>();
+        private readonly System.Threading.SemaphoreSlim exchange = new System.Threading.SemaphoreSlim(1);
 
         public DeviceChat(System.Windows.Forms.Form parrentForm, IDeviceTransport transport)
         {
@@ -216,7 +217,18 @@ namespace BelroLix
 
             ContainerEntity[] reqContainers = { container };
 
-            var containers = await WriteReadAGTP(reqContainers);
+            // One exchange at a time: the awaitable SendMessage runs beside the queued tasks, and
+            // two exchanges on one transport would read each other's replies.
+            await exchange.WaitAsync();
+            ContainerEntity[] containers;
+            try
+            {
+                containers = await WriteReadAGTP(reqContainers);
+            }
+            finally
+            {
+                exchange.Release();
+            }
 
             if (containers != null && containers.Length > 0)
             {
@@ -258,8 +270,8 @@ namespace BelroLix
         public void SendMessage(byte[] sendBuff, CommandEndCallback callback)
         {
             // The callback form queues the send on the worker, so it runs in order with other
-            // tasks; the awaitable overload below sends directly and does not go through the
-            // queue.
+            // tasks; the awaitable overload below does not go through the queue, but waits for
+            // the exchange in progress.
             ChatTask msgTask = new ChatTask();
             CommandContainer container = new CommandContainer(sendBuff, callback);
             container.type = AgtpContainerType.EXT_SEND;

@@ -51,8 +51,7 @@ namespace BelroLix.Tests
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".atc");
             File.WriteAllLines(path, lines);
             Environment.SetEnvironmentVariable("AGDS_USB_ADDRESS", "127.0.0.1:" + FreePort());
-            var form = new FMain();
-            form.Show();
+            var form = NewMainWindow();
             string[] commands = File.ReadAllText(path, Encoding.UTF8).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
             var dev = new TalraDex(DryContainer.GetInstance().container, true)
             {
@@ -64,6 +63,15 @@ namespace BelroLix.Tests
             Call(form, "FillTreeNode", dev.configShcema.modules, tree.Nodes, null);
             RunPass(form, "ReadConfig", dev);
             return (form, dev, path);
+        }
+
+        /// <summary>A new main window, with the device list that earlier windows left emptied.</summary>
+        internal static FMain NewMainWindow()
+        {
+            ((List<TalraDex>)typeof(FMain).GetField("listDevices", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
+            var form = new FMain();
+            form.Show();
+            return form;
         }
 
         internal static void RunPass(FMain form, string pass, TalraDex dev)
@@ -80,7 +88,8 @@ namespace BelroLix.Tests
         internal static Process StartStandIn(params string[] lines)
         {
             string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/DeviceStandIn/");
-            string data = Path.GetTempFileName();
+            string data = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName, "device.atc");
+            File.Copy(dir + "screen.png", Path.Combine(Path.GetDirectoryName(data), "screen.png"));
             var content = File.ReadAllLines(dir + "device.atc").ToList();
             foreach (string line in lines)
             {
@@ -106,13 +115,12 @@ namespace BelroLix.Tests
         }
 
         [Fact]
-        public void UsbDeviceIsListedReadAndItsStateShownOnTheOpenPage()
+        public void UsbDeviceIsListedReadWrittenItsStateShownAndItsScreenTaken()
         {
             var standIn = StartStandIn("SERIAL=AG0077");
             try
             {
-                var form = new FMain();
-                form.Show();
+                var form = NewMainWindow();
                 var devices = Field<ComboBox>(form, "cbListDevices");
                 var tree = Field<TreeView>(form, "tvListModules");
                 var progress = Field<ProgressBar>(form, "progressBar");
@@ -133,6 +141,10 @@ namespace BelroLix.Tests
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Tag is LCS);
                 var status = Field<Label>(tree.SelectedNode.Tag, "lbStatus");
                 PumpUntil(() => status.Text == "СКЗ подключен");
+
+                Call(form, "button1_Click", null, EventArgs.Empty);
+                var panel = Field<SplitContainer>(form, "splitContainerConfig").Panel1;
+                PumpUntil(() => panel.Controls[0] is ScreenShot screen && Field<PictureBox>(screen, "pbSCREENSHOT").Image?.Width == 800);
                 form.Close();
             }
             finally
