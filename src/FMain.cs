@@ -403,7 +403,7 @@ namespace BelroLix
                             if (task != null)
                             {
                                 // A string command's reply "NAME=value;" is read back into its page.
-                                CommandContainer container = new CommandContainer(Encoding.UTF8.GetBytes(cmd), new CommandEndCallback(item.type == TypeCommand.rw ? ReadConfigCallback : WriteConfigJsonCallback));
+                                CommandContainer container = new CommandContainer(Encoding.UTF8.GetBytes(cmd), item.type == TypeCommand.rw ? new CommandEndCallback(ReadConfigCallback) : new CommandEndCallback(WriteConfigJsonCallback));
                                 task.AddCommand(container);
                             }
                         }
@@ -484,10 +484,10 @@ namespace BelroLix
 
             try
             {
-                string path = "Conf\\" + currentDevice.Serial;
+                string path = Path.Combine("Conf", currentDevice.Serial);
                 Directory.CreateDirectory(path);
                 DateTime dateTime = DateTime.Now;
-                TextWriter tw = new StreamWriter(path + "\\" + currentDevice.Serial + "-" + dateTime.ToString("HHmmss-ddMMyy") + ".atc");
+                TextWriter tw = new StreamWriter(Path.Combine(path, currentDevice.Serial + "-" + dateTime.ToString("HHmmss-ddMMyy") + ".atc"));
                 foreach (string str in ListCommands)
                 {
                     tw.WriteLine(str);
@@ -624,6 +624,10 @@ namespace BelroLix
             if(ack != null)
             {
                 byte[] result = ack.data;
+                ScreenShot screen = new ScreenShot(currentDevice.chat);
+                splitContainerConfig.Panel1.Controls.Clear();
+                splitContainerConfig.Panel1.Controls.Add(screen);
+                screen.ScreenCallback(result, TransferError.success);
             }
             else
             {
@@ -897,10 +901,13 @@ namespace BelroLix
             {
                 currentDevice.state = AGUsbState.stRemoved;
                 currentDevice = null;
+                cbListDevices.SelectedIndex = -1;
                 listDevices.Where(item => item.state == AGUsbState.stRemoved).ForEach(i => i.Dispose());
                 listDevices.RemoveAll(item => item.state == AGUsbState.stRemoved);
                 Invoke(new Action(() =>
                 {
+                    // The binding is told the list is shorter, so it keeps no position past its end.
+                    ((CurrencyManager)cbListDevices.BindingContext[listDevices]).Refresh();
                     cbListDevices.DataSource = null;
                     cbListDevices.DataSource = listDevices;
                     cbListDevices.DisplayMember = "descriptorAG";
