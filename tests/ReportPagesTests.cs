@@ -100,9 +100,9 @@ namespace BelroLix.Tests
         public void Report_events_are_numbered_written_and_listed_on_the_report_page()
         {
             var scope = Scope();
+            var events = new Reports.Events(scope);
             var report = new Report(scope);
             report.CreateControl();
-            var events = new Reports.Events(scope);
             string json = "{\"events\":[{\"event_name\":\"Дверь\",\"notice\":3,\"phone_number\":\"+70001112233\",\"sms_message\":\"Открыта\"},{\"event_name\":\"Пожар\",\"notice\":1,\"phone_number\":\"\",\"sms_message\":\"\"}]}";
             Assert.Equal(1, events.ReadCallback(null, "", B(json), TransferError.success));
             Assert.Equal(new[] { 1, 2 }, scope.Resolve<IReportEventConfig>().events.Select(e => e.event_num));
