@@ -81,12 +81,14 @@ namespace BelroLix
 
             DebuggerConfig config = JsonConvert.DeserializeObject<DebuggerConfig>(strres);
 
-            foreach (int item in this.clbLevelFilter.CheckedIndices)
+            // Unchecking changes CheckedIndices, and Mono's enumerator of it then throws, so a copy
+            // is walked.
+            foreach (int item in new System.Collections.ArrayList(this.clbLevelFilter.CheckedIndices))
             {
                 clbLevelFilter.SetItemCheckState(item, CheckState.Unchecked);
             }
 
-            foreach (int item in this.clbSourceFilter.CheckedIndices)
+            foreach (int item in new System.Collections.ArrayList(this.clbSourceFilter.CheckedIndices))
             {
                 clbSourceFilter.SetItemCheckState(item, CheckState.Unchecked);
             }

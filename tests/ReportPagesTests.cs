@@ -49,6 +49,8 @@ namespace BelroLix.Tests
         {
             string json = "{\"enable_incomming_connections\":true,\"clients\":[{\"address\":\"10.1.2.3\",\"port\":5020,\"filter_source\":[0,3,12],\"filter_level\":[2,3]}]}";
             var page = new DebuggerSettings();
+            // A second read clears the filters the first one checked.
+            page.WriteParamReadCallback(null, "", B(json.Replace("[0,3,12]", "[1,2]").Replace("[2,3]", "[0]")), TransferError.success);
             page.WriteParamReadCallback(null, "", B(json), TransferError.success);
             Assert.Equal("5020", Find<Control>(page, "edPort").Text);
             AssertRoundTrip(json, page.WriteGetParam(null, null));
