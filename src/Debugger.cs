@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -81,14 +82,14 @@ namespace BelroLix
 
             DebuggerConfig config = JsonConvert.DeserializeObject<DebuggerConfig>(strres);
 
-            // Unchecking changes CheckedIndices, and Mono's enumerator of it then throws, so a copy
-            // is walked.
-            foreach (int item in new System.Collections.ArrayList(this.clbLevelFilter.CheckedIndices))
+            // A copy, as unchecking changes the collection being walked.
+            foreach (int item in this.clbLevelFilter.CheckedIndices.Cast<int>().ToList())
             {
                 clbLevelFilter.SetItemCheckState(item, CheckState.Unchecked);
             }
 
-            foreach (int item in new System.Collections.ArrayList(this.clbSourceFilter.CheckedIndices))
+            // A copy, as unchecking changes the collection being walked.
+            foreach (int item in this.clbSourceFilter.CheckedIndices.Cast<int>().ToList())
             {
                 clbSourceFilter.SetItemCheckState(item, CheckState.Unchecked);
             }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -48,8 +50,8 @@ namespace BelroLix.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".atc");
             File.WriteAllLines(path, lines);
-            var form = new FMain();
-            form.CreateControl();
+            Environment.SetEnvironmentVariable("AGDS_USB_ADDRESS", "127.0.0.1:" + FreePort());
+            var form = NewMainWindow();
             string[] commands = File.ReadAllText(path, Encoding.UTF8).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
             var dev = new TalraDex(DryContainer.GetInstance().container, true)
             {
@@ -63,11 +65,92 @@ namespace BelroLix.Tests
             return (form, dev, path);
         }
 
+        /// <summary>A new main window, with the device list that earlier windows left emptied.</summary>
+        internal static FMain NewMainWindow()
+        {
+            ((List<TalraDex>)typeof(FMain).GetField("listDevices", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
+            var form = new FMain();
+            form.Show();
+            return form;
+        }
+
         internal static void RunPass(FMain form, string pass, TalraDex dev)
         {
             var progress = Field<ProgressBar>(form, "progressBar");
             Call(form, pass, dev);
-            PumpUntil(() => !progress.Visible);
+            PumpUntil(() => !progress.Visible, 60000);
+        }
+
+        /// <summary>
+        /// Starts the device stand-in on a copy of its shipped data (with the given lines
+        /// replaced or added) and points the USB driver stand-in at it; the caller kills it.
+        /// </summary>
+        internal static Process StartStandIn(params string[] lines)
+        {
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/DeviceStandIn/");
+            string data = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName, "device.atc");
+            File.Copy(dir + "screen.png", Path.Combine(Path.GetDirectoryName(data), "screen.png"));
+            var content = File.ReadAllLines(dir + "device.atc").ToList();
+            foreach (string line in lines)
+            {
+                content.RemoveAll(l => l.StartsWith(line.Split('=')[0] + "="));
+                content.Add(line);
+            }
+            File.WriteAllLines(data, content);
+            int port = FreePort();
+            var standIn = Process.Start(new ProcessStartInfo("mono", $"\"{dir}bin/Debug/net48/DeviceStandIn.exe\" \"{data}\" {port} {FreePort()}") { UseShellExecute = false, RedirectStandardOutput = true });
+            standIn.BeginOutputReadLine();
+            Environment.SetEnvironmentVariable("AGDS_USB_ADDRESS", "127.0.0.1:" + port);
+            PumpUntil(() => new USBDevices.USBDeviceAG().EnumDevices("").Count > 0);
+            return standIn;
+        }
+
+        internal static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void UsbDeviceIsListedReadWrittenItsStateShownAndItsScreenTaken()
+        {
+            var standIn = StartStandIn("SERIAL=AG0077");
+            try
+            {
+                var form = NewMainWindow();
+                var devices = Field<ComboBox>(form, "cbListDevices");
+                var tree = Field<TreeView>(form, "tvListModules");
+                var progress = Field<ProgressBar>(form, "progressBar");
+                PumpUntil(() => devices.Items.Count > 0 && tree.Nodes.Count > 0);
+                PumpUntil(() => !progress.Visible, 60000);
+                Assert.Equal("AGDS - AG0077", devices.Text);
+
+                var gps = tree.Nodes.Cast<TreeNode>().Select(n => n.Tag).OfType<GPSSettings>().Single();
+                Assert.Equal("gpsglonass", Encoding.ASCII.GetString(gps.GetGpsMode(null, null)));
+
+                Field<RadioButton>(gps, "rbGps").Checked = true;
+                RunPass(form, "WriteConfig", (TalraDex)devices.SelectedItem);
+                Field<RadioButton>(gps, "rbGlonass").Checked = true;
+                RunPass(form, "ReadConfig", (TalraDex)devices.SelectedItem);
+                Assert.True(Field<RadioButton>(gps, "rbGps").Checked);
+                Assert.Contains("GPS_MODE=gps", File.ReadAllLines(Directory.GetFiles(Path.Combine("Conf", "AG0077")).Last()));
+
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Tag is LCS);
+                var status = Field<Label>(tree.SelectedNode.Tag, "lbStatus");
+                PumpUntil(() => status.Text == "СКЗ подключен");
+
+                Call(form, "button1_Click", null, EventArgs.Empty);
+                var panel = Field<SplitContainer>(form, "splitContainerConfig").Panel1;
+                PumpUntil(() => panel.Controls[0] is ScreenShot screen && Field<PictureBox>(screen, "pbSCREENSHOT").Image?.Width == 800);
+                form.Close();
+            }
+            finally
+            {
+                standIn.Kill();
+            }
         }
 
         [Fact]
@@ -133,6 +216,7 @@ namespace BelroLix.Tests
         {
             var (form, dev, path) = OpenDeviceFile("CONFIG_SCHEMA={\"modules\":[{\"name\":\"gps\",\"version\":\"1\"}]}", "GPS_MODE=gpsglonass");
             var lines = new List<string>();
+            Field<Dictionary<string, CmdStruct>>(form, "dictionary").Clear();
             Call(form, "FillWriteCmdStruct", Field<TreeView>(form, "tvListModules").Nodes[0], null, lines);
 
             Assert.Equal(new[] { "GPS_MODE=gpsglonass" }, lines);
