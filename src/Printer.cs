@@ -113,6 +113,8 @@ namespace BelroLix
                 JsonConvert.PopulateObject(jsonString, config);
 
                 config.NotifyConfigChanged();
+                // Mono's simple bindings ignore PropertyChanged, so the controls are bound again.
+                Printer_Load(this, EventArgs.Empty);
 
                 retVal = 1;
             }

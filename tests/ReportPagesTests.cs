@@ -78,10 +78,12 @@ namespace BelroLix.Tests
 
             string printerJson = "{\"interface\":2,\"printer\":1,\"isNeedToLog\":true}";
             var printer = new Printer(scope);
-            Assert.Equal(1, printer.SettingsReadCallback(null, "", B(printerJson), TransferError.success));
             printer.CreateControl();
+            // The page was shown before the read, so the read must bind it again (Mono).
+            Assert.Equal(1, printer.SettingsReadCallback(null, "", B(printerJson), TransferError.success));
             var list = Find<ComboBox>(printer, "cbListInterfaces");
             Assert.Equal(new[] { "Отключен", "RS-485 1", "RS-232" }, list.Items.Cast<string>());
+            Assert.Equal(2, list.SelectedIndex);
             AssertRoundTrip(printerJson, printer.GetSettings(null, null));
         }
 
