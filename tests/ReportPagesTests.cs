@@ -91,6 +91,7 @@ namespace BelroLix.Tests
         public void Report_rows_are_numbered_from_one_and_sent_without_numbers()
         {
             var scope = Scope();
+            new Reports.Events(scope);
             var page = new Report(scope);
             string json = "{\"parametrs\":[{\"logic_sensor\":\"A\",\"event_num\":2,\"param_type\":0,\"sensor_type\":1,\"lowEdge\":1.5,\"highEdge\":80.0,\"threshold\":40.0,\"function_type\":2,\"use_hysteresis\":false,\"hysteresis_width\":2.0,\"sensor_state\":true},{\"logic_sensor\":\"B\"},{\"logic_sensor\":\"C\"}]}";
             Assert.Equal(1, page.SettingsReadCallback(null, "", B(json), TransferError.success));
@@ -98,6 +99,13 @@ namespace BelroLix.Tests
             var sent = J(page.GetSettings(null, null));
             Assert.True(JToken.DeepEquals(JToken.Parse(json)["parametrs"][0], sent["parametrs"][0]));
             Assert.Null(sent["parametrs"][0]["param_num"]);
+
+            // Deleting the focused first row numbers the rest from 1 again.
+            page.CreateControl();
+            Call(page, "repItRemove_Click", null, EventArgs.Empty);
+            var rows = scope.Resolve<IReportConfig>().parametrs;
+            Assert.Equal(new[] { "B", "C" }, rows.Select(p => p.logic_sensor));
+            Assert.Equal(new[] { 1, 2 }, rows.Select(p => p.param_num));
         }
 
         [Fact]
