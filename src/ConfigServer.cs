@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Net;
 using System.Net.Sockets;
@@ -45,7 +44,6 @@ namespace BelroLix
         private TcpListener listener;
         private SynchronizationContext uiContext;
         private Form parrentForm;
-        private readonly Dictionary<TalraDex, TcpClient> connections = new Dictionary<TalraDex, TcpClient>();
 
         public ConfigServer(int port)
         {
@@ -76,27 +74,6 @@ namespace BelroLix
         {
             listener?.Stop();
             listener = null;
-        }
-
-        /// <summary>
-        /// Stops listening and closes the connections of the found devices other than keep (the
-        /// chosen one), removing them from listDevices. Called on the UI thread.
-        /// </summary>
-        public void Stop(TalraDex keep)
-        {
-            Stop();
-            lock (connections)
-            {
-                foreach (var found in connections)
-                {
-                    if (found.Key == keep)
-                        continue;
-                    found.Value.Close();
-                    found.Key.Dispose();
-                    listDevices.Remove(found.Key);
-                }
-                connections.Clear();
-            }
         }
 
         /// <summary>
@@ -187,10 +164,6 @@ namespace BelroLix
                 return;
             }
 
-            lock (connections)
-            {
-                connections[dev] = client;
-            }
             if (uiContext != null)
                 uiContext.Post(_ => listDevices.Add(dev), null);
             else

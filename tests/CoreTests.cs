@@ -85,7 +85,7 @@ namespace BelroLix.Tests
         /// Starts the device stand-in on a copy of its shipped data (with the given lines
         /// replaced or added) and points the USB driver stand-in at it; the caller kills it.
         /// </summary>
-        internal static Process StartStandIn(params string[] lines)
+        internal static Process StartStandIn(int findPort, params string[] lines)
         {
             string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/DeviceStandIn/");
             string data = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName, "device.atc");
@@ -98,7 +98,7 @@ namespace BelroLix.Tests
             }
             File.WriteAllLines(data, content);
             int port = FreePort();
-            var standIn = Process.Start(new ProcessStartInfo("mono", $"\"{dir}bin/Debug/net48/DeviceStandIn.exe\" \"{data}\" {port} {FreePort()}") { UseShellExecute = false, RedirectStandardOutput = true });
+            var standIn = Process.Start(new ProcessStartInfo("mono", $"\"{dir}bin/Debug/net48/DeviceStandIn.exe\" \"{data}\" {port} {findPort}") { UseShellExecute = false, RedirectStandardOutput = true });
             standIn.BeginOutputReadLine();
             Environment.SetEnvironmentVariable("AGDS_USB_ADDRESS", "127.0.0.1:" + port);
             PumpUntil(() => new USBDevices.USBDeviceAG().EnumDevices("").Count > 0);
@@ -117,7 +117,7 @@ namespace BelroLix.Tests
         [Fact]
         public void UsbDeviceIsListedReadWrittenItsStateShownAndItsScreenTaken()
         {
-            var standIn = StartStandIn("SERIAL=AG0077");
+            var standIn = StartStandIn(FreePort(), "SERIAL=AG0077");
             try
             {
                 var form = NewMainWindow();
@@ -150,6 +150,28 @@ namespace BelroLix.Tests
             finally
             {
                 standIn.Kill();
+            }
+        }
+
+        [Fact]
+        public void NetworkSearchFindsTheDeviceStandInAndInitialisesIt()
+        {
+            var standIn = StartStandIn(ConfigServer.FindPort, "SERIAL=AG0088");
+            var form = new Form();
+            form.Show();
+            var server = new ConfigServer(FreePort());
+            try
+            {
+                server.Start();
+                ConfigServer.SendFindRequest();
+                PumpUntil(() => server.listDevices.Any(d => d.descriptorAG == "AGDS - AG0088"), 10000);
+                Assert.NotEmpty(server.listDevices.First(d => d.Serial == "AG0088").configShcema.modules);
+            }
+            finally
+            {
+                server.Stop();
+                standIn.Kill();
+                form.Close();
             }
         }
 
