@@ -484,10 +484,10 @@ namespace BelroLix
 
             try
             {
-                string path = "Conf\\" + currentDevice.Serial;
+                string path = Path.Combine("Conf", currentDevice.Serial);
                 Directory.CreateDirectory(path);
                 DateTime dateTime = DateTime.Now;
-                TextWriter tw = new StreamWriter(path + "\\" + currentDevice.Serial + "-" + dateTime.ToString("HHmmss-ddMMyy") + ".atc");
+                TextWriter tw = new StreamWriter(Path.Combine(path, currentDevice.Serial + "-" + dateTime.ToString("HHmmss-ddMMyy") + ".atc"));
                 foreach (string str in ListCommands)
                 {
                     tw.WriteLine(str);
@@ -901,10 +901,13 @@ namespace BelroLix
             {
                 currentDevice.state = AGUsbState.stRemoved;
                 currentDevice = null;
+                cbListDevices.SelectedIndex = -1;
                 listDevices.Where(item => item.state == AGUsbState.stRemoved).ForEach(i => i.Dispose());
                 listDevices.RemoveAll(item => item.state == AGUsbState.stRemoved);
                 Invoke(new Action(() =>
                 {
+                    // The binding is told the list is shorter, so it keeps no position past its end.
+                    ((CurrencyManager)cbListDevices.BindingContext[listDevices]).Refresh();
                     cbListDevices.DataSource = null;
                     cbListDevices.DataSource = listDevices;
                     cbListDevices.DisplayMember = "descriptorAG";

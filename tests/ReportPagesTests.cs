@@ -49,6 +49,8 @@ namespace BelroLix.Tests
         {
             string json = "{\"enable_incomming_connections\":true,\"clients\":[{\"address\":\"10.1.2.3\",\"port\":5020,\"filter_source\":[0,3,12],\"filter_level\":[2,3]}]}";
             var page = new DebuggerSettings();
+            // A second read clears the filters the first one checked.
+            page.WriteParamReadCallback(null, "", B(json.Replace("[0,3,12]", "[1,2]").Replace("[2,3]", "[0]")), TransferError.success);
             page.WriteParamReadCallback(null, "", B(json), TransferError.success);
             Assert.Equal("5020", Find<Control>(page, "edPort").Text);
             AssertRoundTrip(json, page.WriteGetParam(null, null));
@@ -76,10 +78,12 @@ namespace BelroLix.Tests
 
             string printerJson = "{\"interface\":2,\"printer\":1,\"isNeedToLog\":true}";
             var printer = new Printer(scope);
-            Assert.Equal(1, printer.SettingsReadCallback(null, "", B(printerJson), TransferError.success));
             printer.CreateControl();
+            // The page was shown before the read, so the read must bind it again (Mono).
+            Assert.Equal(1, printer.SettingsReadCallback(null, "", B(printerJson), TransferError.success));
             var list = Find<ComboBox>(printer, "cbListInterfaces");
             Assert.Equal(new[] { "Отключен", "RS-485 1", "RS-232" }, list.Items.Cast<string>());
+            Assert.Equal(2, list.SelectedIndex);
             AssertRoundTrip(printerJson, printer.GetSettings(null, null));
         }
 
@@ -87,6 +91,7 @@ namespace BelroLix.Tests
         public void Report_rows_are_numbered_from_one_and_sent_without_numbers()
         {
             var scope = Scope();
+            new Reports.Events(scope);
             var page = new Report(scope);
             string json = "{\"parametrs\":[{\"logic_sensor\":\"A\",\"event_num\":2,\"param_type\":0,\"sensor_type\":1,\"lowEdge\":1.5,\"highEdge\":80.0,\"threshold\":40.0,\"function_type\":2,\"use_hysteresis\":false,\"hysteresis_width\":2.0,\"sensor_state\":true},{\"logic_sensor\":\"B\"},{\"logic_sensor\":\"C\"}]}";
             Assert.Equal(1, page.SettingsReadCallback(null, "", B(json), TransferError.success));
@@ -94,15 +99,22 @@ namespace BelroLix.Tests
             var sent = J(page.GetSettings(null, null));
             Assert.True(JToken.DeepEquals(JToken.Parse(json)["parametrs"][0], sent["parametrs"][0]));
             Assert.Null(sent["parametrs"][0]["param_num"]);
+
+            // Deleting the focused first row numbers the rest from 1 again.
+            page.CreateControl();
+            Call(page, "repItRemove_Click", null, EventArgs.Empty);
+            var rows = scope.Resolve<IReportConfig>().parametrs;
+            Assert.Equal(new[] { "B", "C" }, rows.Select(p => p.logic_sensor));
+            Assert.Equal(new[] { 1, 2 }, rows.Select(p => p.param_num));
         }
 
         [Fact]
         public void Report_events_are_numbered_written_and_listed_on_the_report_page()
         {
             var scope = Scope();
+            var events = new Reports.Events(scope);
             var report = new Report(scope);
             report.CreateControl();
-            var events = new Reports.Events(scope);
             string json = "{\"events\":[{\"event_name\":\"Дверь\",\"notice\":3,\"phone_number\":\"+70001112233\",\"sms_message\":\"Открыта\"},{\"event_name\":\"Пожар\",\"notice\":1,\"phone_number\":\"\",\"sms_message\":\"\"}]}";
             Assert.Equal(1, events.ReadCallback(null, "", B(json), TransferError.success));
             Assert.Equal(new[] { 1, 2 }, scope.Resolve<IReportEventConfig>().events.Select(e => e.event_num));
