@@ -92,6 +92,8 @@ namespace BelroLix
                 }
                 gridAGCR.RefreshDataSource();
                 config.NotifyConfigChanged();
+                // Mono's simple bindings ignore PropertyChanged, so the controls are bound again.
+                AGCR_Load(this, EventArgs.Empty);
                 res = 1;
             }
             return res;

@@ -60,6 +60,8 @@ namespace BelroLix
                 config.Clear();
                 JsonConvert.PopulateObject(data, config);
                 config.NotifyConfigChanged();
+                // Mono's simple bindings ignore PropertyChanged, so the controls are bound again.
+                LCS_Load(this, EventArgs.Empty);
                 error = 1;
             }
 

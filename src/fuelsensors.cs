@@ -219,6 +219,8 @@ namespace BelroLix
                 }
 
                 config.NotifyConfigChanged();
+                // Mono's simple bindings ignore PropertyChanged, so the controls are bound again.
+                FuelSensor_Load(this, EventArgs.Empty);
 
                 gridFuelSensor.RefreshDataSource();
                 rc = 1;
