@@ -92,8 +92,10 @@ namespace BelroLix
                 }
                 gridAGCR.RefreshDataSource();
                 config.NotifyConfigChanged();
-                // Mono's simple bindings ignore PropertyChanged, so the controls are bound again.
-                AGCR_Load(this, EventArgs.Empty);
+                // Mono's simple bindings ignore PropertyChanged, so a page already shown is bound
+                // again; one not shown yet binds in its Load.
+                if (Created)
+                    AGCR_Load(this, EventArgs.Empty);
                 res = 1;
             }
             return res;

@@ -60,8 +60,10 @@ namespace BelroLix
                 config.Clear();
                 JsonConvert.PopulateObject(data, config);
                 config.NotifyConfigChanged();
-                // Mono's simple bindings ignore PropertyChanged, so the controls are bound again.
-                LCS_Load(this, EventArgs.Empty);
+                // Mono's simple bindings ignore PropertyChanged, so a page already shown is bound
+                // again; one not shown yet binds in its Load.
+                if (Created)
+                    LCS_Load(this, EventArgs.Empty);
                 error = 1;
             }
 

@@ -219,8 +219,10 @@ namespace BelroLix
                 }
 
                 config.NotifyConfigChanged();
-                // Mono's simple bindings ignore PropertyChanged, so the controls are bound again.
-                FuelSensor_Load(this, EventArgs.Empty);
+                // Mono's simple bindings ignore PropertyChanged, so a page already shown is bound
+                // again; one not shown yet binds in its Load.
+                if (Created)
+                    FuelSensor_Load(this, EventArgs.Empty);
 
                 gridFuelSensor.RefreshDataSource();
                 rc = 1;
