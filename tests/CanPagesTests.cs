@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using BelroLix.CAN;
@@ -183,19 +181,10 @@ namespace BelroLix.Tests
         [Fact]
         public void ScannerOfADeviceScopeStartsReceivesFramesAndStopsOnTheDeviceStandIn()
         {
-            string data = Path.GetTempFileName(), exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe");
-            File.WriteAllLines(data, new[] { "SERIAL=77", "CAN_SCAN_DATA={\"1\":[{\"id\":419361024,\"value\":\"/wAq/////wA=\"}]}" });
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var standIn = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" \"{data}\" {port} 0") { UseShellExecute = false, RedirectStandardOutput = true });
-            standIn.BeginOutputReadLine();
+            var standIn = StartStandIn(FreePort(), "SERIAL=77", "CAN_SCAN_DATA={\"1\":[{\"id\":419361024,\"value\":\"/wAq/////wA=\"}]}");
             try
             {
-                Environment.SetEnvironmentVariable("AGDS_USB_ADDRESS", "127.0.0.1:" + port);
-                var items = new List<USBDevices.USBDeviceItem>();
-                PumpUntil(() => (items = new USBDevices.USBDeviceAG().EnumDevices("")).Count > 0);
+                var items = new USBDevices.USBDeviceAG().EnumDevices("");
                 var form = new Form();
                 form.Handle.ToString();
                 var dev = new TalraDex(DryContainer.GetInstance().container) { chat = new DeviceChat(form, new USBTransport(items[0])) };
@@ -217,7 +206,6 @@ namespace BelroLix.Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("AGDS_USB_ADDRESS", null);
                 standIn.Kill();
             }
         }
