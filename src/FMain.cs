@@ -906,11 +906,15 @@ namespace BelroLix
                 listDevices.RemoveAll(item => item.state == AGUsbState.stRemoved);
                 Invoke(new Action(() =>
                 {
+                    // No read is started while the list is rebound; the device left selected is read once below.
+                    cbListDevices.SelectedIndexChanged -= cbListDevices_SelectedIndexChanged;
                     // The binding is told the list is shorter, so it keeps no position past its end.
                     ((CurrencyManager)cbListDevices.BindingContext[listDevices]).Refresh();
                     cbListDevices.DataSource = null;
                     cbListDevices.DataSource = listDevices;
                     cbListDevices.DisplayMember = "descriptorAG";
+                    cbListDevices.SelectedIndexChanged += cbListDevices_SelectedIndexChanged;
+                    cbListDevices_SelectedIndexChanged(cbListDevices, EventArgs.Empty);
                 }));
                 openDevFromFileToolStripMenuItem.Text = "Открыть файл прибора";
             }
@@ -951,12 +955,17 @@ namespace BelroLix
 
                             Invoke(new Action(() =>
                             {
+                                // The entry selected while the list is rebound starts no read, so
+                                // no other device's replies reach the file's pages.
+                                cbListDevices.SelectedIndexChanged -= cbListDevices_SelectedIndexChanged;
                                 cbListDevices.DataSource = null;
                                 cbListDevices.DataSource = listDevices;
                                 cbListDevices.DisplayMember = "descriptorAG";
-                                // Selecting the new last entry raises SelectedIndexChanged, which
-                                // builds the tree and reads values through FileTransport.
                                 cbListDevices.SelectedIndex = listDevices.Count - 1;
+                                cbListDevices.SelectedIndexChanged += cbListDevices_SelectedIndexChanged;
+                                // Selecting the new last entry builds the tree and reads values
+                                // through FileTransport.
+                                cbListDevices_SelectedIndexChanged(cbListDevices, EventArgs.Empty);
                             }));
                         }
                         else

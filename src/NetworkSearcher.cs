@@ -72,6 +72,7 @@ namespace BelroLix
         {
             // Reset on every showing so a pick from an earlier opening is not returned.
             selectedDev = null;
+            DialogResult = DialogResult.None;
             configServer.listDevices.Clear();
         }
 

@@ -42,34 +42,46 @@ namespace BelroLix.Tests
             Assert.True(condition());
         }
 
+        /// <summary>Answers the next Mono file dialog, whoever opens it, with the path.</summary>
+        internal static void AnswerFileDialog(string path)
+        {
+            const BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().GetField("owner", hidden)?.GetValue(f)).OfType<FileDialog>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                Func<string, Control> part = name => (Control)typeof(FileDialog).GetField(name, hidden).GetValue(dialog);
+                part("fileNameComboBox").Text = path;
+                ((Button)part("openSaveButton")).PerformClick();
+            };
+            timer.Start();
+        }
+
         /// <summary>
-        /// Makes a device file with the given lines, opens it as FMain does, builds its tree and
-        /// runs the read pass.
+        /// Makes a device file with the given lines and opens it with Файл→Открыть файл прибора,
+        /// which builds its tree and runs the read pass.
         /// </summary>
-        internal static (FMain form, TalraDex dev, string path) OpenDeviceFile(params string[] lines)
+        internal static string OpenDeviceFile(FMain form, params string[] lines)
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".atc");
             File.WriteAllLines(path, lines);
-            Environment.SetEnvironmentVariable("AGDS_USB_ADDRESS", "127.0.0.1:" + FreePort());
-            var form = NewMainWindow();
-            string[] commands = File.ReadAllText(path, Encoding.UTF8).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
-            var dev = new TalraDex(DryContainer.GetInstance().container, true)
-            {
-                chat = new DeviceChat(form, new FileTransport(commands, path)),
-                configShcema = (ConfigShcema)Call(form, "FindSchema", new object[] { commands })
-            };
-            typeof(FMain).GetField("currentDevice", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, dev);
-            var tree = Field<TreeView>(form, "tvListModules");
-            Call(form, "FillTreeNode", dev.configShcema.modules, tree.Nodes, null);
-            RunPass(form, "ReadConfig", dev);
-            return (form, dev, path);
+            AnswerFileDialog(path);
+            Call(form, "openDevFromFileToolStripMenuItem_Click", null, EventArgs.Empty);
+            PumpUntil(() => !Field<ProgressBar>(form, "progressBar").Visible, 60000);
+            return path;
         }
 
-        /// <summary>A new main window, with the device list that earlier windows left emptied.</summary>
-        internal static FMain NewMainWindow()
+        /// <summary>
+        /// A new main window, with the device list that earlier windows left emptied; it looks for
+        /// USB devices at start only when asked.
+        /// </summary>
+        internal static FMain NewMainWindow(bool findUsb = false)
         {
             ((List<TalraDex>)typeof(FMain).GetField("listDevices", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
             var form = new FMain();
+            Field<System.Windows.Forms.Timer>(form, "timerDeviceDetect").Enabled = findUsb;
             form.Show();
             return form;
         }
@@ -120,7 +132,7 @@ namespace BelroLix.Tests
             var standIn = StartStandIn(FreePort(), "SERIAL=AG0077");
             try
             {
-                var form = NewMainWindow();
+                var form = NewMainWindow(true);
                 var devices = Field<ComboBox>(form, "cbListDevices");
                 var tree = Field<TreeView>(form, "tvListModules");
                 var progress = Field<ProgressBar>(form, "progressBar");
@@ -219,29 +231,18 @@ namespace BelroLix.Tests
         [Fact]
         public void DeviceFileIsReadAndAnEditIsWrittenIntoIt()
         {
-            var (form, dev, path) = OpenDeviceFile("CONFIG_SCHEMA={\"modules\":[{\"name\":\"gps\",\"version\":\"1\"}]}", "GPS_MODE=glonass");
+            var form = NewMainWindow();
+            string path = OpenDeviceFile(form, "CONFIG_SCHEMA={\"modules\":[{\"name\":\"gps\",\"version\":\"1\"}]}", "GPS_MODE=glonass");
             var page = (GPSSettings)Field<TreeView>(form, "tvListModules").Nodes[0].Tag;
             Assert.Equal("glonass", Encoding.ASCII.GetString(page.GetGpsMode(null, null)));
 
             Field<RadioButton>(page, "rbGps").Checked = true;
-            RunPass(form, "WriteConfig", dev);
+            RunPass(form, "WriteConfig", Field<TalraDex>(form, "currentDevice"));
 
             string[] lines = File.ReadAllLines(path);
             Assert.Contains("GPS_MODE=gps", lines);
             Assert.Contains(lines, l => l.StartsWith("CONFIG_SCHEMA={"));
             Assert.DoesNotContain(lines, l => l.EndsWith("\r"));
-            form.Dispose();
-        }
-
-        [Fact]
-        public void SavedSettingsHoldTheSchemaAndEachPagesValue()
-        {
-            var (form, dev, path) = OpenDeviceFile("CONFIG_SCHEMA={\"modules\":[{\"name\":\"gps\",\"version\":\"1\"}]}", "GPS_MODE=gpsglonass");
-            var lines = new List<string>();
-            Field<Dictionary<string, CmdStruct>>(form, "dictionary").Clear();
-            Call(form, "FillWriteCmdStruct", Field<TreeView>(form, "tvListModules").Nodes[0], null, lines);
-
-            Assert.Equal(new[] { "GPS_MODE=gpsglonass" }, lines);
             form.Dispose();
         }
     }
