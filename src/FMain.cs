@@ -901,13 +901,13 @@ namespace BelroLix
             {
                 currentDevice.state = AGUsbState.stRemoved;
                 currentDevice = null;
+                // No read is started while the list is rebound; the device left selected is read once below.
+                cbListDevices.SelectedIndexChanged -= cbListDevices_SelectedIndexChanged;
                 cbListDevices.SelectedIndex = -1;
                 listDevices.Where(item => item.state == AGUsbState.stRemoved).ForEach(i => i.Dispose());
                 listDevices.RemoveAll(item => item.state == AGUsbState.stRemoved);
                 Invoke(new Action(() =>
                 {
-                    // No read is started while the list is rebound; the device left selected is read once below.
-                    cbListDevices.SelectedIndexChanged -= cbListDevices_SelectedIndexChanged;
                     // The binding is told the list is shorter, so it keeps no position past its end.
                     ((CurrencyManager)cbListDevices.BindingContext[listDevices]).Refresh();
                     cbListDevices.DataSource = null;

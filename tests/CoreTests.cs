@@ -166,24 +166,40 @@ namespace BelroLix.Tests
         }
 
         [Fact]
-        public void NetworkSearchFindsTheDeviceStandInAndInitialisesIt()
+        public void NetworkSearchPickAddsTheDeviceAndASearchClosedWithoutAPickLeavesTheList()
         {
             var standIn = StartStandIn(ConfigServer.FindPort, "SERIAL=AG0088");
-            var form = new Form();
-            form.Show();
-            var server = new ConfigServer(FreePort());
             try
             {
-                server.Start();
-                ConfigServer.SendFindRequest();
-                PumpUntil(() => server.listDevices.Any(d => d.descriptorAG == "AGDS - AG0088"), 10000);
-                Assert.NotEmpty(server.listDevices.First(d => d.Serial == "AG0088").configShcema.modules);
+                var form = NewMainWindow();
+                var searcher = Field<NetworkSearcher>(form, "networkSearcher");
+                var found = Field<DataGridView>(searcher, "dgvListFound");
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    if (!searcher.Visible) return;
+                    if (Field<Button>(searcher, "btSearch").Enabled) Call(searcher, "btSearch_Click", null, EventArgs.Empty);
+                    if (found.Rows.Count == 0) return;
+                    timer.Stop();
+                    found.CurrentCell = found.Rows[0].Cells[0];
+                    Call(searcher, "dgvListFound_DoubleClick", null, EventArgs.Empty);
+                };
+                timer.Start();
+                Call(form, "сетевойПоискToolStripMenuItem_Click", null, EventArgs.Empty);
+                var devices = Field<ComboBox>(form, "cbListDevices");
+                Assert.Equal("AGDS - AG0088", devices.Text);
+                PumpUntil(() => !Field<ProgressBar>(form, "progressBar").Visible, 60000);
+                var gps = Field<TreeView>(form, "tvListModules").Nodes.Cast<TreeNode>().Select(n => n.Tag).OfType<GPSSettings>().Single();
+                Assert.Equal("gpsglonass", Encoding.ASCII.GetString(gps.GetGpsMode(null, null)));
+
+                searcher.Shown += (s, e) => searcher.BeginInvoke(new Action(searcher.Close));
+                Call(form, "сетевойПоискToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "AGDS - AG0088" }, devices.Items.Cast<TalraDex>().Select(d => d.descriptorAG));
+                form.Close();
             }
             finally
             {
-                server.Stop();
                 standIn.Kill();
-                form.Close();
             }
         }
 
@@ -244,6 +260,92 @@ namespace BelroLix.Tests
             Assert.Contains(lines, l => l.StartsWith("CONFIG_SCHEMA={"));
             Assert.DoesNotContain(lines, l => l.EndsWith("\r"));
             form.Dispose();
+        }
+
+        const string GpsAndEthernet = "CONFIG_SCHEMA={\"modules\":[{\"name\":\"gps\"},{\"name\":\"ethernet_cfg\"}]}";
+
+        static string Ethernet(FMain form) => Encoding.UTF8.GetString(((IConfigInterface)Field<TreeView>(form, "tvListModules").Nodes[1].Tag).TableCommands[0].getWriteData(null, null));
+
+        [Fact]
+        public void DeviceFileBesideAUsbDeviceShowsItsOwnValuesAndClosingItReadsTheUsbDeviceOnce()
+        {
+            var standIn = StartStandIn(FreePort(), "SERIAL=AG0099");
+            var gpsQueries = 0;
+            standIn.OutputDataReceived += (s, e) => { if (e.Data?.EndsWith("> GPS_MODE=?") == true) Interlocked.Increment(ref gpsQueries); };
+            try
+            {
+                var form = NewMainWindow(true);
+                var devices = Field<ComboBox>(form, "cbListDevices");
+                PumpUntil(() => devices.Items.Count > 0 && gpsQueries == 1);
+                PumpUntil(() => !Field<ProgressBar>(form, "progressBar").Visible, 60000);
+
+                string path = OpenDeviceFile(form, GpsAndEthernet, "GPS_MODE=glonass", "ETHERNET_SETTINGS={\"dhcp\":false,\"ip\":\"192.168.7.77\"}");
+                var gps = (GPSSettings)Field<TreeView>(form, "tvListModules").Nodes[0].Tag;
+                Assert.Equal("glonass", Encoding.ASCII.GetString(gps.GetGpsMode(null, null)));
+                Assert.Contains("\"ip\":\"192.168.7.77\"", Ethernet(form));
+                RunPass(form, "WriteConfig", Field<TalraDex>(form, "currentDevice"));
+                Assert.Contains("GPS_MODE=glonass", File.ReadAllLines(path));
+                Assert.Contains(File.ReadAllLines(path), l => l.StartsWith("ETHERNET_SETTINGS=") && l.Contains("192.168.7.77"));
+                Assert.Equal(1, gpsQueries);
+
+                Call(form, "openDevFromFileToolStripMenuItem_Click", null, EventArgs.Empty);
+                PumpUntil(() => !Field<ProgressBar>(form, "progressBar").Visible, 60000);
+                Thread.Sleep(1000);
+                Application.DoEvents();
+                Assert.Equal(new[] { "AGDS - AG0099" }, devices.Items.Cast<TalraDex>().Select(d => d.descriptorAG));
+                Assert.Equal("AGDS - AG0099", devices.Text);
+                Assert.Equal(2, gpsQueries);
+                form.Close();
+            }
+            finally
+            {
+                standIn.Kill();
+            }
+        }
+
+        [Fact]
+        public void MainWindowShowsTheVersionAndExitKeepsItsPosition()
+        {
+            var form = NewMainWindow();
+            Assert.Equal("Версия:" + typeof(FMain).Assembly.GetName().Version, form.Text);
+            form.Location = new System.Drawing.Point(123, 77);
+            Call(form, "выходToolStripMenuItem_Click", null, EventArgs.Empty);
+            Properties.Settings.Default.Reload();
+            Assert.Equal(new System.Drawing.Point(123, 77), Properties.Settings.Default.FormMainLocation);
+        }
+
+        [Fact]
+        public void SavedSettingsHoldTheSchemaAndEachPagesValueOrNoDeviceIsLogged()
+        {
+            var form = NewMainWindow();
+            string saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".atc");
+            AnswerFileDialog(saved);
+            Call(form, "сохранитьНастройкиToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Contains("Прибор не подключен", Field<RichTextBox>(form, "logTextBox").Text);
+
+            OpenDeviceFile(form, GpsAndEthernet, "GPS_MODE=glonass", "ETHERNET_SETTINGS={\"dhcp\":true}");
+            AnswerFileDialog(saved);
+            Call(form, "сохранитьНастройкиToolStripMenuItem_Click", null, EventArgs.Empty);
+            string[] lines = File.ReadAllLines(saved);
+            Assert.Equal(new[] { "gps", "ethernet_cfg" }, ((ConfigShcema)Call(form, "FindSchema", new object[] { lines })).modules.Select(m => m.name));
+            Assert.Equal(new[] { "GPS_MODE=glonass", "ETHERNET_SETTINGS=" + Ethernet(form) }, lines.Skip(1));
+            form.Close();
+        }
+
+        [Fact]
+        public void LoadedSettingsFillThePages()
+        {
+            var form = NewMainWindow();
+            OpenDeviceFile(form, GpsAndEthernet, "GPS_MODE=glonass", "ETHERNET_SETTINGS={\"dhcp\":true}");
+            string settings = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".atc");
+            File.WriteAllLines(settings, new[] { "GPS_MODE=gps", "ETHERNET_SETTINGS={\"dhcp\":false,\"ip\":\"10.0.0.9\"}" });
+            AnswerFileDialog(settings);
+            Call(form, "загрузитьНастройкиToolStripMenuItem_Click", null, EventArgs.Empty);
+
+            var gps = (GPSSettings)Field<TreeView>(form, "tvListModules").Nodes[0].Tag;
+            Assert.Equal("gps", Encoding.ASCII.GetString(gps.GetGpsMode(null, null)));
+            Assert.Contains("\"ip\":\"10.0.0.9\"", Ethernet(form));
+            form.Close();
         }
     }
 }

@@ -32,12 +32,12 @@ namespace USBDevices
         /// </summary>
         public const int DevicePID = 0x112;
 
-        private const int ConnectTimeoutMs = 300;
+        private const int ConnectTimeoutMs = 3000;
         private const int ReadTimeoutMs = 300;
 
         /// <summary>
         /// Lists the device stand-in if one answers at the configured address: one item with its
-        /// serial and PID 0x112, or an empty list within about 0.3 s when none runs.
+        /// serial and PID 0x112, or an empty list when none runs.
         /// </summary>
         public List<USBDeviceItem> EnumDevices(string method)
         {
@@ -172,7 +172,7 @@ namespace USBDevices
         }
 
         /// <summary>
-        /// TCP connection with a short timeout; null when nothing listens.
+        /// TCP connection, given time for a busy thread pool; null when nothing listens.
         /// </summary>
         private static Socket Connect(IPAddress ip, int port)
         {
