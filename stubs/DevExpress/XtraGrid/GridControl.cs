@@ -541,6 +541,10 @@ namespace DevExpress.XtraGrid
                 return;
             }
             var gc = GridCol(e.ColumnIndex);
+            // As DevExpress, it shows what the row holds when painted: a row may change after the
+            // list raised ListChanged (a read renumbers the rows it has just added).
+            var value = ReadField(GetRowObject(e.RowIndex - Offset), gc);
+            e.Value = check ? (object)(value is bool on && on) : value;
             if (!check)
             {
                 var item = gc?.ColumnEdit;
