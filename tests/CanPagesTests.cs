@@ -29,9 +29,7 @@ namespace BelroLix.Tests
             string path = Path.GetTempFileName();
             string[] lines = { "CONFIG_SCHEMA={\"modules\":[{\"name\":\"" + module + "\"}]}", line };
             File.WriteAllLines(path, lines);
-            var form = new FMain();
-            Field<Timer>(form, "timerDeviceDetect").Enabled = false; // a stand-in may be on the default port
-            form.CreateControl();
+            var form = NewMainWindow(); // no device left listed by an earlier window, no USB search
             var dev = new TalraDex(DryContainer.GetInstance().container, true) { chat = new DeviceChat(form, new FileTransport(lines, path)), configShcema = (ConfigShcema)Call(form, "FindSchema", new object[] { lines }) };
             typeof(FMain).GetField("currentDevice", Hidden).SetValue(form, dev);
             var nodes = Field<TreeView>(form, "tvListModules").Nodes;

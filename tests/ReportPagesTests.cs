@@ -1,11 +1,11 @@
 using System;
-using System.Collections.Generic;
+using System.Collections.Concurrent;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Security.Cryptography;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using BelroLix.Chat;
 using BelroLix.Disp;
@@ -13,6 +13,7 @@ using BelroLix.Reports;
 using DryIoc;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static BelroLix.Tests.CoreTests;
 
 namespace BelroLix.Tests
 {
@@ -22,6 +23,7 @@ namespace BelroLix.Tests
     /// </summary>
     public class ReportPagesTests
     {
+        const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
         static IResolverContext Scope() => DryContainer.GetInstance().container.OpenScope();
         static byte[] B(string s) => Encoding.UTF8.GetBytes(s);
         static JToken J(byte[] b) => JToken.Parse(Encoding.UTF8.GetString(b));
@@ -93,15 +95,15 @@ namespace BelroLix.Tests
             var scope = Scope();
             new Reports.Events(scope);
             var page = new Report(scope);
+            new Form { Controls = { page } }.Show(); // shown before the read, as FMain shows a page
             string json = "{\"parametrs\":[{\"logic_sensor\":\"A\",\"event_num\":2,\"param_type\":0,\"sensor_type\":1,\"lowEdge\":1.5,\"highEdge\":80.0,\"threshold\":40.0,\"function_type\":2,\"use_hysteresis\":false,\"hysteresis_width\":2.0,\"sensor_state\":true},{\"logic_sensor\":\"B\"},{\"logic_sensor\":\"C\"}]}";
             Assert.Equal(1, page.SettingsReadCallback(null, "", B(json), TransferError.success));
-            Assert.Equal(new[] { 1, 2, 3 }, scope.Resolve<IReportConfig>().parametrs.Select(p => p.param_num));
+            Assert.Equal(new[] { "1", "2", "3" }, Find<DataGridView>(page, "gridParams").Rows.Cast<DataGridViewRow>().Skip(1).Select(r => r.Cells["gcSensorNum"].FormattedValue));
             var sent = J(page.GetSettings(null, null));
             Assert.True(JToken.DeepEquals(JToken.Parse(json)["parametrs"][0], sent["parametrs"][0]));
             Assert.Null(sent["parametrs"][0]["param_num"]);
 
             // Deleting the focused first row numbers the rest from 1 again.
-            page.CreateControl();
             Call(page, "repItRemove_Click", null, EventArgs.Empty);
             var rows = scope.Resolve<IReportConfig>().parametrs;
             Assert.Equal(new[] { "B", "C" }, rows.Select(p => p.logic_sensor));
@@ -122,74 +124,79 @@ namespace BelroLix.Tests
             Assert.Equal(new[] { "Не выбрано", "Дверь", "Пожар" }, report.bEventNameList.Select(n => n.Name));
         }
 
-        /// <summary>Answers each container with what reply() makes of its text.</summary>
-        class FakeDevice : IDeviceTransport
+        /// <summary>A device of its own scope on the running device stand-in, whose output lines go to log.</summary>
+        static TalraDex Device(System.Diagnostics.Process standIn, ConcurrentQueue<string> log)
         {
-            readonly Func<string, string> reply;
-            readonly List<byte> input = new List<byte>();
-            readonly Queue<byte[]> output = new Queue<byte[]>();
-            public FakeDevice(Func<string, string> reply) { this.reply = reply; }
-            public bool Open() => true;
-            public int Write(byte[] buff)
+            standIn.OutputDataReceived += (s, e) => log.Enqueue(e.Data ?? "");
+            var form = new Form();
+            form.Handle.ToString();
+            var dev = new TalraDex(DryContainer.GetInstance().container) { chat = new DeviceChat(form, new USBTransport(new USBDevices.USBDeviceAG().EnumDevices("")[0])) };
+            Assert.True(dev.chat.Open());
+            return dev;
+        }
+
+        [Fact]
+        public void Printer_uploads_prints_and_downloads_an_image_on_the_device_stand_in()
+        {
+            var standIn = StartStandIn(FreePort(), "SERIAL=AG0022");
+            try
             {
-                input.AddRange(buff);
-                var list = new List<ContainerEntity>();
-                int used = Agtp.ParseBytes(input.ToArray(), list);
-                if (used > 0) input.RemoveRange(0, used);
-                foreach (var c in list)
-                    lock (output)
-                        output.Enqueue(Agtp.MakeFrame(new List<ContainerEntityAck> { new ContainerEntityAck { ackuniq = c.uniq, data = B(reply(Encoding.UTF8.GetString(c.data))) } }));
-                return buff.Length;
+                var log = new ConcurrentQueue<string>();
+                var dev = Device(standIn, log);
+                var page = new Printer(dev.scope);
+                page.GetUserControl(null, dev);
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bmp"), name = Path.GetFileName(file);
+                new Bitmap(300, 200).Save(file, ImageFormat.Bmp);
+                long size = new FileInfo(file).Length;
+                AnswerFileDialog(file);
+                Call(page, "button1_Click", null, EventArgs.Empty);
+                Call(page, "button2_Click", null, EventArgs.Empty);
+                PumpUntil(() => Find<ProgressBar>(page, "pbProgressUpdate").Value == size);
+
+                Call(page, "button3_Click", null, EventArgs.Empty);
+                Call(page, "button4_Click", null, EventArgs.Empty);
+                PumpUntil(() => log.Any(l => l.Contains($"printing {name} ({size} bytes) on ")) && log.Any(l => l.Contains("printing the test page on ")));
+
+                // The device sends the stored image back into the folder picked.
+                string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().GetField("owner", Hidden)?.GetValue(f)).OfType<FolderBrowserDialog>().FirstOrDefault();
+                    if (dialog == null) return;
+                    timer.Stop();
+                    dialog.SelectedPath = folder;
+                    ((Button)typeof(FolderBrowserDialog).GetField("okButton", Hidden).GetValue(dialog)).PerformClick();
+                };
+                timer.Start();
+                Call(page, "button5_Click", null, EventArgs.Empty);
+                PumpUntil(() => Find<Button>(page, "button5").Enabled);
+                Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine(folder, name)));
             }
-            public byte[] Read(int bytes, bool silent = false)
+            finally
             {
-                lock (output)
-                    if (output.Count > 0) return output.Dequeue();
-                Thread.Sleep(5);
-                return null;
+                standIn.Kill();
             }
         }
 
         [Fact]
-        public void Printer_uploads_an_image_in_chunks_with_its_md5()
+        public void TransNav_play_button_makes_the_device_stand_in_play_the_chosen_ringtone()
         {
-            var image = new byte[150000];
-            new Random(7).NextBytes(image);
-            string file = Path.Combine(Path.GetTempPath(), "agconf-test.bmp");
-            File.WriteAllBytes(file, image);
-            var got = new MemoryStream();
-            var offsets = new List<int>();
-            JToken prepare = null;
-            var form = new Form();
-            var handle = form.Handle;
-            var dev = new TalraDex(DryContainer.GetInstance().container);
-            dev.chat = new DeviceChat(form, new FakeDevice(cmd =>
+            var standIn = StartStandIn(FreePort(), "SERIAL=AG0023");
+            try
             {
-                var parts = cmd.Split(new[] { ':' }, 2);
-                var p = JToken.Parse(parts[1]);
-                if (parts[0] == "PREPARE_IMAGE") prepare = p;
-                else
-                {
-                    offsets.Add((int)p["offset"]);
-                    var data = Convert.FromBase64String((string)p["data"]);
-                    got.Write(data, 0, data.Length);
-                }
-                return parts[0] + ":{\"response\":\"ok\"}";
-            }));
-            var page = new Printer(dev.scope);
-            page.GetUserControl(null, dev);
-            Find<TextBox>(page, "tbFwFile").Text = file;
-            var print = Find<Button>(page, "button3");
-            print.Enabled = false;
-            Call(page, "button2_Click", null, EventArgs.Empty);
-            for (var end = DateTime.Now.AddSeconds(20); !print.Enabled && DateTime.Now < end;)
-                Application.DoEvents();
-
-            Assert.True(print.Enabled);
-            Assert.Equal(new[] { 0, 65536, 131072 }, offsets);
-            Assert.Equal(image, got.ToArray());
-            Assert.Equal(150000, (int)prepare["file_size"]);
-            Assert.Equal(string.Concat(MD5.Create().ComputeHash(image).Select(x => x.ToString("x2"))), (string)prepare["md5"]);
+                var log = new ConcurrentQueue<string>();
+                var dev = Device(standIn, log);
+                var page = new TransNavControl(dev.scope);
+                page.GetUserControl(null, dev);
+                Find<ComboBox>(page, "cmbxRingtone").SelectedIndex = 3;
+                Call(page, "button1_Click", null, EventArgs.Empty);
+                PumpUntil(() => log.Any(l => l.Contains("playing ringtone 3")));
+            }
+            finally
+            {
+                standIn.Kill();
+            }
         }
     }
 }
