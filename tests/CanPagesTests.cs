@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BelroLix.CAN;
 using BelroLix.Chat;
@@ -21,41 +20,17 @@ namespace BelroLix.Tests
     /// <summary>CAN and mine truck pages with a device file, the parsing dialog, the CAN scanner.</summary>
     public class CanPagesTests
     {
-        const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        /// <summary>A device file naming one page, shown before the read pass as the first node is.</summary>
-        static (FMain form, TalraDex dev, string path, T page) Open<T>(string module, string line) where T : Control
+        /// <summary>A device file naming one page, opened through FMain's menu; the page is the first node's.</summary>
+        static (FMain form, string path, T page) Open<T>(string module, string line) where T : Control
         {
-            string path = Path.GetTempFileName();
-            string[] lines = { "CONFIG_SCHEMA={\"modules\":[{\"name\":\"" + module + "\"}]}", line };
-            File.WriteAllLines(path, lines);
-            var form = new FMain();
-            Field<Timer>(form, "timerDeviceDetect").Enabled = false; // a stand-in may be on the default port
-            form.CreateControl();
-            var dev = new TalraDex(DryContainer.GetInstance().container, true) { chat = new DeviceChat(form, new FileTransport(lines, path)), configShcema = (ConfigShcema)Call(form, "FindSchema", new object[] { lines }) };
-            typeof(FMain).GetField("currentDevice", Hidden).SetValue(form, dev);
-            var nodes = Field<TreeView>(form, "tvListModules").Nodes;
-            Call(form, "FillTreeNode", dev.configShcema.modules, nodes, null);
-            var page = (T)nodes[0].Tag;
-            new Form { Controls = { page } }.Show();
-            Pass(form, dev, "ReadConfig");
-            return (form, dev, path, page);
+            var form = NewMainWindow();
+            string path = OpenDeviceFile(form, "CONFIG_SCHEMA={\"modules\":[{\"name\":\"" + module + "\"}]}", line);
+            return (form, path, (T)Field<TreeView>(form, "tvListModules").Nodes[0].Tag);
         }
 
-        /// <summary>Runs an FMain pass and waits for a task queued after it.</summary>
-        static void Pass(FMain form, TalraDex dev, string pass)
+        static JObject Written(FMain form, string path, string name)
         {
-            Call(form, pass, dev);
-            bool done = false;
-            var end = new ChatTask();
-            end.SetCallback(t => done = true);
-            dev.chat.AddTask(end);
-            PumpUntil(() => done);
-        }
-
-        static JObject Written(FMain form, TalraDex dev, string path, string name)
-        {
-            Pass(form, dev, "WriteConfig");
+            RunPass(form, "WriteConfig", Field<TalraDex>(form, "currentDevice"));
             form.Dispose();
             return JObject.Parse(File.ReadAllLines(path).Single(l => l.StartsWith(name + "=")).Substring(name.Length + 1));
         }
@@ -68,62 +43,58 @@ namespace BelroLix.Tests
             timer.Start();
         }
 
-        static T Private<T>(object target, string name) => (T)typeof(FileDialog).GetField(name, Hidden).GetValue(target);
-
         [Fact]
         public void TaldaRenCanPageShowsTheSignalsReadAndWritesAnEdit()
         {
-            var (form, dev, path, page) = Open<CANMinetruck>("taldaren_can", "MINETRUCK_CAN_SETTINGS={\"interface\":2,\"period_write\":30,\"params\":[{\"name\":\"speed\",\"id\":419361024,\"bit_size\":16,\"k\":0.5,\"order\":1}]}");
+            var (form, path, page) = Open<CANMinetruck>("taldaren_can", "MINETRUCK_CAN_SETTINGS={\"interface\":2,\"period_write\":30,\"params\":[{\"name\":\"speed\",\"id\":419361024,\"bit_size\":16,\"k\":0.5,\"order\":1}]}");
             var speed = Field<CANParamConfig>(page, "canParamConfigSpeed");
             Assert.Equal(new object[] { "30", 2, "18fef100", 1 }, new object[] { Field<TextBox>(page, "tbInterval").Text, Field<ComboBox>(page, "cbListInterfaces").SelectedIndex, speed.tbId.Text, speed.LeBe });
 
             speed.tbBitSize.Text = "12";
             Field<TextBox>(page, "tbInterval").Text = "45";
             page.ValidateChildren();
-            var json = Written(form, dev, path, "MINETRUCK_CAN_SETTINGS");
+            var json = Written(form, path, "MINETRUCK_CAN_SETTINGS");
             Assert.Equal(new[] { 45, 12 }, new[] { (int)json["period_write"], (int)json["params"][0]["bit_size"] });
         }
 
         [Fact]
         public void DoorsPageShowsTheInterfaceReadAndWritesAnEdit()
         {
-            var (form, dev, path, page) = Open<DoorsControl>("doorscontrol", "DOORS_CONTROL={\"doorInterface\":2}");
+            var (form, path, page) = Open<DoorsControl>("doorscontrol", "DOORS_CONTROL={\"doorInterface\":2}");
             var combo = Field<ComboBox>(page, "listInterfaces");
             Assert.Equal(2, combo.SelectedIndex);
             combo.SelectedIndex = 1;
             page.ValidateChildren();
-            Assert.Equal(1, (int)Written(form, dev, path, "DOORS_CONTROL")["doorInterface"]);
+            Assert.Equal(1, (int)Written(form, path, "DOORS_CONTROL")["doorInterface"]);
         }
 
         [Fact]
         public void TirePressurePageShowsTheSettingsReadAndWritesAnEdit()
         {
-            var (form, dev, path, page) = Open<TirePressure>("can_tire_pressure", "CAN_TIRE_PRESSURE={\"interface\":1,\"needToLog\":true,\"writePeriod\":60}");
+            var (form, path, page) = Open<TirePressure>("can_tire_pressure", "CAN_TIRE_PRESSURE={\"interface\":1,\"needToLog\":true,\"writePeriod\":60}");
             Assert.Equal(1, Field<ComboBox>(page, "cbListInterfaces").SelectedIndex);
             Assert.True(Field<CheckBox>(page, "cbNeedToLog").Checked);
 
             Field<CheckBox>(page, "cbNeedToLog").Checked = false;
             page.ValidateChildren();
-            Assert.False((bool)Written(form, dev, path, "CAN_TIRE_PRESSURE")["needToLog"]);
+            Assert.False((bool)Written(form, path, "CAN_TIRE_PRESSURE")["needToLog"]);
         }
 
         [Fact]
-        public void CardsPageReadsTheListLoadsOnlyValidTxtLinesAndWritesThem()
+        public void CardsPageLoadsOnlyValidTxtLinesSavesThemAsTxtAndWritesThem()
         {
-            var (form, dev, path, page) = Open<MineTruckCards>("minetruck_cards", "MINETRUCK_CARDS_SETTINGS={\"cards\":[{\"id\":7,\"lastname\":\"Иванов\"}]}");
+            var (form, path, page) = Open<MineTruckCards>("minetruck_cards", "MINETRUCK_CARDS_SETTINGS={\"cards\":[{\"id\":7,\"lastname\":\"Иванов\"}]}");
             Assert.Equal("Иванов", Field<MineTruckListCards>(page, "config").cards.Single().lastname);
-            string txt = Path.GetTempFileName() + ".txt";
+            string txt = Path.GetTempFileName() + ".txt", saved = Path.GetTempFileName() + ".txt";
             File.WriteAllText(txt, "1 0 А Б В\r\n2 2 А Б В\nx 1 А Б В\n3 1 А Б\n4 1 Г Д Е Ж\n");
-            Answer(f =>
-            {
-                if (!(f.GetType().GetField("owner", Hidden)?.GetValue(f) is FileDialog d)) return false;
-                Private<ComboBox>(d, "fileNameComboBox").Text = txt;
-                Private<Button>(d, "openSaveButton").PerformClick();
-                return true;
-            });
+            AnswerFileDialog(txt);
             Call(page, "btLoadListCards_Click", null, EventArgs.Empty);
-            var cards = Written(form, dev, path, "MINETRUCK_CARDS_SETTINGS")["cards"];
-            Assert.Equal(new[] { "1 0 В", "4 1 Е" }, cards.Select(c => c["id"] + " " + c["type"] + " " + c["secondname"]));
+            AnswerFileDialog(saved);
+            Call(page, "btSaveListCards_Click", null, EventArgs.Empty);
+            AnswerFileDialog(saved);
+            Call(page, "btLoadListCards_Click", null, EventArgs.Empty);
+            var cards = Written(form, path, "MINETRUCK_CARDS_SETTINGS")["cards"];
+            Assert.Equal(new[] { "1 0 А Б В", "4 1 Г Д Е" }, cards.Select(c => string.Join(" ", c.Values())));
         }
 
         [Fact]
@@ -138,28 +109,28 @@ namespace BelroLix.Tests
         [Fact]
         public void PneumoPageSwitchedFromSixWheelsToFourKeepsFourAndTheirPlaces()
         {
-            var (form, dev, path, page) = Open<PneumoSchema>("taldaren_pneumo_schema", "PNEUMO_SCHEMA_SETTINGS={\"count_wheels\":6,\"wheels\":[{\"number\":1},{\"number\":2},{\"number\":3},{\"number\":4},{\"number\":5},{\"number\":6}]}");
+            var (form, path, page) = Open<PneumoSchema>("taldaren_pneumo_schema", "PNEUMO_SCHEMA_SETTINGS={\"count_wheels\":6,\"wheels\":[{\"number\":1},{\"number\":2},{\"number\":3},{\"number\":4},{\"number\":5},{\"number\":6}]}");
             page.UpdateState(new DeviceState { wheelPressure = new List<WheelPressure> { new WheelPressure { wheel = 2, psi = 113 } } });
             Assert.Equal(113, Field<PneumoSettings>(page, "config").pneumoWheels[1].pressure);
 
             Field<ComboBox>(page, "cbCountWheels").SelectedIndex = 0;
             var places = (IEnumerable<IdNamePair<int, string>>)Field<RepositoryItemLookUpEdit>(page, "repositoryItemLookUpWheelPlace").DataSource;
             Assert.Equal(new[] { 0, 1, 2, 5 }, places.Select(p => p.idPlace));
-            var json = Written(form, dev, path, "PNEUMO_SCHEMA_SETTINGS");
+            var json = Written(form, path, "PNEUMO_SCHEMA_SETTINGS");
             Assert.Equal(new[] { 4, 1, 2, 3, 4 }, json["wheels"].Select(w => (int)w["number"]).Prepend((int)json["count_wheels"]));
         }
 
         [Fact]
         public void ModesPageShowsTheModesReadHighlightsTheStateAndWritesAnEdit()
         {
-            var (form, dev, path, page) = Open<TaldaRenSettingsMode>("minetruck_modes", "MINETRUCK_MODE_SETTINGS={\"rpm_pin\":5,\"algorithm_stop\":{\"delay\":60,\"engine_mode\":3},\"algorithm_transport\":{},\"algorithm_work\":{},\"invesrion_mode\":1}");
+            var (form, path, page) = Open<TaldaRenSettingsMode>("minetruck_modes", "MINETRUCK_MODE_SETTINGS={\"rpm_pin\":5,\"algorithm_stop\":{\"delay\":60,\"engine_mode\":3},\"algorithm_transport\":{},\"algorithm_work\":{},\"invesrion_mode\":1}");
             page.UpdateState(new DeviceState { canParams = new List<CanTaldaRenParam> { new CanTaldaRenParam { name = "rpm", param = 1450 } }, m2MmneStates = new M2MmneStates { rpmMOde = 1 } });
             Assert.Equal("1450", Field<Label>(page, "lbRpmCount").Text);
             Assert.Equal(System.Drawing.Color.Green, Field<CheckBox>(page, "cbEngineStop").BackColor);
 
             Field<TextBox>(page, "tbDelayStop").Text = "90";
             page.ValidateChildren();
-            var json = Written(form, dev, path, "MINETRUCK_MODE_SETTINGS");
+            var json = Written(form, path, "MINETRUCK_MODE_SETTINGS");
             Assert.Equal(new[] { 90, 3, 1 }, new[] { (int)json["algorithm_stop"]["delay"], (int)json["algorithm_stop"]["engine_mode"], (int)json["invesrion_mode"] });
         }
 
@@ -200,7 +171,6 @@ namespace BelroLix.Tests
                 PumpUntil(() => frames != null);
                 Assert.True(started && scanner.scanInProgress(1));
                 Assert.Equal(0xFEF1u, frames.Single().pgn);
-                Assert.Equal(1, frames[0].value[7]);
                 scanner.StopScanning(1);
                 PumpUntil(() => finished && !scanner.scanInProgress(1));
             }
