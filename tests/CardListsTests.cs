@@ -26,7 +26,7 @@ namespace BelroLix.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".atc");
             File.WriteAllLines(path, new[] { line });
-            Assert.NotEqual(IntPtr.Zero, form.Handle);
+            form.Handle.ToString(); // the chat invokes on the form
             Call(form, "SetDevChat", new DeviceChat(form, new FileTransport(new[] { line }, path)));
             return path;
         }
@@ -47,21 +47,6 @@ namespace BelroLix.Tests
                 timer.Stop();
                 act(f);
                 f.DialogResult = DialogResult.OK;
-            };
-            timer.Start();
-        }
-
-        /// <summary>Answers the next Mono file dialog with the path.</summary>
-        static void PickFile(FileDialog dialog, string path)
-        {
-            Func<string, Control> part = name => (Control)typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (part("openSaveButton").FindForm()?.Visible != true) return;
-                timer.Stop();
-                part("fileNameComboBox").Text = path;
-                ((Button)part("openSaveButton")).PerformClick();
             };
             timer.Start();
         }
@@ -181,7 +166,7 @@ namespace BelroLix.Tests
             var form = new CalibratorList();
             form.CreateControl();
 
-            PickFile(Field<OpenFileDialog>(form, "openFileDialog2"), txt);
+            AnswerFileDialog(txt);
             Call(form, "btnReadTxtFile_Click", null, EventArgs.Empty);
 
             var rows = Rows<Calibrator>(form, "bsBaseCalibrators");
@@ -200,9 +185,9 @@ namespace BelroLix.Tests
             var form = new CalibratorList();
             form.CreateControl();
 
-            PickFile(Field<OpenFileDialog>(form, "openFileDialog1"), source);
+            AnswerFileDialog(source);
             Call(form, "btnReadFromFile_Click", null, EventArgs.Empty);
-            PickFile(Field<SaveFileDialog>(form, "saveFileDialog1"), target);
+            AnswerFileDialog(target);
             Call(form, "btnWriteToFile_Click", null, EventArgs.Empty);
 
             var saved = JsonConvert.DeserializeObject<CalibratorJson>(File.ReadAllText(target));
