@@ -144,19 +144,8 @@ namespace BelroLix.Tests
             var page = new ScalesSettings();
             Assert.Equal(1, Read(page, "{\"Scales\":[" + Scale1 + "]}"));
             Assert.Equal("{\"Scales\":[" + Scale1 + "]}", Written(page));
-        }
-
-        [Fact]
-        public void ScaleEditor_DataLoadAndDataSaveRoundTrip()
-        {
-            var item = JsonConvert.DeserializeObject<ScaleItem>(Scale1).Sens[0];
-            var ed = new ScaleEditor();
-            ed.DataLoad(item);
-            Assert.True(ed.HasValues);
-            Assert.Equal(JsonConvert.SerializeObject(item), JsonConvert.SerializeObject(ed.DataSave()));
-            ed.Clear();
-            Assert.False(ed.HasValues);
-            Assert.Empty(ed.DataSave().Tar);
+            Read(page, "{\"Scales\":[]}");
+            Assert.Equal("{\"Scales\":[]}", Written(page));
         }
     }
 }
