@@ -20,10 +20,6 @@ namespace BelroLix
         protected TalraDex agDev;
         protected IConfigInterface parrent;
 
-        public ConfigBase()
-        {
-        }
-
         public ConfigBase(IResolverContext scope)
         {
             this.scope = scope;

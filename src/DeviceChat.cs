@@ -142,7 +142,7 @@ namespace BelroLix
 
             if (arguments.Length == 2)
             {
-                // The value part goes back as ASCII bytes and the Value field is always empty. A
+                // The value part goes back as ASCII bytes and the param part is always empty. A
                 // line with no '=' yields all empty results.
                 return (arguments[0], "", Encoding.ASCII.GetBytes(arguments[1]));
             }

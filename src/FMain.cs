@@ -373,10 +373,11 @@ namespace BelroLix
         }
 
         /// <summary>
-        /// Only jwo and jrw commands whose getWriteData returns non-null are used. Each produces
-        /// two forms: "name=value" for the file line and "name:value" for the device. For example,
-        /// name "APN" with data "x" gives "APN=x" and "APN:x". When task is null, only lines are
-        /// collected. Unlike the read pass, TableCommands must be non-null for every tagged node.
+        /// Only jwo, jrw and rw commands whose getWriteData returns non-null are used. Each produces
+        /// two forms: "name=value" for the file line and "name:value" for the device ("name=value;"
+        /// for an rw command). For example, name "APN" with data "x" gives "APN=x" and "APN:x".
+        /// When task is null, only lines are collected. Unlike the read pass, TableCommands must be
+        /// non-null for every tagged node.
         /// </summary>
         public void FillWriteCmdStruct(TreeNode parentNode, ChatTask task, List<string> ListCommands)
         {
@@ -830,9 +831,9 @@ namespace BelroLix
 
         /// <summary>
         /// Read commands are built only to find the callback for each name. The task is never
-        /// queued, and each "name=value" line is fed to that callback as "name:value", as if the
-        /// device had answered. Lines without '=', CONFIG_SCHEMA lines and names without a matching
-        /// read command are skipped.
+        /// queued, and each "name=value" line is fed to that callback in the form of its query
+        /// ("name:value" or "name=value"), as if the device had answered. Lines without '=',
+        /// CONFIG_SCHEMA lines and names without a matching read command are skipped.
         /// </summary>
         private void загрузитьНастройкиToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -108,9 +108,7 @@ namespace BelroLix.Tests
         [Fact]
         public void CalibratorListGetsTheStateFromFMainAndEditsTheAddedCard()
         {
-            var main = new FMain();
-            Field<Timer>(main, "timerDeviceDetect").Stop();
-            main.CreateControl();
+            var main = NewMainWindow();
             var dev = new Chat.TalraDex(DryContainer.GetInstance().container, true) { chat = new DeviceChat(main, new FileTransport(new string[0], "")) };
             typeof(FMain).GetField("currentDevice", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, dev);
             var form = Field<CalibratorList>(main, "formCalibrator");

@@ -87,8 +87,8 @@ namespace BelroLix.CAN
         {
             
             // Serializes the object the controls are bound to, so edits made in the panel are what
-            // gets written. Before the first successful read, config is null and the payload is
-            // the JSON literal null.
+            // gets written. Until Load has resolved config, it is null and the payload is the
+            // JSON literal null.
             var json = JsonConvert.SerializeObject(config);
 
 

@@ -95,11 +95,7 @@ namespace DryIoc
                 Root.registrations.TryGetValue(serviceType, out registration);
             }
             if (registration == null)
-            {
-                if (ifUnresolved == IfUnresolved.Throw)
-                    throw new ContainerException("Unable to resolve " + serviceType + ": it is not registered");
-                return null;
-            }
+                throw new ContainerException("Unable to resolve " + serviceType + ": it is not registered");
 
             if (registration.Item2 == null)
                 return Create(registration.Item1);

@@ -30,8 +30,7 @@ namespace DryIoc
 
     public enum IfUnresolved
     {
-        Throw,
-        ReturnDefault
+        Throw
     }
 
     public enum FactoryType
@@ -51,9 +50,6 @@ namespace DryIoc
 
         /// <summary>One instance per scope.</summary>
         public static readonly IReuse Scoped = new ScopedReuse();
-
-        /// <summary>A new instance on every resolve.</summary>
-        public static readonly IReuse Transient = null;
     }
 
     public class ContainerException : InvalidOperationException

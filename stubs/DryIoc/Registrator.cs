@@ -16,10 +16,5 @@ namespace DryIoc
         {
             return registrator.IsRegistered(typeof(TService));
         }
-
-        public static bool IsRegistered(this IRegistrator registrator, Type serviceType)
-        {
-            return registrator.IsRegistered(serviceType);
-        }
     }
 }

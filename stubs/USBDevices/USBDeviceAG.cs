@@ -27,11 +27,6 @@ namespace USBDevices
         /// </summary>
         public const string DefaultAddress = "127.0.0.1:34570";
 
-        /// <summary>
-        /// Product id of the telematics device.
-        /// </summary>
-        public const int DevicePID = 0x112;
-
         private const int ConnectTimeoutMs = 3000;
         private const int ReadTimeoutMs = 300;
 

@@ -28,10 +28,5 @@ namespace USBDevices
         /// Open connection to the device, null until Open succeeds.
         /// </summary>
         internal Socket connection;
-
-        public override string ToString()
-        {
-            return Serial;
-        }
     }
 }
