@@ -905,6 +905,8 @@ namespace BelroLix
                 // No read is started while the list is rebound; the device left selected is read once below.
                 cbListDevices.SelectedIndexChanged -= cbListDevices_SelectedIndexChanged;
                 cbListDevices.SelectedIndex = -1;
+                // The file's pages leave the tree before its scope is disposed.
+                tvListModules.Nodes.Clear();
                 listDevices.Where(item => item.state == AGUsbState.stRemoved).ForEach(i => i.Dispose());
                 listDevices.RemoveAll(item => item.state == AGUsbState.stRemoved);
                 Invoke(new Action(() =>

@@ -279,7 +279,8 @@ namespace BelroLix.Tests
                 PumpUntil(() => devices.Items.Count > 0 && gpsQueries == 1);
                 PumpUntil(() => !Field<ProgressBar>(form, "progressBar").Visible, 60000);
 
-                string path = OpenDeviceFile(form, GpsAndEthernet, "GPS_MODE=glonass", "ETHERNET_SETTINGS={\"dhcp\":false,\"ip\":\"192.168.7.77\"}");
+                string path = OpenDeviceFile(form, "CONFIG_SCHEMA={\"modules\":[{\"name\":\"gps\"},{\"name\":\"ethernet_cfg\"},{\"name\":\"serial_interfaces\"},{\"name\":\"printer\"}]}", "GPS_MODE=glonass",
+                    "ETHERNET_SETTINGS={\"dhcp\":false,\"ip\":\"192.168.7.77\"}", "SERIAL_INTERFACE_SETTINGS={\"interfaces\":[{\"name\":\"RS-485\"}]}", "PRINTER_SETTINGS={\"interface\":1}");
                 var gps = (GPSSettings)Field<TreeView>(form, "tvListModules").Nodes[0].Tag;
                 Assert.Equal("glonass", Encoding.ASCII.GetString(gps.GetGpsMode(null, null)));
                 Assert.Contains("\"ip\":\"192.168.7.77\"", Ethernet(form));
@@ -288,6 +289,8 @@ namespace BelroLix.Tests
                 Assert.Contains(File.ReadAllLines(path), l => l.StartsWith("ETHERNET_SETTINGS=") && l.Contains("192.168.7.77"));
                 Assert.Equal(1, gpsQueries);
 
+                // Closing with a page shown that the file's printer page follows.
+                Field<TreeView>(form, "tvListModules").SelectedNode = Field<TreeView>(form, "tvListModules").Nodes[1];
                 Call(form, "openDevFromFileToolStripMenuItem_Click", null, EventArgs.Empty);
                 PumpUntil(() => !Field<ProgressBar>(form, "progressBar").Visible, 60000);
                 Thread.Sleep(1000);
