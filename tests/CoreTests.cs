@@ -42,22 +42,29 @@ namespace BelroLix.Tests
             Assert.True(condition());
         }
 
-        /// <summary>Answers the next Mono file dialog, whoever opens it, with the path.</summary>
-        internal static void AnswerFileDialog(string path)
+        internal const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        /// <summary>Acts on the next Mono common dialog of type T, whoever opens it, from a timer on the UI thread.</summary>
+        internal static void AnswerDialog<T>(Action<T> act) where T : CommonDialog
         {
-            const BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var dialog = Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().GetField("owner", hidden)?.GetValue(f)).OfType<FileDialog>().FirstOrDefault();
+                var dialog = Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().GetField("owner", Hidden)?.GetValue(f)).OfType<T>().FirstOrDefault();
                 if (dialog == null) return;
                 timer.Stop();
-                Func<string, Control> part = name => (Control)typeof(FileDialog).GetField(name, hidden).GetValue(dialog);
-                part("fileNameComboBox").Text = path;
-                ((Button)part("openSaveButton")).PerformClick();
+                act(dialog);
             };
             timer.Start();
         }
+
+        /// <summary>Answers the next Mono file dialog with the path.</summary>
+        internal static void AnswerFileDialog(string path) => AnswerDialog<FileDialog>(dialog =>
+        {
+            Func<string, Control> part = name => (Control)typeof(FileDialog).GetField(name, Hidden).GetValue(dialog);
+            part("fileNameComboBox").Text = path;
+            ((Button)part("openSaveButton")).PerformClick();
+        });
 
         /// <summary>
         /// Makes a device file with the given lines and opens it with Файл→Открыть файл прибора,

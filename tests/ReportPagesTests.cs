@@ -23,7 +23,6 @@ namespace BelroLix.Tests
     /// </summary>
     public class ReportPagesTests
     {
-        const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
         static IResolverContext Scope() => DryContainer.GetInstance().container.OpenScope();
         static byte[] B(string s) => Encoding.UTF8.GetBytes(s);
         static JToken J(byte[] b) => JToken.Parse(Encoding.UTF8.GetString(b));
@@ -159,16 +158,11 @@ namespace BelroLix.Tests
 
                 // The device sends the stored image back into the folder picked.
                 string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
+                AnswerDialog<FolderBrowserDialog>(dialog =>
                 {
-                    var dialog = Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().GetField("owner", Hidden)?.GetValue(f)).OfType<FolderBrowserDialog>().FirstOrDefault();
-                    if (dialog == null) return;
-                    timer.Stop();
                     dialog.SelectedPath = folder;
                     ((Button)typeof(FolderBrowserDialog).GetField("okButton", Hidden).GetValue(dialog)).PerformClick();
-                };
-                timer.Start();
+                });
                 Call(page, "button5_Click", null, EventArgs.Empty);
                 PumpUntil(() => Find<Button>(page, "button5").Enabled);
                 Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine(folder, name)));
