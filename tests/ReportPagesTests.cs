@@ -110,6 +110,19 @@ namespace BelroLix.Tests
         }
 
         [Fact]
+        public void Logic_sensors_keep_the_bus_sensor_in_use_when_the_parameters_change()
+        {
+            var scope = Scope();
+            var report = new Report(scope);
+            scope.Resolve<IParJson>().Parameters.Add(new ParamItem { Type_Param = 200 });
+            scope.Resolve<IModBusConfig>().sensors.Add(new ModBusSensorItem { sensor_name = "Датчик шины" });
+            var page = (LogicSensors)report.GetUserControl(new TreeNode { Name = "Logic_sensors" }, null);
+            new Form { Controls = { page } }.Show();
+            ((NotifySettings)scope.Resolve<IParJson>()).NotifyConfigChanged();
+            Assert.Equal(new[] { "Датчик шины" }, page.bNameList.Select(n => n.Name));
+        }
+
+        [Fact]
         public void Report_events_are_numbered_written_and_listed_on_the_report_page()
         {
             var scope = Scope();

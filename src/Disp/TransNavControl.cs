@@ -9,6 +9,7 @@ namespace BelroLix.Disp
     using DryIoc;
 
     using BelroLix;
+    using System.Linq;
     using System.Text;
     using BelroLix.Chat;
 
@@ -95,7 +96,7 @@ namespace BelroLix.Disp
 
         public int WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (Object.Equals(written, result))
+            if (written.SequenceEqual(result))
                 return 1;
             else
                 return 0;
@@ -116,7 +117,7 @@ namespace BelroLix.Disp
         private void cmbxRingtone_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Index 0 is the silent entry, so there is nothing to play.
-            this.button1.Enabled = cmbxRingtone.SelectedIndex != 0;
+            this.button1.Enabled = cmbxRingtone.SelectedIndex > 0;
         }
 
         private void TransNavControl_Load(object sender, EventArgs e)
@@ -177,6 +178,7 @@ namespace BelroLix.Disp
             this.button1.Text = "Воспроизвести";
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.button1.Enabled = false;
             // 
             // label1
             // 

@@ -174,7 +174,7 @@ namespace BelroLix.Reports
             this.gcRemove.VisibleIndex = 5;
 
             this.repItRemove.AutoHeight = false;
-            this.repItRemove.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Plus) });
+            this.repItRemove.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete) });
             this.repItRemove.Name = "repItRemove";
             this.repItRemove.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
             this.repItRemove.Click += new System.EventHandler(this.repItRemove_Click_1);

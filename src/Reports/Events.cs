@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Text;
 using VoiceCommunication;
 
@@ -52,7 +53,7 @@ namespace BelroLix.Reports
 
         public int WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (Equals(written, result)) return 1;
+            if (written.SequenceEqual(result)) return 1;
             else return 0;
         }
 

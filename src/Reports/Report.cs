@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel.DataAnnotations;
@@ -81,7 +82,7 @@ namespace BelroLix.Reports
 
         public int WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (object.Equals(written, result))
+            if (written.SequenceEqual(result))
                 return 1;
             else
                 return 0;

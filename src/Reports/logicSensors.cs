@@ -123,6 +123,9 @@ namespace BelroLix.Reports
                 repItParametrType.DataSource = bNameList;
 
                 gridLogicSensors.RefreshDataSource();
+
+                // Clearing dropped the bus sensors too: the full rebuild puts them back.
+                ModbusConfig_PropertyChanged(sender, new PropertyChangedEventArgs("sensors"));
             }
         }
 
