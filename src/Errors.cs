@@ -2,6 +2,6 @@ namespace BelroLix
 {
     public enum Errors
     {
-        NO_ERROR = 0
+        NO_ERROR = 1
     }
 }
