@@ -74,7 +74,7 @@ namespace BelroLix
             {
                 (string cmd, var data) = devChat.ParseCommandJson(result);
                 var calibrator_JSON = System.Text.Encoding.UTF8.GetString(data);
-                calibrators_set = JsonConvert.DeserializeObject<CalibratorJson>(calibrator_JSON);
+                calibrators_set = JsonConvert.DeserializeObject<CalibratorJson>(calibrator_JSON) ?? calibrators_set;
                 var pretty_calibrator = JsonConvert.SerializeObject(calibrators_set);
                 ret = 1;
                 if (calibrators_set != null)
@@ -135,7 +135,7 @@ namespace BelroLix
 
         public int BaseWriteCallback(byte[] written, byte[] result, TransferError errCode)
         {
-            if (Equals(written, result))
+            if (written.SequenceEqual(result))
                 return 1;
             else
                 return 0;
@@ -191,7 +191,7 @@ namespace BelroLix
                 string fileText = System.IO.File.ReadAllText(filename);
                 // The whole set is replaced, upgrade value included. The "show deleted" checkbox
                 // is not applied here, so deleted entries from the file are always shown.
-                calibrators_set = JsonConvert.DeserializeObject<CalibratorJson>(fileText);
+                calibrators_set = JsonConvert.DeserializeObject<CalibratorJson>(fileText) ?? calibrators_set;
                 bsBaseCalibrators.DataSource = null;
                 bsBaseCalibrators.DataSource = calibrators_set.calibrators;
             }
@@ -242,7 +242,7 @@ namespace BelroLix
                             else
                                 calibrator.Enabled = false;
                             calibrator.Deleted = false;
-                            if (words[2] != null)
+                            if (words[2] != "")
                             {
                                 if (words[2].Contains('.'))
                                 {
@@ -255,7 +255,7 @@ namespace BelroLix
                                     if (words[2].Last() == 'h' || words[2].Last() == 'H')
                                 {
                                     // A trailing h or H marks hex: "1A2Bh" gives 0x1A2B = 6699.
-                                    calibrator.CardID = Convert.ToInt32(words[2].TrimEnd('h', 'H'), 16);
+                                    calibrator.CardID = Convert.ToUInt32(words[2].TrimEnd('h', 'H'), 16);
                                 }
                                 else
                                 {
@@ -284,7 +284,7 @@ namespace BelroLix
             {
                 string filename = openFileDialog1.FileName;
                 string fileText = System.IO.File.ReadAllText(filename);
-                CalibratorJson newAdd = JsonConvert.DeserializeObject<CalibratorJson>(fileText);
+                CalibratorJson newAdd = JsonConvert.DeserializeObject<CalibratorJson>(fileText) ?? new CalibratorJson();
 
                 // Appended entries are not checked against existing card IDs, so duplicates can
                 // result. The added file's upgrade value is ignored.
@@ -327,10 +327,10 @@ namespace BelroLix
                 // AddNewRow focuses the new row, so the focused row read next is the new entry.
                 gvCalibrator.AddNewRow();
                 Calibrator calibrator = gvCalibrator.GetFocusedRow() as Calibrator;
-                calibrator.CardID = cardId;
 
                 if (calibrator != null)
                 {
+                    calibrator.CardID = cardId;
                     FormCalibrator formCalibrator = new FormCalibrator();
                     formCalibrator.EditCalibrator(calibrator);
                     gridCalibrators.RefreshDataSource();

@@ -23,12 +23,12 @@ namespace BelroLix
 
                 string Rez = Encoding.UTF8.GetString(resultP);
 
-                passengers_set = JsonConvert.DeserializeObject<PassengerJson>(Rez);
+                passengers_set = JsonConvert.DeserializeObject<PassengerJson>(Rez) ?? passengers_set;
 
                 string s = JsonConvert.SerializeObject(passengers_set);
 
-                // Returns 1 on any successful transfer, even if the payload deserializes to null;
-                // -1 on a transfer error.
+                // Returns 1 on any successful transfer; an empty payload keeps the held list. -1 on
+                // a transfer error.
                 res = 1;
                 if (passengers_set != null)
                 {
@@ -87,7 +87,7 @@ namespace BelroLix
 
         public int BaseWriteCallback( byte[] written, byte[] result, TransferError errCode)
         {
-            if (Object.Equals(written, result)) return 1;
+            if (written.SequenceEqual(result)) return 1;
             else return 0;
         }
 
@@ -163,7 +163,7 @@ namespace BelroLix
                 
                 string dataInBase = File.ReadAllText(pathToRead);
 
-                passengers_set = JsonConvert.DeserializeObject<PassengerJson>(dataInBase);
+                passengers_set = JsonConvert.DeserializeObject<PassengerJson>(dataInBase) ?? passengers_set;
 
                 bsBasePassengers.DataSource = null;
                 bsBasePassengers.DataSource = passengers_set.passengers;
@@ -220,7 +220,7 @@ namespace BelroLix
 
                             passenger.Deleted = false;
 
-                            if (parts[2] != null)
+                            if (parts[2] != "")
                             {
                                 if (parts[2].Contains('.')) //Преобразование формата 'XXXXX. YYYYY"
                                 {
@@ -234,7 +234,7 @@ namespace BelroLix
                                 {
                                     // A trailing 'h' or 'H' marks hex digits, so "1A2Bh" becomes
                                     // 0x1A2B = 6699.
-                                    passenger.CardID = Convert.ToInt32(parts[2].Substring(0, parts[2].Length - 1), 16);
+                                    passenger.CardID = Convert.ToUInt32(parts[2].Substring(0, parts[2].Length - 1), 16);
                                 }
                                 else
                                 {
@@ -266,7 +266,7 @@ namespace BelroLix
 
                 string dataInBase = File.ReadAllText(pathToRead);
 
-                passengers_set = JsonConvert.DeserializeObject<PassengerJson>(dataInBase);
+                passengers_set = JsonConvert.DeserializeObject<PassengerJson>(dataInBase) ?? new PassengerJson();
 
                 // Merged entries are appended as they are, with no check for card numbers already
                 // in the list.
@@ -314,10 +314,9 @@ namespace BelroLix
 
                 Passenger rec = gvPassengers.GetFocusedRow() as Passenger;
 
-                rec.CardID = this.cardId;
-
                 if (rec != null)
                 {
+                    rec.CardID = this.cardId;
                     FormPassenger FrmPassenger = new FormPassenger();
                     FrmPassenger.EditPassenger(rec);
                     gridPassengers.RefreshDataSource();

@@ -143,6 +143,31 @@ namespace BelroLix.Tests
         }
 
         [Fact]
+        public void PassengersListKeepsItsCardsOverAnEmptyDeviceReplyAndAnEmptyJsonFile()
+        {
+            var form = new PassengersList();
+            string path = Connect(form, "PASSENGERS_BASE=");
+            Field<PassengerJson>(form, "passengers_set").passengers.Add(new Passenger { CardID = 5 });
+            form.ReadPassengersList();
+            bool read = false;
+            var after = new ChatTask();
+            after.SetCallback(t => read = true);
+            Field<DeviceChat>(form, "devChat").AddTask(after);
+            PumpUntil(() => read);
+
+            string empty = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
+            File.WriteAllText(empty, "");
+            AnswerFileDialog(empty);
+            Call(form, "btnReadFromFile_Click", null, EventArgs.Empty);
+
+            Call(form, "btnWritePassengersList_Click", null, EventArgs.Empty);
+            PumpUntil(() => File.ReadAllText(path).Contains("card_id"));
+            var written = JsonConvert.DeserializeObject<PassengerJson>(File.ReadAllLines(path)[0].Substring("PASSENGERS_BASE=".Length));
+            Assert.Equal(new[] { 5L }, written.passengers.Select(p => p.CardID));
+            form.Dispose();
+        }
+
+        [Fact]
         public void DeletedCardsAreDroppedBeforeAWriteEvenWhenShown()
         {
             var form = new PassengersList();
@@ -160,7 +185,7 @@ namespace BelroLix.Tests
         public void TxtImportReadsDottedHexAndDecimalCardNumbers()
         {
             string txt = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
-            File.WriteAllLines(txt, new[] { "Петров;1;12.345", "Сидоров;0;1A2Bh", "Иванов;1;123456", "Нулев;1;0", "плохая строка" });
+            File.WriteAllLines(txt, new[] { "Петров;1;12.345", "Сидоров;0;1A2Bh", "Иванов;1;123456", "Нулев;1;0", "плохая строка", "Пустов;1;" });
             var form = new CalibratorList();
             form.CreateControl();
 
@@ -168,9 +193,26 @@ namespace BelroLix.Tests
             Call(form, "btnReadTxtFile_Click", null, EventArgs.Empty);
 
             var rows = Rows<Calibrator>(form, "bsBaseCalibrators");
-            Assert.Equal(new[] { 786777L, 6699L, 123456L }, rows.Select(c => c.CardID));
-            Assert.Equal(new[] { true, false, true }, rows.Select(c => c.Enabled));
+            Assert.Equal(new[] { 786777L, 6699L, 123456L, 0L }, rows.Select(c => c.CardID));
+            Assert.Equal(new[] { true, false, true, true }, rows.Select(c => c.Enabled));
             Assert.Equal("Сидоров", rows[1].LastName);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void PassengersTxtImportTakesALineWithAnEmptyCardField()
+        {
+            string txt = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            File.WriteAllLines(txt, new[] { "Пустов;1;", "Иванов;1;123456" });
+            var form = new PassengersList();
+            form.CreateControl();
+
+            AnswerFileDialog(txt);
+            Call(form, "btnReadTxtFile_Click", null, EventArgs.Empty);
+
+            var rows = Rows<Passenger>(form, "bsBasePassengers");
+            Assert.Equal(new[] { 0L, 123456L }, rows.Select(c => c.CardID));
+            Assert.Equal("Пустов", rows[0].LastName);
             form.Dispose();
         }
 
