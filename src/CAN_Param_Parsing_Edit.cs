@@ -47,15 +47,15 @@ namespace BelroLix
         }
 
         /// <summary>
-        /// first_bit must be 1..64 and bits_size 1..32, as the row captions say. Other rows are not
-        /// range-checked here.
+        /// first_bit must be 1..64 and bits_size 1..32, as the row captions say; text that is not a
+        /// whole number is rejected. Other rows are not range-checked here.
         /// </summary>
         private void Validating(object sender, BaseContainerValidateEditorEventArgs e)
         {
             var property = propScanerSettings.FocusedRow.Properties;
             if (property.FieldName == "first_bit")
             {
-                int value = Convert.ToInt32(e.Value.ToString(), 10);
+                int.TryParse(Convert.ToString(e.Value), out int value);
                 if (value >= 1 && value <= 64)
                 {
                     e.Valid = true;
@@ -67,7 +67,7 @@ namespace BelroLix
             }
             else if (property.FieldName == "bits_size")
             {
-                int value = Convert.ToInt32(e.Value.ToString(), 10);
+                int.TryParse(Convert.ToString(e.Value), out int value);
                 if (value >= 1 && value <= 32)
                 {
                     e.Valid = true;

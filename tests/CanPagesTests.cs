@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,7 +10,9 @@ using BelroLix.Chat;
 using BelroLix.JSONObjects;
 using BelroLix.minetruck;
 using BelroLix.minetruck.InternalObjects;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraVerticalGrid;
 using DryIoc;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -98,6 +101,19 @@ namespace BelroLix.Tests
         }
 
         [Fact]
+        public void CardsPageFileButtonsBeforeAReadLeaveTheListAlone()
+        {
+            var page = new MineTruckCards(null);
+            string txt = Path.GetTempFileName() + ".txt", saved = Path.GetTempFileName() + ".txt";
+            File.WriteAllText(txt, "1 0 А Б В\r\n");
+            AnswerFileDialog(txt);
+            Call(page, "btLoadListCards_Click", null, EventArgs.Empty);
+            AnswerFileDialog(saved);
+            Call(page, "btSaveListCards_Click", null, EventArgs.Empty);
+            Assert.False(File.Exists(saved));
+        }
+
+        [Fact]
         public void CardIdWithALowZeroByteIsShownAsBcdFacilityAndNumber()
         {
             var page = new MineTruckCards(null);
@@ -135,6 +151,17 @@ namespace BelroLix.Tests
         }
 
         [Fact]
+        public void ModesPageShowsTheStateBeforeItsSettingsAreRead()
+        {
+            var page = new TaldaRenSettingsMode(null);
+            var form = new Form { Controls = { page } };
+            form.Show();
+            page.UpdateState(new DeviceState { inputStates = new List<InputState> { new InputState { d_value = 12 } }, m2MmneStates = new M2MmneStates { ignitionStatus = 2 } });
+            form.Dispose();
+            Assert.Equal(new[] { "", "Включено" }, new[] { Field<Label>(page, "lbRpmCount").Text, Field<Label>(page, "lbStatusIgnition").Text });
+        }
+
+        [Fact]
         public void ParsingDialogEditsACopyAndOkCopiesItIntoTheItem()
         {
             var item = new CAN_OtherItem();
@@ -142,11 +169,35 @@ namespace BelroLix.Tests
             {
                 if (!(f is CAN_Param_Parsing_Edit d)) return false;
                 Field<CAN_OtherItem>(d, "editCan_param").first_bit = 9;
+                Field<CAN_OtherItem>(d, "editCan_param").coefficient = 0.5;
                 Field<Button>(d, "button1").PerformClick();
                 return true;
             });
-            new CAN_Param_Parsing_Edit().EditParsing(item);
-            Assert.Equal("9,1,0,1,0", item.param_parsing_string);
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+            try { new CAN_Param_Parsing_Edit().EditParsing(item); }
+            finally { CultureInfo.CurrentCulture = culture; }
+            Assert.Equal("9,1,0,0.5,0", item.param_parsing_string);
+        }
+
+        [Fact]
+        public void ParsingDialogRejectsBitRowTextThatIsNotANumber()
+        {
+            using (var dialog = new CAN_Param_Parsing_Edit())
+            {
+                var rows = Field<PropertyGridControl>(dialog, "propScanerSettings");
+                var grid = Field<DataGridView>(rows, "grid");
+                rows.SelectedObject = new CAN_OtherItem();
+                dialog.Show();
+                var valid = new[] { (0, "x"), (0, "99999999999"), (1, "") }.Select(t =>
+                {
+                    grid.CurrentCell = grid.Rows[t.Item1].Cells[1];
+                    var e = new BaseContainerValidateEditorEventArgs(t.Item2);
+                    Call(dialog, "Validating", null, e);
+                    return e.Valid;
+                }).ToArray();
+                Assert.Equal(new[] { false, false, false }, valid);
+            }
         }
 
         [Fact]

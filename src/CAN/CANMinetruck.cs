@@ -3,6 +3,7 @@ namespace BelroLix.CAN
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
+    using System.Linq;
     using System.Text;
     using System.Windows.Forms;
 
@@ -77,7 +78,7 @@ namespace BelroLix.CAN
         public int WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
             //Проверяем чтобы прочитанные данные совпали с записанными
-            if (Object.Equals(written, result))
+            if (written.SequenceEqual(result))
                 return 1;
             else
                 return 0;

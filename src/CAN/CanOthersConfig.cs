@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using Newtonsoft.Json;
 
 namespace BelroLix.CAN
@@ -251,10 +252,10 @@ namespace BelroLix.CAN
                     result += "1,";
                 }
 
-                result += Convert.ToString(coefficient);
+                result += Convert.ToString(coefficient, CultureInfo.InvariantCulture);
                 result += ",";
 
-                result += Convert.ToString(offset);
+                result += Convert.ToString(offset, CultureInfo.InvariantCulture);
             }
             else if(param_type == 1)
             {

@@ -3,6 +3,7 @@ using DryIoc;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -61,7 +62,7 @@ namespace BelroLix.CAN
 
         public int writeCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (written.Equals(result))
+            if (written.SequenceEqual(result))
                 return 1;
             else
                 return 0;

@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -86,7 +87,7 @@ namespace BelroLix.CAN
 
         public int OnAfterWriteConfiguration(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (object.Equals(written, result)) return 1;
+            if (written.SequenceEqual(result)) return 1;
 
             return 0;
         }

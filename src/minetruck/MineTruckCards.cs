@@ -65,7 +65,7 @@ namespace BelroLix.minetruck
 
         /// <summary>
         /// Returns 1 once any reply arrives and -1 on a transfer error. A reply that doesn't parse
-        /// replaces the current config with a new object instead of keeping the old one.
+        /// replaces the current config with an empty card list instead of keeping the old one.
         /// </summary>
         public int SettingsReadCallback(CmdStruct cmd, string subcommand, byte[] result, TransferError errCode)
         {
@@ -79,7 +79,7 @@ namespace BelroLix.minetruck
                 }
                 catch (Exception)
                 {
-                    this.config = new MineTruckListCards();
+                    this.config = new MineTruckListCards { cards = new List<MineTruckCard>() };
                 }
                 // Clearing first makes the grid rebind even when the same list instance is
                 // assigned again.
@@ -133,7 +133,7 @@ namespace BelroLix.minetruck
 
         public int WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (object.Equals(written, result))
+            if (errCode == TransferError.success && written.SequenceEqual(result))
             {
                 return 1;
             }
@@ -169,6 +169,7 @@ namespace BelroLix.minetruck
             {
                 if (saveFileDialog1.FileName != "")
                 {
+                    if (config == null) return;
                     string filename = "";
                     foreach (var card in config.cards)
                     {
@@ -194,6 +195,7 @@ namespace BelroLix.minetruck
                     string data = File.ReadAllText(openFileDialog1.FileName);
                     // Splitting on LF and trimming CR accepts both LF and CRLF files.
                     string[] lines = data.Split('\n');
+                    if (this.config == null) return;
                     // The list is cleared before parsing, so a file with no valid line leaves it
                     // empty.
                     this.config.cards.Clear();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using BelroLix.minetruck.InternalObjects;
@@ -343,6 +344,7 @@ namespace BelroLix.minetruck
                         else
                         {
                             listDevs[found_id].psi = state.wheelPressure[i].psi;
+                            listDevs.ResetItem(found_id);
                         }
 
                         // A reading updates the grid row whose wheel number matches it. ResetItem
@@ -427,7 +429,7 @@ namespace BelroLix.minetruck
 
         public int WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (Equals(written, result))
+            if (written.SequenceEqual(result))
             {
                 return 1;
             }

@@ -7,6 +7,7 @@ using Newtonsoft.Json;
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -56,8 +57,9 @@ namespace BelroLix.minetruck
                 // Indices 0 to 4 are the five digital inputs, so SelectedIndex is used directly as
                 // the index into inputStates. The reading is multiplied by 60 and by the fit
                 // factor rpmK from the last loaded config. For example, d_value 12.5 with rpmK 2
-                // gives 12.5 * 60 * 2 = 1500. This depends on config having been read first.
-                lbRpmCount.Text = (state.inputStates[cbPinRpm.SelectedIndex].d_value * 60 * config.rpmK).ToString();
+                // gives 12.5 * 60 * 2 = 1500. Before the first read there is no rpmK, and the
+                // label is left empty.
+                lbRpmCount.Text = (state.inputStates[cbPinRpm.SelectedIndex].d_value * 60 * config?.rpmK).ToString();
             }
             else if(cbPinRpm.SelectedIndex == 5 )
             {
@@ -229,7 +231,7 @@ namespace BelroLix.minetruck
                     // mech
                     if (state.m2MmneStates.workMechStatus != 0)
                     {
-                        if (state.m2MmneStates.workMechStatus == 1)
+                        if (state.m2MmneStates.workMechStatus == 1 || !cbWorkMechanismWork.Checked)
                         {
                             if (cbWorkMechanismWork.BackColor == Color.Green)
                             {
@@ -315,7 +317,7 @@ namespace BelroLix.minetruck
                     // speed
                     if (state.m2MmneStates.speedStatus != 0)
                     {
-                        if (state.m2MmneStates.speedStatus == 1 && cbSpeedTransport.Checked)
+                        if (state.m2MmneStates.speedStatus == 1 || !cbSpeedTransport.Checked)
                         {
                             if (cbSpeedTransport.BackColor == Color.Green)
                             {
@@ -434,7 +436,7 @@ namespace BelroLix.minetruck
         }
         public int WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (object.Equals(written, result))
+            if (written.SequenceEqual(result))
                 return 1;
             return 0;
         }
