@@ -52,7 +52,7 @@ namespace BelroLix
 
         public int RS485WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (Equals(written, result))
+            if (written.SequenceEqual(result))
                 return 1;
             else
                 return 0;

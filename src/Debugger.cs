@@ -128,10 +128,10 @@ namespace BelroLix
             String strWritten = Encoding.UTF8.GetString(written);
             String strRes = Encoding.Unicode.GetString(result);
 
-            if (Object.Equals(written, result))
+            if (written.SequenceEqual(result))
                 return (int)Errors.NO_ERROR;
 
-            return 0;
+            return -1;
         }
 
         /// <summary>

@@ -60,7 +60,7 @@ namespace BelroLix
         }
         public int WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (object.Equals(written, result))
+            if (written.SequenceEqual(result))
                 return 1;
             else
                 return 0;

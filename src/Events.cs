@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
@@ -83,7 +84,7 @@ namespace BelroLix
 
         public int DispEventsWriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (Object.Equals(written, result))
+            if (errCode == TransferError.success && written.SequenceEqual(result))
                 return 1;
             else
                 return 0;

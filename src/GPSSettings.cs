@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -78,7 +79,7 @@ namespace BelroLix
 
         public int GpsModeWriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (object.Equals(written, result)) return 1;
+            if (written.SequenceEqual(result)) return 1;
             else return 0;
         }
 

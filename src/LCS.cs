@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DryIoc;
@@ -39,7 +40,7 @@ namespace BelroLix
 
         public int RS485WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (Equals(written, result))
+            if (written.SequenceEqual(result))
                 return 1;
             return 0;
         }

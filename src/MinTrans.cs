@@ -1,6 +1,7 @@
 using DryIoc;
 using Newtonsoft.Json;
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace BelroLix
@@ -53,7 +54,7 @@ namespace BelroLix
 
         public int WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (Equals(written, result))
+            if (written.SequenceEqual(result))
                 return 1;
             return 0;
         }

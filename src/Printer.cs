@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.Drawing;
 using System.Text;
@@ -90,7 +91,7 @@ namespace BelroLix
 
         public int WriteCallback(CmdStruct cmd, string subcommand, Byte[] written, Byte[] result, TransferError errCode)
         {
-            if (written == result) return 1;
+            if (written.SequenceEqual(result)) return 1;
             return 0;
         }
 

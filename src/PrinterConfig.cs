@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using DryIoc;
 using Newtonsoft.Json;
@@ -99,7 +100,7 @@ namespace BelroLix
         //обработчик записи
         public int RS485WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (Object.Equals(written, result)) return 1;
+            if (written.SequenceEqual(result)) return 1;
             else return 0;
         }
         #endregion

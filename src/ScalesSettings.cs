@@ -76,7 +76,7 @@ namespace BelroLix
         public int DispTabloWriteCallback(CmdStruct cmd, string subcommand,
             byte[] written, byte[] result, TransferError errCode)
         {
-            if (Equals(written, result))
+            if (written.SequenceEqual(result))
                 return 1;
             return 0;
         }

@@ -6,6 +6,7 @@ namespace BelroLix
     using System;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Linq;
     using System.Text;
     using System.Windows.Forms;
 
@@ -51,7 +52,7 @@ namespace BelroLix
 
         public int SecurityParamWriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            if (object.Equals(written, result)) return 1;
+            if (written.SequenceEqual(result)) return 1;
             return 0;
         }
 

@@ -184,9 +184,8 @@ namespace BelroLix
         // [call back] RS485WriteCallback
         public int RS485WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            // For arrays, Equals compares references, so 1 is returned only when both arguments
-            // are the same array instance.
-            if (Equals(written, result))
+            // 1 is returned only when the reply holds the same bytes as were written.
+            if (written.SequenceEqual(result))
                 return 1;
 
             return 0;

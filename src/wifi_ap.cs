@@ -1,6 +1,7 @@
 using BelroLix.Chat;
 using Newtonsoft.Json;
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
@@ -146,7 +147,7 @@ namespace BelroLix
 
 		public int WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
 		{
-			if (Object.Equals(written, result))
+			if (written.SequenceEqual(result))
 				return 1;
 			else
 				return 0;
