@@ -50,9 +50,10 @@ namespace BelroLix
         {
             get
             {
-                // Joins the upper and lower 16 bits of the low 32, each without zero padding, e.g.
-                // 0x12345678 gives "1234" + "5678".
-                return Convert.ToString((long)((value >> 16) & 0xFFFF), 16).ToUpper() + Convert.ToString((long)(value & 0xFFFF), 16).ToUpper();
+                // Joins the upper and lower 16 bits of the low 32, the lower padded to four digits
+                // so the text reads back as the same number, e.g. 0x12345678 gives "1234" + "5678"
+                // and 0x10002 gives "1" + "0002".
+                return Convert.ToString((long)((value >> 16) & 0xFFFF), 16).ToUpper() + Convert.ToString((long)(value & 0xFFFF), 16).PadLeft(4, '0').ToUpper();
             }
             set
             {

@@ -246,9 +246,9 @@ namespace BelroLix
 
             for (int i = 0; i < this.Values.Count(); i++)
 			{
-				// Only rows with a reading are saved, in grid order, with empty rows dropped. Such
-				// a row must also have a unit, because Value.Value is read without a check.
-				if(this.Values[i].ADC != null)
+				// Only rows with both a reading and a unit are saved, in grid order; other rows are
+				// dropped.
+				if(this.Values[i].ADC != null && this.Values[i].Value != null)
 				{
 					TarItem tar = new TarItem();
 					tar.Litrs = this.Values[i].Value.Value;

@@ -349,6 +349,11 @@ namespace BelroLix
             {
                 var row = gvFuelSensor.GetFocusedRow() as ItemFuelSensor;
                 config.sensors.Remove(row);
+                // Number stays the 1-based position that gridFuelSensor_Click and InitNewRow rely on.
+                for (int i = 0; i < config.sensors.Count(); i++)
+                {
+                    config.sensors[i].Number = i + 1;
+                }
 
                 // Rebinding via null makes the grid reload the list after the removal.
                 bsFuelSensor.DataSource = null;

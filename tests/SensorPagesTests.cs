@@ -53,6 +53,21 @@ namespace BelroLix.Tests
         }
 
         [Fact]
+        public void Agcr_HexValueKeepsTheLowerHalfZeros()
+        {
+            new SerialInterfaces(null);
+            var page = new AGCR(Scope());
+            Read(page, "{\"interface\":0,\"cardReaders\":[{\"address\":3}]}");
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                page.UpdateState(State("{\"AGCR_State\":{\"cardreaders\":[{\"state\":\"Норма\",\"value\":65538}]}}"));
+                Assert.Equal("10002", Field<DataGridView>(page, "gridAGCR").Rows.Cast<DataGridViewRow>().Last().Cells["gcValue16"].FormattedValue);
+            }
+        }
+
+        [Fact]
         public void Agcr_ReaderAddressMustBeUnique()
         {
             var page = new AGCR(Scope());
@@ -117,6 +132,29 @@ namespace BelroLix.Tests
         }
 
         [Fact]
+        public void FuelSensors_AfterDeleteRowsAreRenumberedAndAClickShowsThatSensor()
+        {
+            new SerialInterfaces(null);
+            var page = new fuelsensors(Scope());
+            Read(page, "{\"interface\":1,\"fuelsensors\":[{\"address\":5},{\"address\":6},{\"address\":8}]}");
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                var gv = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gvFuelSensor");
+                gv.FocusedRowHandle = 0;
+                var delete = Field<DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit>(page, "repItButt_Address_FuelSensor").Buttons[0];
+                Call(page, "repItButt_Address_FuelSensor_ButtonClick", null, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(delete));
+                Assert.Equal(new[] { "1", "2" }, Field<DataGridView>(page, "gridFuelSensor").Rows.Cast<DataGridViewRow>().Skip(1).Select(r => r.Cells["gcNumberPage"].FormattedValue));
+
+                gv.FocusedRowHandle = 1;
+                Call(page, "gridFuelSensor_Click", null, System.EventArgs.Empty);
+                page.UpdateState(State("{\"fuel_sensor\":{\"sensors\":[{\"sens_type\":\"PMP\",\"last_state\":\"Норма\"},{\"sens_type\":\"PMP\",\"last_state\":\"Нет связи\"}]}}"));
+                Assert.Equal("Нет связи", Field<System.ComponentModel.BindingList<FuelSensor_State>>(page, "stateList")[0].state);
+            }
+        }
+
+        [Fact]
         public void Lcs_ReadShowStateAndWriteBack()
         {
             var page = new LCS(Scope());
@@ -146,6 +184,21 @@ namespace BelroLix.Tests
             Assert.Equal("{\"Scales\":[" + Scale1 + "]}", Written(page));
             Read(page, "{\"Scales\":[]}");
             Assert.Equal("{\"Scales\":[]}", Written(page));
+        }
+
+        [Fact]
+        public void Scales_RowWithReadingButNoUnitIsNotSaved()
+        {
+            var page = new ScalesSettings();
+            Read(page, "{\"Scales\":[" + Scale1 + "]}");
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                var grid = (DataGridView)page.Controls.Find("scaleEditor1", true)[0].Controls.Find("grid", true)[0];
+                grid.Rows[2].Cells["gADC"].Value = "1500";
+                Assert.Equal("{\"Scales\":[" + Scale1 + "]}", Written(page));
+            }
         }
     }
 }
