@@ -175,7 +175,9 @@ namespace BelroLix
             Bitmap bitmap;
             using (Stream bmpStream = System.IO.File.OpenRead(imageSelectedPath + Path.DirectorySeparatorChar + imageFileName))
             {
-                bitmap = new Bitmap(bmpStream);
+                // Copied, as a Bitmap needs its source stream open for as long as it is used.
+                using (Bitmap loaded = new Bitmap(bmpStream))
+                    bitmap = new Bitmap(loaded);
             }
 
             Size size = bitmap.Size;
@@ -194,7 +196,7 @@ namespace BelroLix
             {
                 var (answer, data) = agDev.chat.ParseCommandJson(response);
 
-                string jsonString = Encoding.UTF8.GetString(data);
+                string jsonString = data != null ? Encoding.UTF8.GetString(data) : null;
 
                 if (data != null)
                 {
@@ -286,7 +288,7 @@ namespace BelroLix
             {
                 var (answer, data) = agDev.chat.ParseCommandJson(response);
 
-                string jsonString = Encoding.UTF8.GetString(data);
+                string jsonString = data != null ? Encoding.UTF8.GetString(data) : null;
 
                 if (data != null)
                 {
@@ -335,7 +337,7 @@ namespace BelroLix
             {
                 var (answer, data) = agDev.chat.ParseCommandJson(response);
 
-                string jsonString = Encoding.UTF8.GetString(data);
+                string jsonString = data != null ? Encoding.UTF8.GetString(data) : null;
 
                 if (data != null)
                 {
@@ -369,18 +371,21 @@ namespace BelroLix
                     else
                     {
                         button2.Enabled = true;
+                        stream.Close();
                         System.Windows.Forms.MessageBox.Show("Ошибка записи изображения: " + statusImage.response);
                     }
                 }
                 else
                 {
                     button2.Enabled = true;
+                    stream.Close();
                     System.Windows.Forms.MessageBox.Show("Ошибка разбора ответа");
                 }
             }
             else
             {
                 button2.Enabled = true;
+                stream.Close();
                 System.Windows.Forms.MessageBox.Show("Ошибка записи файла изображения");
             }
 
