@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.Drawing;
 using System.Text;
@@ -90,7 +91,7 @@ namespace BelroLix
 
         public int WriteCallback(CmdStruct cmd, string subcommand, Byte[] written, Byte[] result, TransferError errCode)
         {
-            if (written == result) return 1;
+            if (written.SequenceEqual(result)) return 1;
             return 0;
         }
 
@@ -174,7 +175,9 @@ namespace BelroLix
             Bitmap bitmap;
             using (Stream bmpStream = System.IO.File.OpenRead(imageSelectedPath + Path.DirectorySeparatorChar + imageFileName))
             {
-                bitmap = new Bitmap(bmpStream);
+                // Copied, as a Bitmap needs its source stream open for as long as it is used.
+                using (Bitmap loaded = new Bitmap(bmpStream))
+                    bitmap = new Bitmap(loaded);
             }
 
             Size size = bitmap.Size;
@@ -193,7 +196,7 @@ namespace BelroLix
             {
                 var (answer, data) = agDev.chat.ParseCommandJson(response);
 
-                string jsonString = Encoding.UTF8.GetString(data);
+                string jsonString = data != null ? Encoding.UTF8.GetString(data) : null;
 
                 if (data != null)
                 {
@@ -285,7 +288,7 @@ namespace BelroLix
             {
                 var (answer, data) = agDev.chat.ParseCommandJson(response);
 
-                string jsonString = Encoding.UTF8.GetString(data);
+                string jsonString = data != null ? Encoding.UTF8.GetString(data) : null;
 
                 if (data != null)
                 {
@@ -334,7 +337,7 @@ namespace BelroLix
             {
                 var (answer, data) = agDev.chat.ParseCommandJson(response);
 
-                string jsonString = Encoding.UTF8.GetString(data);
+                string jsonString = data != null ? Encoding.UTF8.GetString(data) : null;
 
                 if (data != null)
                 {
@@ -368,18 +371,21 @@ namespace BelroLix
                     else
                     {
                         button2.Enabled = true;
+                        stream.Close();
                         System.Windows.Forms.MessageBox.Show("Ошибка записи изображения: " + statusImage.response);
                     }
                 }
                 else
                 {
                     button2.Enabled = true;
+                    stream.Close();
                     System.Windows.Forms.MessageBox.Show("Ошибка разбора ответа");
                 }
             }
             else
             {
                 button2.Enabled = true;
+                stream.Close();
                 System.Windows.Forms.MessageBox.Show("Ошибка записи файла изображения");
             }
 

@@ -184,9 +184,8 @@ namespace BelroLix
         // [call back] RS485WriteCallback
         public int RS485WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            // For arrays, Equals compares references, so 1 is returned only when both arguments
-            // are the same array instance.
-            if (Equals(written, result))
+            // 1 is returned only when the reply holds the same bytes as were written.
+            if (written.SequenceEqual(result))
                 return 1;
 
             return 0;
@@ -350,6 +349,11 @@ namespace BelroLix
             {
                 var row = gvFuelSensor.GetFocusedRow() as ItemFuelSensor;
                 config.sensors.Remove(row);
+                // Number stays the 1-based position that gridFuelSensor_Click and InitNewRow rely on.
+                for (int i = 0; i < config.sensors.Count(); i++)
+                {
+                    config.sensors[i].Number = i + 1;
+                }
 
                 // Rebinding via null makes the grid reload the list after the removal.
                 bsFuelSensor.DataSource = null;
