@@ -131,7 +131,7 @@ namespace BelroLix
             if (written.SequenceEqual(result))
                 return (int)Errors.NO_ERROR;
 
-            return -1;
+            return 0;
         }
 
         /// <summary>

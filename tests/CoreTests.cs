@@ -269,6 +269,30 @@ namespace BelroLix.Tests
             form.Dispose();
         }
 
+        [Fact]
+        public void EveryPageTakesAnEchoOfItsWrittenBytesAsSuccess()
+        {
+            var form = NewMainWindow();
+            OpenDeviceFile(form, File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/DeviceStandIn/device.atc")));
+            var failed = new List<string>();
+            void Walk(TreeNodeCollection nodes)
+            {
+                foreach (TreeNode node in nodes)
+                {
+                    foreach (var cmd in (node.Tag as IConfigInterface)?.TableCommands?.Where(c => c.writeCallback != null) ?? new CmdStruct[0])
+                    {
+                        byte[] written = cmd.getWriteData(cmd, null);
+                        if (cmd.writeCallback(cmd, "", written, (byte[])written.Clone(), TransferError.success) != 1)
+                            failed.Add(cmd.cmd);
+                    }
+                    Walk(node.Nodes);
+                }
+            }
+            Walk(Field<TreeView>(form, "tvListModules").Nodes);
+            Assert.Empty(failed);
+            form.Dispose();
+        }
+
         const string GpsAndEthernet = "CONFIG_SCHEMA={\"modules\":[{\"name\":\"gps\"},{\"name\":\"ethernet_cfg\"}]}";
 
         static string Ethernet(FMain form) => Encoding.UTF8.GetString(((IConfigInterface)Field<TreeView>(form, "tvListModules").Nodes[1].Tag).TableCommands[0].getWriteData(null, null));
