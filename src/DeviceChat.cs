@@ -31,6 +31,11 @@ namespace BelroLix
             set { parrent = value; }
         }
 
+        public IDeviceTransport Transport
+        {
+            get { return transport; }
+        }
+
         public void AddTask(ChatTask task)
         {
             tasks.Enqueue(task);
@@ -106,6 +111,10 @@ namespace BelroLix
             }
             catch
             {
+                // A command that throws ends its task, but the end callback still runs, so callers
+                // waiting for it are not left waiting; with no live parent form no one waits.
+                if (parrent != null && parrent.IsHandleCreated)
+                    parrent.BeginInvoke(new Action(() => task.taskEndCallback?.Invoke(task)));
             }
         }
 

@@ -181,9 +181,9 @@ namespace BelroLix
         /// <summary>
         /// Entries whose serial matches a listed device are removed from task.Result, so what is
         /// left afterwards is only newly attached units. The break right after Remove is required,
-        /// because continuing a foreach over a List after changing it throws. Any listed device
-        /// whose serial is absent from this enumeration is marked stRemoved, including ones added
-        /// by network search or from a file.
+        /// because continuing a foreach over a List after changing it throws. Any listed USB device
+        /// whose serial is absent from this enumeration is marked stRemoved; devices added by
+        /// network search or from a file are not judged by it.
         /// </summary>
         private void rescanCompleted(Task<List<USBDeviceItem>> task)
         {
@@ -202,7 +202,7 @@ namespace BelroLix
                         }
                     }
 
-                    if (isRemove)
+                    if (isRemove && d.chat.Transport is USBTransport)
                     {
                         d.state = AGUsbState.stRemoved;
                     }
@@ -559,7 +559,9 @@ namespace BelroLix
                 splitContainerConfig.Panel1.Controls.Clear();
                 splitContainerConfig.Panel1.Controls.Add(new BlankSettings());
 
-                FillTreeNode(currentDevice.configShcema.modules, tvListModules.Nodes, null);
+                // A unit listed without a schema (not AGDS, or its schema request failed) gets no pages.
+                if (currentDevice.configShcema?.modules != null)
+                    FillTreeNode(currentDevice.configShcema.modules, tvListModules.Nodes, null);
                 if (tvListModules.GetNodeCount(false) > 0)
                 {
                     tvListModules.SelectedNode = tvListModules.Nodes[0];
@@ -621,6 +623,8 @@ namespace BelroLix
 
         private async void button1_Click(object sender, EventArgs e)
         {
+            if (currentDevice == null)
+                return;
            var ack = await currentDevice.chat.SendMessage(Encoding.Default.GetBytes("DISP_SCREEN=?;"));
             if(ack != null)
             {

@@ -26,6 +26,9 @@ namespace BelroLix
 
         private void btnSAVE_AS_Click(object sender, EventArgs e)
         {
+            // Nothing to save or flip until a screenshot has been received.
+            if (lastScreenshot == null)
+                return;
             // The second pattern, *.jp*g, matches both .jpg and .jpeg.
             sdlg.Filter = "PNG (*.png)|*.png|JPEG (*.jpeg,*.jpg)|*.jp*g";
             sdlg.FileName = DateTime.Now.ToString("yyyyMMdd_HHmm") + ".png";
@@ -43,6 +46,8 @@ namespace BelroLix
 
         private void btnFLIP_VERT_Click(object sender, EventArgs e)
         {
+            if (lastScreenshot == null)
+                return;
             // Rotating 180° and then mirroring on X leaves a top-to-bottom mirror.
             lastScreenshot.RotateFlip(RotateFlipType.Rotate180FlipX);
             // RotateFlip changes the bitmap in place, so a later save writes the flipped image.
@@ -53,6 +58,8 @@ namespace BelroLix
 
         private void btnFLIP_HORZ_Click(object sender, EventArgs e)
         {
+            if (lastScreenshot == null)
+                return;
             lastScreenshot.RotateFlip(RotateFlipType.RotateNoneFlipX);
             pbSCREENSHOT.Image = lastScreenshot;
             pbSCREENSHOT.Invalidate();

@@ -173,6 +173,31 @@ namespace BelroLix.Tests
         }
 
         [Fact]
+        public void AUnitWithoutASchemaIsListedWithNoPagesAndAnEmptyScreenLeavesNothingToFlip()
+        {
+            var standIn = StartStandIn(FreePort(), "SERIAL=AG0066", "CONFIG_SCHEMA=", "SCREEN_IMAGE=none.png");
+            try
+            {
+                var form = NewMainWindow(true);
+                var panel = Field<SplitContainer>(form, "splitContainerConfig").Panel1;
+                var devices = Field<ComboBox>(form, "cbListDevices");
+                PumpUntil(() => devices.Items.Count > 0);
+                Assert.Equal("AGDS - AG0066", devices.Text);
+                Assert.Empty(Field<TreeView>(form, "tvListModules").Nodes);
+
+                Call(form, "button1_Click", null, EventArgs.Empty);
+                PumpUntil(() => panel.Controls[0] is ScreenShot);
+                Call(panel.Controls[0], "btnFLIP_HORZ_Click", null, EventArgs.Empty);
+                Assert.Null(Field<PictureBox>(panel.Controls[0], "pbSCREENSHOT").Image);
+                form.Close();
+            }
+            finally
+            {
+                standIn.Kill();
+            }
+        }
+
+        [Fact]
         public void NetworkSearchPickAddsTheDeviceAndASearchClosedWithoutAPickLeavesTheList()
         {
             var standIn = StartStandIn(ConfigServer.FindPort, "SERIAL=AG0088");
@@ -272,6 +297,30 @@ namespace BelroLix.Tests
         const string GpsAndEthernet = "CONFIG_SCHEMA={\"modules\":[{\"name\":\"gps\"},{\"name\":\"ethernet_cfg\"}]}";
 
         static string Ethernet(FMain form) => Encoding.UTF8.GetString(((IConfigInterface)Field<TreeView>(form, "tvListModules").Nodes[1].Tag).TableCommands[0].getWriteData(null, null));
+
+        [Fact]
+        public void AReadPassEndsWhenAReplyCannotBeTakenIn()
+        {
+            var form = NewMainWindow();
+            // The file has no GPS_MODE, so the GPS query comes back in a form no command was registered for.
+            OpenDeviceFile(form, GpsAndEthernet, "ETHERNET_SETTINGS={\"dhcp\":true}");
+            Assert.False(Field<ProgressBar>(form, "progressBar").Visible);
+            form.Close();
+        }
+
+        [Fact]
+        public void AUsbRescanLeavesADeviceFileListed()
+        {
+            var form = NewMainWindow();
+            OpenDeviceFile(form, "CONFIG_SCHEMA={\"modules\":[{\"name\":\"gps\"}]}", "GPS_MODE=glonass");
+            var devices = Field<ComboBox>(form, "cbListDevices");
+            int rebinds = 0;
+            devices.DataSourceChanged += (s, e) => rebinds++;
+            Field<System.Windows.Forms.Timer>(form, "timerDeviceDetect").Start();
+            PumpUntil(() => rebinds == 2);
+            Assert.Contains(devices.Items.Cast<TalraDex>(), d => d.isVirtual);
+            form.Close();
+        }
 
         [Fact]
         public void DeviceFileBesideAUsbDeviceShowsItsOwnValuesAndClosingItReadsTheUsbDeviceOnce()
