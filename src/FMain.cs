@@ -546,7 +546,7 @@ namespace BelroLix
 
         /// <summary>
         /// The selected index maps directly into listDevices because the combo box is bound to it.
-        /// State polling starts only for devices with isSupportState. Index -1, an emptied list,
+        /// State polling runs only for devices with isSupportState. Index -1, an emptied list,
         /// stops polling and clears the view.
         /// </summary>
         private void cbListDevices_SelectedIndexChanged(object sender, EventArgs e)
@@ -572,6 +572,10 @@ namespace BelroLix
                 {
                     currentDevice.intervalTimer = timerIntervalRequest;
                     timerIntervalRequest.Enabled = true;
+                }
+                else
+                {
+                    timerIntervalRequest.Enabled = false;
                 }
             }
             else
@@ -881,7 +885,7 @@ namespace BelroLix
                                 string[] splitList = query.Split(new char[] { ':', '=' }, 2);
                                 if (splitList[0] == command[0])
                                 {
-                                    item.callback(Encoding.Default.GetBytes(command[0] + query[command[0].Length] + command[1]), TransferError.success);
+                                    item.callback(Encoding.UTF8.GetBytes(command[0] + query[command[0].Length] + command[1]), TransferError.success);
                                     break;
                                 }
                             }

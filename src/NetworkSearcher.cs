@@ -83,6 +83,10 @@ namespace BelroLix
             {
                 selectedDev = configServer.listDevices[dgvListFound.CurrentCell.RowIndex];
             }
+            else
+            {
+                selectedDev = null;
+            }
         }
     }
 }
