@@ -135,7 +135,10 @@ namespace BelroLix.Tests
         public void FuelSensors_AfterDeleteRowsAreRenumberedAndAClickShowsThatSensor()
         {
             new SerialInterfaces(null);
-            var page = new fuelsensors(Scope());
+            var scope = Scope();
+            // The page's interface 1 is the first interface the device lists.
+            scope.Resolve<ISerialInterfacesConfig>().interfaces.Add(new SerialInterfaceConfig { name = "RS-485" });
+            var page = new fuelsensors(scope);
             Read(page, "{\"interface\":1,\"fuelsensors\":[{\"address\":5},{\"address\":6},{\"address\":8}]}");
             using (var form = new Form())
             {
