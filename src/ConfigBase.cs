@@ -17,7 +17,7 @@ namespace BelroLix
         protected int currentVersion;
         protected string desc = "";
         protected TreeNode menu;
-        protected TalraDex agDev;
+        protected DeviceConnection agDev;
         protected IConfigInterface parrent;
 
         public ConfigBase(IResolverContext scope)
@@ -30,7 +30,7 @@ namespace BelroLix
             set { parrent = value; }
         }
 
-        public virtual UserControl GetUserControl(TreeNode node, TalraDex dev)
+        public virtual UserControl GetUserControl(TreeNode node, DeviceConnection dev)
         {
             agDev = dev;
             return this;

@@ -38,7 +38,7 @@ namespace BelroLix
         /// <summary>
         /// Devices found, added on the UI thread; the search dialog's grid shows descriptorAG.
         /// </summary>
-        public BindingList<TalraDex> listDevices = new BindingList<TalraDex>();
+        public BindingList<DeviceConnection> listDevices = new BindingList<DeviceConnection>();
 
         private readonly int port;
         private TcpListener listener;
@@ -126,7 +126,7 @@ namespace BelroLix
         {
             client.ReceiveTimeout = ReceiveTimeoutMs;
             client.NoDelay = true;
-            TalraDex dev = new TalraDex(DryContainer.GetInstance().container) { state = AGUsbState.stInitialize };
+            DeviceConnection dev = new DeviceConnection(DryContainer.GetInstance().container) { state = AGUsbState.stInitialize };
             dev.chat = new DeviceChat(parrentForm, new NetworkTransport(client));
             try
             {

@@ -190,7 +190,7 @@ namespace BelroLix
             }
         }
 
-        public UserControl GetUserControl(TreeNode node, TalraDex dev)
+        public UserControl GetUserControl(TreeNode node, DeviceConnection dev)
         {
             return this;
         }

@@ -159,7 +159,7 @@ namespace BelroLix
         /// <summary>
         /// Always hands back this same instance; node and dev are ignored.
         /// </summary>
-        public UserControl GetUserControl(TreeNode node, Chat.TalraDex dev)
+        public UserControl GetUserControl(TreeNode node, Chat.DeviceConnection dev)
         {
             return this;
         }

@@ -27,12 +27,12 @@ namespace BelroLix
         private CalibratorList formCalibrator = new CalibratorList();
 
         private ILogger logger;
-        private TalraDex currentDevice;
+        private DeviceConnection currentDevice;
         private ModuleFactory moduleFactory;
         /// <summary>
         /// Shared with the thread-pool rescan, so additions and removals are done under this lock.
         /// </summary>
-        private static List<TalraDex> listDevices = new List<TalraDex>();
+        private static List<DeviceConnection> listDevices = new List<DeviceConnection>();
         private readonly NetworkSearcher networkSearcher = new NetworkSearcher();
         /// <summary>
         /// Maps a command name to its CmdStruct for the current read or write pass. Reply callbacks
@@ -91,7 +91,7 @@ namespace BelroLix
         /// Invoke. A unit is listed only if DEVICEINFO answers and byte 8 equals 1. Otherwise it is
         /// dropped without a log line.
         /// </summary>
-        private async void DeviceInitialization(TalraDex agdev)
+        private async void DeviceInitialization(DeviceConnection agdev)
         {
             if (!agdev.chat.Open())
             {
@@ -214,7 +214,7 @@ namespace BelroLix
                     if (i.PID == 0x112)
                     {
                         DryContainer container = DryContainer.GetInstance();
-                        TalraDex agdev = new TalraDex(container.container, false) { Serial = i.Serial, state = AGUsbState.stInitialize };
+                        DeviceConnection agdev = new DeviceConnection(container.container, false) { Serial = i.Serial, state = AGUsbState.stInitialize };
                         IDeviceTransport usb = new USBTransport(i);
                         agdev.chat = new DeviceChat(this, usb);
                         DeviceInitialization(agdev);
@@ -325,7 +325,7 @@ namespace BelroLix
         /// Clearing first keeps names from an earlier pass from colliding with Dictionary.Add. The
         /// progress bar stays visible until EndTaskCallback.
         /// </summary>
-        private void ReadConfig(TalraDex dev)
+        private void ReadConfig(DeviceConnection dev)
         {
             if (dev == null)
                 return;
@@ -458,7 +458,7 @@ namespace BelroLix
         /// file has no CONFIG_SCHEMA line, so it can be loaded as settings but not opened as a
         /// device file. A save failure is only logged, and the write to the device still proceeds.
         /// </summary>
-        private void WriteConfig(TalraDex dev)
+        private void WriteConfig(DeviceConnection dev)
         {
             if (dev == null)
                 return;
@@ -949,7 +949,7 @@ namespace BelroLix
                         if(schema != null)
                         {
                             DryContainer container = DryContainer.GetInstance();
-                            currentDevice = new TalraDex(container.container, true);
+                            currentDevice = new DeviceConnection(container.container, true);
                             currentDevice.intervalTimer = timerIntervalRequest;
                             IDeviceTransport usb = new FileTransport(commands, openFileDialog.FileName);
                             currentDevice.chat = new DeviceChat(this, usb);

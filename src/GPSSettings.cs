@@ -98,7 +98,7 @@ namespace BelroLix
             }
         }
 
-        public UserControl GetUserControl(TreeNode node, TalraDex dev) { return this; }
+        public UserControl GetUserControl(TreeNode node, DeviceConnection dev) { return this; }
         /// <summary>
         /// The same node is returned whatever the version.
         /// </summary>

@@ -8,7 +8,7 @@ namespace BelroLix
     public partial class NetworkSearcher : Form
     {
         private ConfigServer configServer;
-        public Chat.TalraDex selectedDev = null;
+        public Chat.DeviceConnection selectedDev = null;
         private readonly DryIoc.IContainer container;
         
 

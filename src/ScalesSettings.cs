@@ -59,7 +59,7 @@ namespace BelroLix
             set { currentVersion = value; }
         }
 
-        public UserControl GetUserControl(TreeNode node, TalraDex dev)
+        public UserControl GetUserControl(TreeNode node, DeviceConnection dev)
         {
             return this;
         }

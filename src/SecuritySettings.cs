@@ -80,7 +80,7 @@ namespace BelroLix
         /// <summary>
         /// Returns the same control instance for every node and device.
         /// </summary>
-        public UserControl GetUserControl(TreeNode node, TalraDex dev)
+        public UserControl GetUserControl(TreeNode node, DeviceConnection dev)
         {
             return this;
         }

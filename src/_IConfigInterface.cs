@@ -12,7 +12,7 @@ namespace BelroLix
     {
         IConfigInterface Parrent { set; }
         TreeNode ModuleNodes(int version);
-        UserControl GetUserControl(TreeNode node, TalraDex dev);
+        UserControl GetUserControl(TreeNode node, DeviceConnection dev);
         String Descriptor { get; }
         Int32 Version { get; set; }
         CmdStruct[] TableCommands { get; }

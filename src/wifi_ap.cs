@@ -195,7 +195,7 @@ namespace BelroLix
 		/// Always returns this same instance whatever the node or device, so the page keeps its
 		/// state between selections.
 		/// </summary>
-		public UserControl GetUserControl(TreeNode node, TalraDex dev)
+		public UserControl GetUserControl(TreeNode node, DeviceConnection dev)
 		{
 
 			return this;

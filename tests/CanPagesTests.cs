@@ -33,7 +33,7 @@ namespace BelroLix.Tests
 
         static JObject Written(FMain form, string path, string name)
         {
-            RunPass(form, "WriteConfig", Field<TalraDex>(form, "currentDevice"));
+            RunPass(form, "WriteConfig", Field<DeviceConnection>(form, "currentDevice"));
             form.Dispose();
             return JObject.Parse(File.ReadAllLines(path).Single(l => l.StartsWith(name + "=")).Substring(name.Length + 1));
         }
@@ -209,7 +209,7 @@ namespace BelroLix.Tests
                 var items = new USBDevices.USBDeviceAG().EnumDevices("");
                 var form = new Form();
                 form.Handle.ToString();
-                var dev = new TalraDex(DryContainer.GetInstance().container) { chat = new DeviceChat(form, new USBTransport(items[0])) };
+                var dev = new DeviceConnection(DryContainer.GetInstance().container) { chat = new DeviceChat(form, new USBTransport(items[0])) };
                 Assert.True(dev.chat.Open());
                 var scanner = dev.scope.Resolve<ICanScanner>();
                 bool started = false, finished = false;

@@ -109,7 +109,7 @@ namespace BelroLix.Tests
         public void CalibratorListGetsTheStateFromFMainAndEditsTheAddedCard()
         {
             var main = NewMainWindow();
-            var dev = new Chat.TalraDex(DryContainer.GetInstance().container, true) { chat = new DeviceChat(main, new FileTransport(new string[0], "")) };
+            var dev = new Chat.DeviceConnection(DryContainer.GetInstance().container, true) { chat = new DeviceChat(main, new FileTransport(new string[0], "")) };
             typeof(FMain).GetField("currentDevice", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, dev);
             var form = Field<CalibratorList>(main, "formCalibrator");
             form.Show();

@@ -86,14 +86,14 @@ namespace BelroLix.Tests
         /// </summary>
         internal static FMain NewMainWindow(bool findUsb = false)
         {
-            ((List<TalraDex>)typeof(FMain).GetField("listDevices", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
+            ((List<DeviceConnection>)typeof(FMain).GetField("listDevices", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
             var form = new FMain();
             Field<System.Windows.Forms.Timer>(form, "timerDeviceDetect").Enabled = findUsb;
             form.Show();
             return form;
         }
 
-        internal static void RunPass(FMain form, string pass, TalraDex dev)
+        internal static void RunPass(FMain form, string pass, DeviceConnection dev)
         {
             var progress = Field<ProgressBar>(form, "progressBar");
             Call(form, pass, dev);
@@ -151,9 +151,9 @@ namespace BelroLix.Tests
                 Assert.Equal("gpsglonass", Encoding.ASCII.GetString(gps.GetGpsMode(null, null)));
 
                 Field<RadioButton>(gps, "rbGps").Checked = true;
-                RunPass(form, "WriteConfig", (TalraDex)devices.SelectedItem);
+                RunPass(form, "WriteConfig", (DeviceConnection)devices.SelectedItem);
                 Field<RadioButton>(gps, "rbGlonass").Checked = true;
-                RunPass(form, "ReadConfig", (TalraDex)devices.SelectedItem);
+                RunPass(form, "ReadConfig", (DeviceConnection)devices.SelectedItem);
                 Assert.True(Field<RadioButton>(gps, "rbGps").Checked);
                 Assert.Contains("GPS_MODE=gps", File.ReadAllLines(Directory.GetFiles(Path.Combine("Conf", "AG0077")).Last()));
 
@@ -226,7 +226,7 @@ namespace BelroLix.Tests
 
                 searcher.Shown += (s, e) => searcher.BeginInvoke(new Action(searcher.Close));
                 Call(form, "сетевойПоискToolStripMenuItem_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "AGDS - AG0088" }, devices.Items.Cast<TalraDex>().Select(d => d.descriptorAG));
+                Assert.Equal(new[] { "AGDS - AG0088" }, devices.Items.Cast<DeviceConnection>().Select(d => d.descriptorAG));
                 form.Close();
             }
             finally
@@ -285,7 +285,7 @@ namespace BelroLix.Tests
             Assert.Equal("glonass", Encoding.ASCII.GetString(page.GetGpsMode(null, null)));
 
             Field<RadioButton>(page, "rbGps").Checked = true;
-            RunPass(form, "WriteConfig", Field<TalraDex>(form, "currentDevice"));
+            RunPass(form, "WriteConfig", Field<DeviceConnection>(form, "currentDevice"));
 
             string[] lines = File.ReadAllLines(path);
             Assert.Contains("GPS_MODE=gps", lines);
@@ -342,7 +342,7 @@ namespace BelroLix.Tests
             devices.DataSourceChanged += (s, e) => rebinds++;
             Field<System.Windows.Forms.Timer>(form, "timerDeviceDetect").Start();
             PumpUntil(() => rebinds == 2);
-            Assert.Contains(devices.Items.Cast<TalraDex>(), d => d.isVirtual);
+            Assert.Contains(devices.Items.Cast<DeviceConnection>(), d => d.isVirtual);
             form.Close();
         }
 
@@ -364,7 +364,7 @@ namespace BelroLix.Tests
                 var gps = (GPSSettings)Field<TreeView>(form, "tvListModules").Nodes[0].Tag;
                 Assert.Equal("glonass", Encoding.ASCII.GetString(gps.GetGpsMode(null, null)));
                 Assert.Contains("\"ip\":\"192.168.7.77\"", Ethernet(form));
-                RunPass(form, "WriteConfig", Field<TalraDex>(form, "currentDevice"));
+                RunPass(form, "WriteConfig", Field<DeviceConnection>(form, "currentDevice"));
                 Assert.Contains("GPS_MODE=glonass", File.ReadAllLines(path));
                 Assert.Contains(File.ReadAllLines(path), l => l.StartsWith("ETHERNET_SETTINGS=") && l.Contains("192.168.7.77"));
                 Assert.Equal(1, gpsQueries);
@@ -375,7 +375,7 @@ namespace BelroLix.Tests
                 PumpUntil(() => !Field<ProgressBar>(form, "progressBar").Visible, 60000);
                 Thread.Sleep(1000);
                 Application.DoEvents();
-                Assert.Equal(new[] { "AGDS - AG0099" }, devices.Items.Cast<TalraDex>().Select(d => d.descriptorAG));
+                Assert.Equal(new[] { "AGDS - AG0099" }, devices.Items.Cast<DeviceConnection>().Select(d => d.descriptorAG));
                 Assert.Equal("AGDS - AG0099", devices.Text);
                 Assert.Equal(2, gpsQueries);
                 form.Close();

@@ -137,12 +137,12 @@ namespace BelroLix.Tests
         }
 
         /// <summary>A device of its own scope on the running device stand-in, whose output lines go to log.</summary>
-        static TalraDex Device(System.Diagnostics.Process standIn, ConcurrentQueue<string> log)
+        static DeviceConnection Device(System.Diagnostics.Process standIn, ConcurrentQueue<string> log)
         {
             standIn.OutputDataReceived += (s, e) => log.Enqueue(e.Data ?? "");
             var form = new Form();
             form.Handle.ToString();
-            var dev = new TalraDex(DryContainer.GetInstance().container) { chat = new DeviceChat(form, new USBTransport(new USBDevices.USBDeviceAG().EnumDevices("")[0])) };
+            var dev = new DeviceConnection(DryContainer.GetInstance().container) { chat = new DeviceChat(form, new USBTransport(new USBDevices.USBDeviceAG().EnumDevices("")[0])) };
             Assert.True(dev.chat.Open());
             return dev;
         }

@@ -16,7 +16,7 @@ namespace BelroLix.CAN
     /// </summary>
     class CanScanner : ICanScanner, IDisposable
     {
-        private readonly TalraDex agDev;
+        private readonly DeviceConnection agDev;
         private HashSet<int> scannedInterfaces = new HashSet<int>();
         /// <summary>
         /// The events start with empty handlers, so they can be raised without a null check.
@@ -27,7 +27,7 @@ namespace BelroLix.CAN
         private Timer timer;
         private bool isDisposed = false;
 
-        public CanScanner(TalraDex agDev)
+        public CanScanner(DeviceConnection agDev)
         {
             this.agDev = agDev;
             // One-shot 2 s timer. It is restarted only after a scan start or a successful poll, so

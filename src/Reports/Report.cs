@@ -72,7 +72,7 @@ namespace BelroLix.Reports
         /// <summary>
         /// Returns null for any node this page did not add.
         /// </summary>
-        public override UserControl GetUserControl(TreeNode node, TalraDex dev)
+        public override UserControl GetUserControl(TreeNode node, DeviceConnection dev)
         {
             agDev = dev;
             if (forms.ContainsKey(node.Name))

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace BelroLix.Chat
 {
-    public class TalraDex : System.IDisposable
+    public class DeviceConnection : System.IDisposable
     {
         public DeviceChat chat;
         public AGUsbState state { get; set; }
@@ -21,7 +21,7 @@ namespace BelroLix.Chat
         public readonly IResolverContext scope;
         public Timer intervalTimer;
 
-        public TalraDex(IContainer container, bool isVirtual = false)
+        public DeviceConnection(IContainer container, bool isVirtual = false)
         {
             this.isVirtual = isVirtual;
             // Each device owns a DI scope. Services resolved through it are per device and are
