@@ -140,7 +140,7 @@ namespace BelroLix.Tests
         public void ModesPageShowsTheModesReadHighlightsTheStateAndWritesAnEdit()
         {
             var (form, path, page) = Open<TaldaRenSettingsMode>("minetruck_modes", "MINETRUCK_MODE_SETTINGS={\"rpm_pin\":5,\"algorithm_stop\":{\"delay\":60,\"engine_mode\":3},\"algorithm_transport\":{},\"algorithm_work\":{},\"invesrion_mode\":1}");
-            page.UpdateState(new DeviceState { canParams = new List<CanTaldaRenParam> { new CanTaldaRenParam { name = "rpm", param = 1450 } }, m2MmneStates = new M2MmneStates { rpmMOde = 1 } });
+            page.UpdateState(new DeviceState { canParams = new List<CanTaldaRenParam> { new CanTaldaRenParam { name = "rpm", param = 1450 } }, m2MineStates = new M2MineStates { rpmMOde = 1 } });
             Assert.Equal("1450", Field<Label>(page, "lbRpmCount").Text);
             Assert.Equal(System.Drawing.Color.Green, Field<CheckBox>(page, "cbEngineStop").BackColor);
 
@@ -156,7 +156,7 @@ namespace BelroLix.Tests
             var page = new TaldaRenSettingsMode(null);
             var form = new Form { Controls = { page } };
             form.Show();
-            page.UpdateState(new DeviceState { inputStates = new List<InputState> { new InputState { d_value = 12 } }, m2MmneStates = new M2MmneStates { ignitionStatus = 2 } });
+            page.UpdateState(new DeviceState { inputStates = new List<InputState> { new InputState { d_value = 12 } }, m2MineStates = new M2MineStates { ignitionStatus = 2 } });
             form.Dispose();
             Assert.Equal(new[] { "", "Включено" }, new[] { Field<Label>(page, "lbRpmCount").Text, Field<Label>(page, "lbStatusIgnition").Text });
         }

@@ -140,7 +140,7 @@ namespace BelroLix.JSONObjects
 		public List<CanTaldaRenParam> canParams;
 
 		[JsonProperty( "taldaren_states" )]
-		public M2MmneStates m2MmneStates;
+		public M2MineStates m2MineStates;
 
 		[JsonProperty( "modbus_sensors" )]
 		public List<ModbusState> modbus_sensors;
@@ -247,7 +247,7 @@ namespace BelroLix.JSONObjects
 		public int valid { get; set; }
 	}
 
-	public class M2MmneStates
+	public class M2MineStates
 	{
 		[JsonProperty( "ignition_status" )]
 		public int ignitionStatus;

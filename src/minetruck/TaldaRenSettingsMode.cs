@@ -81,13 +81,13 @@ namespace BelroLix.minetruck
 
             // Without mode states from the device, every highlight and the ignition label keep
             // what they last showed.
-            if (state.m2MmneStates != null)
+            if (state.m2MineStates != null)
             {
                 //Статус зажигания
                 string s = "Неопределено";
                 // Only 1 and 2 are known ignition states. Any other value, including 0, shows as
                 // undefined.
-                switch (state.m2MmneStates.ignitionStatus)
+                switch (state.m2MineStates.ignitionStatus)
                 {
                     case 1: s = "Выключено"; break;
                     case 2: s = "Включено"; break;
@@ -100,7 +100,7 @@ namespace BelroLix.minetruck
                 // alogorythm stop
                 {
                     // rpm
-                    if ((state.m2MmneStates.rpmMOde == 1 || state.m2MmneStates.rpmMOde == 2) && cbEngineStop.Checked)
+                    if ((state.m2MineStates.rpmMOde == 1 || state.m2MineStates.rpmMOde == 2) && cbEngineStop.Checked)
                     {
                         // Highlights are set only when the state changes. Clearing only touches a
                         // green background, so any other colour on the checkbox is left alone.
@@ -120,7 +120,7 @@ namespace BelroLix.minetruck
                 // alogorythm transport
                 {
                     // rpm
-                    if (state.m2MmneStates.rpmMOde == 4 && cbEngineTransport.Checked)
+                    if (state.m2MineStates.rpmMOde == 4 && cbEngineTransport.Checked)
                     {
                         if (cbEngineTransport.BackColor != Color.Green)
                         {
@@ -138,7 +138,7 @@ namespace BelroLix.minetruck
                 // alogorythm work
                 {
                     // rpm
-                    if ((state.m2MmneStates.rpmMOde == 2 || state.m2MmneStates.rpmMOde == 4) && cbEngineWork.Checked)
+                    if ((state.m2MineStates.rpmMOde == 2 || state.m2MineStates.rpmMOde == 4) && cbEngineWork.Checked)
                     {
                         if (cbEngineWork.BackColor != Color.Green)
                         {
@@ -153,7 +153,7 @@ namespace BelroLix.minetruck
                         }
                     }
                 }
-                if (state.m2MmneStates.rpmMOde == 0)
+                if (state.m2MineStates.rpmMOde == 0)
                 {
                     if (cbEngineWork.BackColor == Color.Green)
                     {
@@ -173,9 +173,9 @@ namespace BelroLix.minetruck
                 // alogorythm stop
                 {
                     // mech
-                    if (state.m2MmneStates.workMechStatus != 0)
+                    if (state.m2MineStates.workMechStatus != 0)
                     {
-                        if (state.m2MmneStates.workMechStatus == 1 && cbWorkMechanismStop.Checked)
+                        if (state.m2MineStates.workMechStatus == 1 && cbWorkMechanismStop.Checked)
                         {
                             if (cbWorkMechanismStop.BackColor != Color.Green)
                             {
@@ -201,9 +201,9 @@ namespace BelroLix.minetruck
                 // alogorythm transport
                 {
                     // mech
-                    if (state.m2MmneStates.workMechStatus != 0)
+                    if (state.m2MineStates.workMechStatus != 0)
                     {
-                        if (state.m2MmneStates.workMechStatus == 1 && cbWorkMechanismTransport.Checked)
+                        if (state.m2MineStates.workMechStatus == 1 && cbWorkMechanismTransport.Checked)
                         {
                             if (cbWorkMechanismTransport.BackColor != Color.Green)
                             {
@@ -229,9 +229,9 @@ namespace BelroLix.minetruck
                 // alogorythm work
                 {
                     // mech
-                    if (state.m2MmneStates.workMechStatus != 0)
+                    if (state.m2MineStates.workMechStatus != 0)
                     {
-                        if (state.m2MmneStates.workMechStatus == 1 || !cbWorkMechanismWork.Checked)
+                        if (state.m2MineStates.workMechStatus == 1 || !cbWorkMechanismWork.Checked)
                         {
                             if (cbWorkMechanismWork.BackColor == Color.Green)
                             {
@@ -259,9 +259,9 @@ namespace BelroLix.minetruck
                 // alogorythm stop
                 {
                     // speed
-                    if (state.m2MmneStates.speedStatus != 0)
+                    if (state.m2MineStates.speedStatus != 0)
                     {
-                        if (state.m2MmneStates.speedStatus == 1 && cbSpeedStop.Checked)
+                        if (state.m2MineStates.speedStatus == 1 && cbSpeedStop.Checked)
                         {
                             if (cbSpeedStop.BackColor != Color.Green)
                             {
@@ -287,9 +287,9 @@ namespace BelroLix.minetruck
                 // alogorythm work
                 {
                     // speed
-                    if (state.m2MmneStates.speedStatus != 0)
+                    if (state.m2MineStates.speedStatus != 0)
                     {
-                        if (state.m2MmneStates.speedStatus == 1 && cbSpeedWork.Checked)
+                        if (state.m2MineStates.speedStatus == 1 && cbSpeedWork.Checked)
                         {
                             if (cbSpeedWork.BackColor != Color.Green)
                             {
@@ -315,9 +315,9 @@ namespace BelroLix.minetruck
                 // alogorythm transport
                 {
                     // speed
-                    if (state.m2MmneStates.speedStatus != 0)
+                    if (state.m2MineStates.speedStatus != 0)
                     {
-                        if (state.m2MmneStates.speedStatus == 1 || !cbSpeedTransport.Checked)
+                        if (state.m2MineStates.speedStatus == 1 || !cbSpeedTransport.Checked)
                         {
                             if (cbSpeedTransport.BackColor == Color.Green)
                             {
