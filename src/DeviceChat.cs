@@ -79,11 +79,9 @@ namespace BelroLix
                 foreach (var container in task.commands)
                 {
                     ContainerEntity cmd = new ContainerEntity(container.type, container.cmd);
-                    var reply = await SendMsg(cmd);
-
                     // A null ack means the timeout elapsed or no reply matched, and the callback
                     // then gets timeoutError.
-                    ContainerEntityAck ack = reply;
+                    ContainerEntityAck ack = await SendMsg(cmd);
 
                     string sTemp = Encoding.ASCII.GetString(container.cmd); //отладка
                     if (container.callback != null)
@@ -291,8 +289,7 @@ namespace BelroLix
         public async Task<ContainerEntityAck> SendMessage(byte[] sendBuff)
         {
             ContainerEntity cmd = new ContainerEntity(AgtpContainerType.EXT_SEND, sendBuff);
-            var reply = await SendMsg(cmd);
-            return reply;
+            return await SendMsg(cmd);
         }
 
         private async Task<ContainerEntity[]> WriteReadAGTP(ContainerEntity[] containers)
