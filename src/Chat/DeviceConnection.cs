@@ -31,8 +31,7 @@ namespace BelroLix.Chat
 
             // This instance is registered in the scope so that every ICanScanner resolved here is
             // the one bound to this device.
-            CanScanner canScanner = new CanScanner(this);
-            scope.Use<ICanScanner>(canScanner);
+            scope.Use<ICanScanner>(new CanScanner(this));
 
 
             modulesVersion = new Dictionary<string, int>();
