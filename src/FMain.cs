@@ -215,8 +215,7 @@ namespace BelroLix
                     {
                         DryContainer container = DryContainer.GetInstance();
                         DeviceConnection agdev = new DeviceConnection(container.container, false) { Serial = i.Serial, state = AGUsbState.stInitialize };
-                        IDeviceTransport usb = new USBTransport(i);
-                        agdev.chat = new DeviceChat(this, usb);
+                        agdev.chat = new DeviceChat(this, new USBTransport(i));
                         DeviceInitialization(agdev);
                     }
                 }
@@ -302,8 +301,7 @@ namespace BelroLix
                         {
                             dictionary.Add(item.cmd, item);
                             // For example, name "GPS" is sent as "GPS:?".
-                            CommandContainer container = new CommandContainer(Encoding.Default.GetBytes(item.cmd + ":?"), new CommandEndCallback(ReadConfigJsonCallback));
-                            task.AddCommand(container);
+                            task.AddCommand(new CommandContainer(Encoding.Default.GetBytes(item.cmd + ":?"), new CommandEndCallback(ReadConfigJsonCallback)));
                         }
                         else if (TypeCommand.rw == item.type)
                         {
@@ -404,8 +402,7 @@ namespace BelroLix
                             if (task != null)
                             {
                                 // A string command's reply "NAME=value;" is read back into its page.
-                                CommandContainer container = new CommandContainer(Encoding.UTF8.GetBytes(cmd), item.type == TypeCommand.rw ? new CommandEndCallback(ReadConfigCallback) : new CommandEndCallback(WriteConfigJsonCallback));
-                                task.AddCommand(container);
+                                task.AddCommand(new CommandContainer(Encoding.UTF8.GetBytes(cmd), item.type == TypeCommand.rw ? new CommandEndCallback(ReadConfigCallback) : new CommandEndCallback(WriteConfigJsonCallback)));
                             }
                         }
                     }
@@ -729,9 +726,7 @@ namespace BelroLix
 
             ChatTask chatTask = new ChatTask();
 
-            CommandContainer container = new CommandContainer(Encoding.Default.GetBytes("STATE:?"), new CommandEndCallback(ReadStateCallback));
-
-            chatTask.AddCommand(container);
+            chatTask.AddCommand(new CommandContainer(Encoding.Default.GetBytes("STATE:?"), new CommandEndCallback(ReadStateCallback)));
 
             currentDevice.chat.AddTask(chatTask);
         }
@@ -872,7 +867,7 @@ namespace BelroLix
                         {
                             string[] command = commandItem.Trim('\0',' ').TrimEnd(';').Split(new char[] { '=' }, 2);
 
-                            if (Enumerable.Count<string>(command) != 2)
+                            if (command.Length != 2)
                                 continue;
 
                             if (command[0] == "CONFIG_SCHEMA")
@@ -951,8 +946,7 @@ namespace BelroLix
                             DryContainer container = DryContainer.GetInstance();
                             currentDevice = new DeviceConnection(container.container, true);
                             currentDevice.intervalTimer = timerIntervalRequest;
-                            IDeviceTransport usb = new FileTransport(commands, openFileDialog.FileName);
-                            currentDevice.chat = new DeviceChat(this, usb);
+                            currentDevice.chat = new DeviceChat(this, new FileTransport(commands, openFileDialog.FileName));
                             currentDevice.configShcema = schema;
                             currentDevice.isSupportState = false;
                             currentDevice.descriptorAG += "Файл";
