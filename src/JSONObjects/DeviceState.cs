@@ -334,9 +334,7 @@ namespace BelroLix.JSONObjects
 			// 'as' yields null for any other type, which sends control to the false branch below.
 			t = o as Termistors_State;
 
-			// This line uses the overloaded != with a non-null left side, so it is true when t is
-			// null and also when t is a Termistors_State whose temperatures differ from this
-			// one's.
+			// The overloaded != with null on the right is true exactly when t is not null.
 			if( t != null )
 			{
 				if( this.termistorsTemp.Count != t.termistorsTemp.Count )
@@ -562,8 +560,7 @@ namespace BelroLix.JSONObjects
 
 			t = o as RS485_Device_State;
 
-			// Overloaded != with this on the left, so it is true when t is null or its consume or
-			// alias differs from this object's.
+			// The overloaded != with null on the right is true exactly when t is not null.
 			if( t != null )
 			{
 				if( this.consume != t.consume )
@@ -996,8 +993,7 @@ namespace BelroLix.JSONObjects
 
 			t = o as CAN_Tag;
 
-			// Overloaded != with this on the left, so it is true when t is null or any compared
-			// field differs from this object's.
+			// The overloaded != with null on the right is true exactly when t is not null.
 			if( t != null )
 			{
 				if( this.serial != t.serial )
