@@ -118,9 +118,7 @@ namespace BelroLix
 
                         if (ack != null && ack.data != null)
                         {
-                            var k = agdev.chat.ParseCommandJson(ack.data);
-                            string cmd = k.cmd;
-                            byte[] data = k.data;
+                            var (cmd, data) = agdev.chat.ParseCommandJson(ack.data);
 
                             string schema = Encoding.UTF8.GetString(data);
                             ConfigShcema shm = JsonConvert.DeserializeObject<ConfigShcema>(schema);
@@ -238,10 +236,7 @@ namespace BelroLix
         {
             if (error == TransferError.success)
             {
-                var k = currentDevice.chat.ParseCommandString(response);
-                string cmd = k.cmd;
-                string param = k.param;
-                byte[] data = k.data;
+                var (cmd, param, data) = currentDevice.chat.ParseCommandString(response);
 
                 var item = dictionary[cmd];
 
@@ -263,9 +258,7 @@ namespace BelroLix
         {
             if (error == TransferError.success && response != null)
             {
-                var k = currentDevice.chat.ParseCommandJson(response);
-                string cmd = k.cmd;
-                byte[] data = k.data;
+                var (cmd, data) = currentDevice.chat.ParseCommandJson(response);
                 var item = dictionary[cmd];
 
                 item.readCallback?.Invoke(item, "", data, TransferError.success);
@@ -351,9 +344,7 @@ namespace BelroLix
             {
                 if (response != null)
                 {
-                    var k = currentDevice.chat.ParseCommandJson(response);
-                    string cmd = k.cmd;
-                    byte[] data = k.data;
+                    var (cmd, data) = currentDevice.chat.ParseCommandJson(response);
                     CmdStruct item = dictionary[cmd];
 
                     if (data != null)
@@ -680,9 +671,7 @@ namespace BelroLix
             {
                 if (response != null)
                 {
-                    var k = currentDevice.chat.ParseCommandJsonString(response);
-                    string cmd = k.cmd;
-                    string param = k.param;
+                    var (cmd, param) = currentDevice.chat.ParseCommandJsonString(response);
                     
 
                     DeviceState state = JsonConvert.DeserializeObject<DeviceState>(param);
