@@ -21,9 +21,9 @@ namespace BelroLix.Chat
             commands.Add(cmd);
         }
 
-        public void SetCallback(TaskEndCallback task)
+        public void SetCallback(TaskEndCallback callback)
         {
-            taskEndCallback = task;
+            taskEndCallback = callback;
         }
     }
 
