@@ -27,12 +27,12 @@ namespace BelroLix
         private CalibratorList formCalibrator = new CalibratorList();
 
         private ILogger logger;
-        private TalraDex currentDevice;
+        private DeviceConnection currentDevice;
         private ModuleFactory moduleFactory;
         /// <summary>
         /// Shared with the thread-pool rescan, so additions and removals are done under this lock.
         /// </summary>
-        private static List<TalraDex> listDevices = new List<TalraDex>();
+        private static List<DeviceConnection> listDevices = new List<DeviceConnection>();
         private readonly NetworkSearcher networkSearcher = new NetworkSearcher();
         /// <summary>
         /// Maps a command name to its CmdStruct for the current read or write pass. Reply callbacks
@@ -91,7 +91,7 @@ namespace BelroLix
         /// Invoke. A unit is listed only if DEVICEINFO answers and byte 8 equals 1. Otherwise it is
         /// dropped without a log line.
         /// </summary>
-        private async void DeviceInitialization(TalraDex agdev)
+        private async void DeviceInitialization(DeviceConnection agdev)
         {
             if (!agdev.chat.Open())
             {
@@ -118,9 +118,7 @@ namespace BelroLix
 
                         if (ack != null && ack.data != null)
                         {
-                            var k = agdev.chat.ParseCommandJson(ack.data);
-                            string cmd = k.cmd;
-                            byte[] data = k.data;
+                            var (cmd, data) = agdev.chat.ParseCommandJson(ack.data);
 
                             string schema = Encoding.UTF8.GetString(data);
                             ConfigShcema shm = JsonConvert.DeserializeObject<ConfigShcema>(schema);
@@ -214,9 +212,8 @@ namespace BelroLix
                     if (i.PID == 0x112)
                     {
                         DryContainer container = DryContainer.GetInstance();
-                        TalraDex agdev = new TalraDex(container.container, false) { Serial = i.Serial, state = AGUsbState.stInitialize };
-                        IDeviceTransport usb = new USBTransport(i);
-                        agdev.chat = new DeviceChat(this, usb);
+                        DeviceConnection agdev = new DeviceConnection(container.container, false) { Serial = i.Serial, state = AGUsbState.stInitialize };
+                        agdev.chat = new DeviceChat(this, new USBTransport(i));
                         DeviceInitialization(agdev);
                     }
                 }
@@ -239,10 +236,7 @@ namespace BelroLix
         {
             if (error == TransferError.success)
             {
-                var k = currentDevice.chat.ParseCommandString(response);
-                string cmd = k.cmd;
-                string param = k.param;
-                byte[] data = k.data;
+                var (cmd, param, data) = currentDevice.chat.ParseCommandString(response);
 
                 var item = dictionary[cmd];
 
@@ -264,9 +258,7 @@ namespace BelroLix
         {
             if (error == TransferError.success && response != null)
             {
-                var k = currentDevice.chat.ParseCommandJson(response);
-                string cmd = k.cmd;
-                byte[] data = k.data;
+                var (cmd, data) = currentDevice.chat.ParseCommandJson(response);
                 var item = dictionary[cmd];
 
                 item.readCallback?.Invoke(item, "", data, TransferError.success);
@@ -302,8 +294,7 @@ namespace BelroLix
                         {
                             dictionary.Add(item.cmd, item);
                             // For example, name "GPS" is sent as "GPS:?".
-                            CommandContainer container = new CommandContainer(Encoding.Default.GetBytes(item.cmd + ":?"), new CommandEndCallback(ReadConfigJsonCallback));
-                            task.AddCommand(container);
+                            task.AddCommand(new CommandContainer(Encoding.Default.GetBytes(item.cmd + ":?"), new CommandEndCallback(ReadConfigJsonCallback)));
                         }
                         else if (TypeCommand.rw == item.type)
                         {
@@ -325,7 +316,7 @@ namespace BelroLix
         /// Clearing first keeps names from an earlier pass from colliding with Dictionary.Add. The
         /// progress bar stays visible until EndTaskCallback.
         /// </summary>
-        private void ReadConfig(TalraDex dev)
+        private void ReadConfig(DeviceConnection dev)
         {
             if (dev == null)
                 return;
@@ -353,9 +344,7 @@ namespace BelroLix
             {
                 if (response != null)
                 {
-                    var k = currentDevice.chat.ParseCommandJson(response);
-                    string cmd = k.cmd;
-                    byte[] data = k.data;
+                    var (cmd, data) = currentDevice.chat.ParseCommandJson(response);
                     CmdStruct item = dictionary[cmd];
 
                     if (data != null)
@@ -404,8 +393,7 @@ namespace BelroLix
                             if (task != null)
                             {
                                 // A string command's reply "NAME=value;" is read back into its page.
-                                CommandContainer container = new CommandContainer(Encoding.UTF8.GetBytes(cmd), item.type == TypeCommand.rw ? new CommandEndCallback(ReadConfigCallback) : new CommandEndCallback(WriteConfigJsonCallback));
-                                task.AddCommand(container);
+                                task.AddCommand(new CommandContainer(Encoding.UTF8.GetBytes(cmd), item.type == TypeCommand.rw ? new CommandEndCallback(ReadConfigCallback) : new CommandEndCallback(WriteConfigJsonCallback)));
                             }
                         }
                     }
@@ -458,7 +446,7 @@ namespace BelroLix
         /// file has no CONFIG_SCHEMA line, so it can be loaded as settings but not opened as a
         /// device file. A save failure is only logged, and the write to the device still proceeds.
         /// </summary>
-        private void WriteConfig(TalraDex dev)
+        private void WriteConfig(DeviceConnection dev)
         {
             if (dev == null)
                 return;
@@ -683,9 +671,7 @@ namespace BelroLix
             {
                 if (response != null)
                 {
-                    var k = currentDevice.chat.ParseCommandJsonString(response);
-                    string cmd = k.cmd;
-                    string param = k.param;
+                    var (cmd, param) = currentDevice.chat.ParseCommandJsonString(response);
                     
 
                     DeviceState state = JsonConvert.DeserializeObject<DeviceState>(param);
@@ -729,9 +715,7 @@ namespace BelroLix
 
             ChatTask chatTask = new ChatTask();
 
-            CommandContainer container = new CommandContainer(Encoding.Default.GetBytes("STATE:?"), new CommandEndCallback(ReadStateCallback));
-
-            chatTask.AddCommand(container);
+            chatTask.AddCommand(new CommandContainer(Encoding.Default.GetBytes("STATE:?"), new CommandEndCallback(ReadStateCallback)));
 
             currentDevice.chat.AddTask(chatTask);
         }
@@ -872,7 +856,7 @@ namespace BelroLix
                         {
                             string[] command = commandItem.Trim('\0',' ').TrimEnd(';').Split(new char[] { '=' }, 2);
 
-                            if (Enumerable.Count<string>(command) != 2)
+                            if (command.Length != 2)
                                 continue;
 
                             if (command[0] == "CONFIG_SCHEMA")
@@ -949,10 +933,9 @@ namespace BelroLix
                         if(schema != null)
                         {
                             DryContainer container = DryContainer.GetInstance();
-                            currentDevice = new TalraDex(container.container, true);
+                            currentDevice = new DeviceConnection(container.container, true);
                             currentDevice.intervalTimer = timerIntervalRequest;
-                            IDeviceTransport usb = new FileTransport(commands, openFileDialog.FileName);
-                            currentDevice.chat = new DeviceChat(this, usb);
+                            currentDevice.chat = new DeviceChat(this, new FileTransport(commands, openFileDialog.FileName));
                             currentDevice.configShcema = schema;
                             currentDevice.isSupportState = false;
                             currentDevice.descriptorAG += "Файл";
