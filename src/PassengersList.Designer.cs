@@ -253,7 +253,7 @@ namespace BelroLix
             this.btnReadPassengersrList.TabIndex = 42;
             this.btnReadPassengersrList.Text = "Считать список с прибора";
             this.btnReadPassengersrList.UseVisualStyleBackColor = true;
-            this.btnReadPassengersrList.Click += new System.EventHandler(this.btnReadDriverList_Click);
+            this.btnReadPassengersrList.Click += new System.EventHandler(this.btnReadPassengersList_Click);
             // 
             // cbDelView
             // 

@@ -118,7 +118,7 @@ namespace BelroLix
             bsBasePassengers.DataSource = passengers_set.passengers;
         }
 
-        private void btnReadDriverList_Click(object sender, EventArgs e)
+        private void btnReadPassengersList_Click(object sender, EventArgs e)
         {
             ReadPassengersList();
         }
