@@ -73,9 +73,7 @@ namespace BelroLix
             if (errCode == TransferError.success)
             {
                 (string cmd, var data) = devChat.ParseCommandJson(result);
-                var calibrator_JSON = System.Text.Encoding.UTF8.GetString(data);
-                calibrators_set = JsonConvert.DeserializeObject<CalibratorJson>(calibrator_JSON) ?? calibrators_set;
-                var pretty_calibrator = JsonConvert.SerializeObject(calibrators_set);
+                calibrators_set = JsonConvert.DeserializeObject<CalibratorJson>(System.Text.Encoding.UTF8.GetString(data)) ?? calibrators_set;
                 ret = 1;
                 if (calibrators_set != null)
                 {
@@ -113,10 +111,9 @@ namespace BelroLix
         {
             ChatTask task = new ChatTask();
 
-            var command_container = new CommandContainer(
+            task.AddCommand(new CommandContainer(
                     System.Text.Encoding.Default.GetBytes("CALIBRATION_BASE:?;"),
-                    ReadCallbackBase);
-            task.AddCommand(command_container);
+                    ReadCallbackBase));
             devChat.AddTask(task);
         }
 
@@ -129,8 +126,7 @@ namespace BelroLix
             // grid reread a list changed in place.
             bsBaseCalibrators.DataSource = null;
             bsBaseCalibrators.DataSource = calibrators_set.calibrators;
-            var pretty_calibrator = JsonConvert.SerializeObject(calibrators_set);
-            return System.Text.Encoding.UTF8.GetBytes(pretty_calibrator);
+            return System.Text.Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(calibrators_set));
         }
 
         public int BaseWriteCallback(byte[] written, byte[] result, TransferError errCode)

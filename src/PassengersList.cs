@@ -21,11 +21,7 @@ namespace BelroLix
             {
                 var (_, resultP) = devChat.ParseCommandJson(result);
 
-                string Rez = Encoding.UTF8.GetString(resultP);
-
-                passengers_set = JsonConvert.DeserializeObject<PassengerJson>(Rez) ?? passengers_set;
-
-                string s = JsonConvert.SerializeObject(passengers_set);
+                passengers_set = JsonConvert.DeserializeObject<PassengerJson>(Encoding.UTF8.GetString(resultP)) ?? passengers_set;
 
                 // Returns 1 on any successful transfer; an empty payload keeps the held list. -1 on
                 // a transfer error.
@@ -69,8 +65,7 @@ namespace BelroLix
         public void ReadPassengersList()
         {
             ChatTask chatTask = new ChatTask();
-            CommandContainer container = new CommandContainer(Encoding.Default.GetBytes("PASSENGERS_BASE:?;"), ReadCallbackBase);
-            chatTask.AddCommand(container);
+            chatTask.AddCommand(new CommandContainer(Encoding.Default.GetBytes("PASSENGERS_BASE:?;"), ReadCallbackBase));
             devChat.AddTask(chatTask);
         }
 
@@ -81,8 +76,7 @@ namespace BelroLix
             passengers_set.passengers.RemoveAll(item => item.Deleted);
             bsBasePassengers.DataSource = null;
             bsBasePassengers.DataSource = passengers_set.passengers;
-            string dataToWrite = JsonConvert.SerializeObject(this.passengers_set);
-            return Encoding.UTF8.GetBytes(dataToWrite);
+            return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(this.passengers_set));
         }
 
         public int BaseWriteCallback( byte[] written, byte[] result, TransferError errCode)
@@ -129,8 +123,7 @@ namespace BelroLix
             // the read query is "PASSENGERS_BASE:?;".
             string dataToWrite = "PASSENGERS_BASE:" + Encoding.UTF8.GetString(GetListBase());
             ChatTask chatTask = new ChatTask();
-            CommandContainer container = new CommandContainer(Encoding.UTF8.GetBytes(dataToWrite), null);
-            chatTask.AddCommand(container);
+            chatTask.AddCommand(new CommandContainer(Encoding.UTF8.GetBytes(dataToWrite), null));
             devChat.AddTask(chatTask);
         }
 
