@@ -211,7 +211,6 @@ namespace BelroLix
             if (openFileDialog2.ShowDialog() != DialogResult.Cancel)
             {
                 string filename = openFileDialog2.FileName;
-                int linenum = 0;
                 // The text file is read in the system ANSI code page, not UTF-8.
                 foreach (string line in System.IO.File.ReadLines(filename, System.Text.Encoding.Default))
                 {
@@ -267,7 +266,6 @@ namespace BelroLix
                             calibrators_set.calibrators.Add(calibrator);
                         }
                     }
-                    linenum = linenum + 1;
                 }
                 bsBaseCalibrators.DataSource = null;
                 bsBaseCalibrators.DataSource = calibrators_set.calibrators;

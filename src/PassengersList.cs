@@ -181,7 +181,6 @@ namespace BelroLix
             if (openFileDialog2.ShowDialog() != DialogResult.Cancel)
             {
                 var pathToRead = openFileDialog2.FileName;
-                int i = 0;
                 // Encoding.Default is the system ANSI code page, so the text file is expected in
                 // that encoding rather than UTF-8.
                 foreach (string line in System.IO.File.ReadLines(pathToRead, System.Text.Encoding.Default))
@@ -242,8 +241,6 @@ namespace BelroLix
                             passengers_set.passengers.Add(passenger);
                         }
                     }
-
-                    ++i;
                 }
                 bsBasePassengers.DataSource = null;
                 bsBasePassengers.DataSource = passengers_set.passengers;
