@@ -49,7 +49,7 @@ namespace BelroLix
             this.gcDeleted = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemCheckEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.gcCardID = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gсFirstName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gcFirstName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gcLastName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gcMore = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repItButEdit_More = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
@@ -205,7 +205,7 @@ namespace BelroLix
             this.gcEnabled,
             this.gcDeleted,
             this.gcCardID,
-            this.gсFirstName,
+            this.gcFirstName,
             this.gcLastName,
             this.gcMore});
             this.gvCalibrator.GridControl = this.gridCalibrators;
@@ -274,20 +274,20 @@ namespace BelroLix
             this.gcCardID.VisibleIndex = 2;
             this.gcCardID.Width = 80;
             // 
-            // gсFirstName
+            // gcFirstName
             // 
-            this.gсFirstName.AppearanceCell.Options.UseTextOptions = true;
-            this.gсFirstName.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gсFirstName.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.gсFirstName.AppearanceHeader.Options.UseTextOptions = true;
-            this.gсFirstName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gсFirstName.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.gсFirstName.Caption = "Имя";
-            this.gсFirstName.FieldName = "FirstName";
-            this.gсFirstName.Name = "gсFirstName";
-            this.gсFirstName.Visible = true;
-            this.gсFirstName.VisibleIndex = 3;
-            this.gсFirstName.Width = 147;
+            this.gcFirstName.AppearanceCell.Options.UseTextOptions = true;
+            this.gcFirstName.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcFirstName.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gcFirstName.AppearanceHeader.Options.UseTextOptions = true;
+            this.gcFirstName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcFirstName.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gcFirstName.Caption = "Имя";
+            this.gcFirstName.FieldName = "FirstName";
+            this.gcFirstName.Name = "gcFirstName";
+            this.gcFirstName.Visible = true;
+            this.gcFirstName.VisibleIndex = 3;
+            this.gcFirstName.Width = 147;
             // 
             // gcLastName
             // 

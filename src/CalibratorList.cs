@@ -31,7 +31,7 @@ namespace BelroLix
         private DevExpress.XtraGrid.Columns.GridColumn gcDeleted;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit2;
         private DevExpress.XtraGrid.Columns.GridColumn gcCardID;
-        private DevExpress.XtraGrid.Columns.GridColumn gсFirstName;
+        private DevExpress.XtraGrid.Columns.GridColumn gcFirstName;
         private DevExpress.XtraGrid.Columns.GridColumn gcLastName;
         private DevExpress.XtraGrid.Columns.GridColumn gcMore;
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repItButEdit_More;
