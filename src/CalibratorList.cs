@@ -31,7 +31,7 @@ namespace BelroLix
         private DevExpress.XtraGrid.Columns.GridColumn gcDeleted;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit2;
         private DevExpress.XtraGrid.Columns.GridColumn gcCardID;
-        private DevExpress.XtraGrid.Columns.GridColumn gсFirstName;
+        private DevExpress.XtraGrid.Columns.GridColumn gcFirstName;
         private DevExpress.XtraGrid.Columns.GridColumn gcLastName;
         private DevExpress.XtraGrid.Columns.GridColumn gcMore;
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repItButEdit_More;
@@ -73,9 +73,7 @@ namespace BelroLix
             if (errCode == TransferError.success)
             {
                 (string cmd, var data) = devChat.ParseCommandJson(result);
-                var calibrator_JSON = System.Text.Encoding.UTF8.GetString(data);
-                calibrators_set = JsonConvert.DeserializeObject<CalibratorJson>(calibrator_JSON) ?? calibrators_set;
-                var pretty_calibrator = JsonConvert.SerializeObject(calibrators_set);
+                calibrators_set = JsonConvert.DeserializeObject<CalibratorJson>(System.Text.Encoding.UTF8.GetString(data)) ?? calibrators_set;
                 ret = 1;
                 if (calibrators_set != null)
                 {
@@ -113,10 +111,9 @@ namespace BelroLix
         {
             ChatTask task = new ChatTask();
 
-            var command_container = new CommandContainer(
+            task.AddCommand(new CommandContainer(
                     System.Text.Encoding.Default.GetBytes("CALIBRATION_BASE:?;"),
-                    ReadCallbackBase);
-            task.AddCommand(command_container);
+                    ReadCallbackBase));
             devChat.AddTask(task);
         }
 
@@ -129,8 +126,7 @@ namespace BelroLix
             // grid reread a list changed in place.
             bsBaseCalibrators.DataSource = null;
             bsBaseCalibrators.DataSource = calibrators_set.calibrators;
-            var pretty_calibrator = JsonConvert.SerializeObject(calibrators_set);
-            return System.Text.Encoding.UTF8.GetBytes(pretty_calibrator);
+            return System.Text.Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(calibrators_set));
         }
 
         public int BaseWriteCallback(byte[] written, byte[] result, TransferError errCode)
@@ -215,7 +211,6 @@ namespace BelroLix
             if (openFileDialog2.ShowDialog() != DialogResult.Cancel)
             {
                 string filename = openFileDialog2.FileName;
-                int linenum = 0;
                 // The text file is read in the system ANSI code page, not UTF-8.
                 foreach (string line in System.IO.File.ReadLines(filename, System.Text.Encoding.Default))
                 {
@@ -271,7 +266,6 @@ namespace BelroLix
                             calibrators_set.calibrators.Add(calibrator);
                         }
                     }
-                    linenum = linenum + 1;
                 }
                 bsBaseCalibrators.DataSource = null;
                 bsBaseCalibrators.DataSource = calibrators_set.calibrators;
