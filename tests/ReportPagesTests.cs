@@ -18,8 +18,8 @@ using static BelroLix.Tests.CoreTests;
 namespace BelroLix.Tests
 {
     /// <summary>
-    /// Pages events, debugger, serial_interfaces, printer, trans_nav, report and report_events
-    /// (J14, J16, J21-J25): each read callback fills the page, each write payload carries it back.
+    /// Pages events, debugger, serial_interfaces, printer, trans_nav, report and report_events:
+    /// each read callback fills the page, each write payload carries it back.
     /// </summary>
     public class ReportPagesTests
     {
