@@ -87,11 +87,7 @@ namespace BelroLix.Disp
 
             // Before the first successful read, config is null and the payload is the JSON literal
             // null.
-            var json = JsonConvert.SerializeObject(config);
-
-            
-
-            return Encoding.UTF8.GetBytes(json);
+            return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(config));
         }
 
         public int WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)

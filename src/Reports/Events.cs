@@ -62,8 +62,7 @@ namespace BelroLix.Reports
         /// </summary>
         public byte[] GetWriteData(CmdStruct cmd, string subcommand)
         {
-            string serializeObj = JsonConvert.SerializeObject(config);
-            return Encoding.UTF8.GetBytes(serializeObj);
+            return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(config));
         }
 
         /// <summary>

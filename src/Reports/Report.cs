@@ -91,9 +91,7 @@ namespace BelroLix.Reports
         public byte[] GetSettings(CmdStruct cmd, string subcommand)
         {
             // param_num carries JsonIgnore, so row numbers are never written to the device.
-            var json = JsonConvert.SerializeObject(config);
-
-            return System.Text.Encoding.UTF8.GetBytes(json);
+            return System.Text.Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(config));
         }
 
         public int SettingsReadCallback(CmdStruct cmd, string subcommand, byte[] result, TransferError errCode)
