@@ -38,10 +38,10 @@ namespace BelroLix
 
             // IDs 0 and 1 are the type values that repItType_EditValueChanged maps to default
             // registers.
-            repItType.DataSource = new ac<int, string>[]
+            repItType.DataSource = new LookupItem<int, string>[]
             {
-                new ac<int, string>(0,"AGCR"),
-                new ac<int, string>(1,"Произвольный")
+                new LookupItem<int, string>(0,"AGCR"),
+                new LookupItem<int, string>(1,"Произвольный")
             };
 
             currentVersion = 90;

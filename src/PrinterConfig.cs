@@ -38,24 +38,24 @@ namespace BelroLix
             menu = new System.Windows.Forms.TreeNode("Настройки RS-485/232");
             menu.Name = "SerialInterfaces";
             //зафиксированные настройки скорости для выпадающего списка
-            repositoryItemLookUpEditBaudrate.DataSource = new ac<int, string>[]
+            repositoryItemLookUpEditBaudrate.DataSource = new LookupItem<int, string>[]
             { 
-                new ac<int, string>(1200, "1200"),
-                new ac<int, string>(2400, "2400"),
-                new ac<int, string>(4800, "4800"),
-                new ac<int, string>(9600, "9600"),
-                new ac<int, string>(19200, "19200"),
-                new ac<int, string>(38400, "38400"),
-                new ac<int, string>(57600, "57600"),
-                new ac<int, string>(115200, "115200")
+                new LookupItem<int, string>(1200, "1200"),
+                new LookupItem<int, string>(2400, "2400"),
+                new LookupItem<int, string>(4800, "4800"),
+                new LookupItem<int, string>(9600, "9600"),
+                new LookupItem<int, string>(19200, "19200"),
+                new LookupItem<int, string>(38400, "38400"),
+                new LookupItem<int, string>(57600, "57600"),
+                new LookupItem<int, string>(115200, "115200")
             };
             //зафиксированные формансты данных для выпадающего списка
-            repositoryItemLookUpEditFormat.DataSource = new ac<int, string>[]
+            repositoryItemLookUpEditFormat.DataSource = new LookupItem<int, string>[]
             {
-                new ac<int, string>(0,"8N1"),
-                new ac<int, string>(1,"8E1"),
-                new ac<int, string>(2,"8N2"),
-                new ac<int, string>(3,"8E2")
+                new LookupItem<int, string>(0,"8N1"),
+                new LookupItem<int, string>(1,"8E1"),
+                new LookupItem<int, string>(2,"8N2"),
+                new LookupItem<int, string>(3,"8E2")
             };
         }
         public SerialInterfacesConfig GetConfig()
