@@ -74,7 +74,7 @@ namespace BelroLix
             
             DryContainer dry = DryContainer.GetInstance();
 
-            if (DryIoc.Registrator.IsRegistered<IPrinterConfig>(dry.container, null, DryIoc.FactoryType.Service, null) == false)
+            if (!dry.container.IsRegistered<IPrinterConfig>())
             {
                 dry.container.Register<IPrinterConfig, PrinterConfig>(DryIoc.Reuse.Scoped);
             }
@@ -184,7 +184,7 @@ namespace BelroLix
             if (size.Width > 408) size.Width = 408;
             if (size.Height > 252) size.Height = 252;
             pbImage.Size = size;
-            pbImage.Image = (Image)bitmap;
+            pbImage.Image = bitmap;
             pbImage.Invalidate();
 
             return 0;
@@ -409,7 +409,7 @@ namespace BelroLix
                 if (size.Width > 408) size.Width = 408;
                 if (size.Height > 252) size.Height = 252;
                 pbImage.Size = size;
-                pbImage.Image = (Image)bitmap;
+                pbImage.Image = bitmap;
                 pbImage.Invalidate();
             }
         }
@@ -436,7 +436,7 @@ namespace BelroLix
 
                 stream.Seek(0, SeekOrigin.Begin);
 
-                pbProgressUpdate.Maximum = (int)fileSize;
+                pbProgressUpdate.Maximum = fileSize;
                 pbProgressUpdate.Value = 0;
 
                 ChatTask task = new ChatTask();
