@@ -202,7 +202,7 @@ namespace BelroLix
             {
                 string fuelSensorSettings_String = Encoding.UTF8.GetString(result);
 
-                config = DryIoc.Resolver.Resolve<IFuelSensorsSettings>(scope);
+                config = scope.Resolve<IFuelSensorsSettings>();
                 // PopulateObject merges into the existing object and appends to lists it already
                 // holds, so the settings are cleared first; otherwise sensors from an earlier read
                 // would stay in front of the new ones.
@@ -246,7 +246,7 @@ namespace BelroLix
         {
             List<string> list = new List<string>();
             // Added first so that interfaces[i] ends up at combo index i + 1. The SelectedIndex
-            // binding stores that index in serialInterface, so the order of config2.interfaces
+            // binding stores that index in serialInterface, so the order of the serial interfaces
             // must stay stable.
             list.Add("Отключен");
 
@@ -264,8 +264,8 @@ namespace BelroLix
         // [private method] FuelSensor_Load
         private void FuelSensor_Load(object sender, EventArgs e)
         {
-            ISerialInterfacesConfig config2 = DryIoc.Resolver.Resolve<ISerialInterfacesConfig>(scope);
-            SetIntefaces(config2.interfaces);
+            ISerialInterfacesConfig serialInterfaces = scope.Resolve<ISerialInterfacesConfig>();
+            SetIntefaces(serialInterfaces.interfaces);
 
             bsFuelSensorState.DataSource = null;
             bsFuelSensorState.DataSource = stateList;
