@@ -38,8 +38,7 @@ namespace BelroLix
         }
         private bool CheckFields()
         {
-            bool bRez = true;
-            return bRez;
+            return true;
         }
 
         private void PersonalDetectEdit_FormClosing(object sender, FormClosingEventArgs e)
