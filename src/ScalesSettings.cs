@@ -31,7 +31,7 @@ namespace BelroLix
                     TypeCommand.jrw,
                     null,
                     new ReadCallback(DispScaleReadCallback),
-                    new WriteCallback(DispTabloWriteCallback),
+                    new WriteCallback(DispScaleWriteCallback),
                     new GetWriteData(GetParam))
             };
             // The index here is the scale's position in the JSON array. Page i shows Scales[i].
@@ -73,7 +73,7 @@ namespace BelroLix
         {
             return 1;
         }
-        public int DispTabloWriteCallback(CmdStruct cmd, string subcommand,
+        public int DispScaleWriteCallback(CmdStruct cmd, string subcommand,
             byte[] written, byte[] result, TransferError errCode)
         {
             if (written.SequenceEqual(result))
