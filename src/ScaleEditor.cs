@@ -242,7 +242,7 @@ namespace BelroLix
 			d.Removal = (int)seOFFSET.Value;
 			d.U_ADC = 0;
 
-            var Values = new List<TarItem>();
+            var tarItems = new List<TarItem>();
 
             for (int i = 0; i < this.Values.Count(); i++)
 			{
@@ -254,13 +254,13 @@ namespace BelroLix
 					tar.Litrs = this.Values[i].Value.Value;
 					tar.ADC   = this.Values[i].ADC.Value;
 
-					Values.Add(tar);
+					tarItems.Add(tar);
 				}
 			}
             
-			d.Tar = new TarItem[Values.Count()];
+			d.Tar = new TarItem[tarItems.Count()];
             
-			for (int i = 0; i < Values.Count(); i++) d.Tar[i] = Values[i];
+			for (int i = 0; i < tarItems.Count(); i++) d.Tar[i] = tarItems[i];
 
             return d;
         }
