@@ -68,12 +68,12 @@ namespace BelroLix
         /// <summary>
         /// The fourth argument is stored as ChannelID. TarExist and Container stay null until set.
         /// </summary>
-        public NameItem(int _ID, string _Name, TarType _Type = TarType.None, int _InternalID = 0)
+        public NameItem(int _ID, string _Name, TarType _Type = TarType.None, int _ChannelID = 0)
         {
             ID = _ID;
             Name = _Name;
             Type = _Type;
-            ChannelID = _InternalID;
+            ChannelID = _ChannelID;
         }
 
         public int ID { get; set; }
