@@ -414,7 +414,7 @@ namespace BelroLix
             this.label2 = new System.Windows.Forms.Label();
             this.gvFuelSensor = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gcNumberPage = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gсNamePage = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gcAddress = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gcSensorType = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemLookUpEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.gridFuelSensor = new DevExpress.XtraGrid.GridControl();
@@ -506,7 +506,7 @@ namespace BelroLix
             // 
             this.gvFuelSensor.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.gcNumberPage,
-            this.gсNamePage,
+            this.gcAddress,
             this.gcSensorType});
             this.gvFuelSensor.GridControl = this.gridFuelSensor;
             this.gvFuelSensor.Name = "gvFuelSensor";
@@ -542,24 +542,24 @@ namespace BelroLix
             this.gcNumberPage.VisibleIndex = 0;
             this.gcNumberPage.Width = 100;
             // 
-            // gсNamePage
+            // gcAddress
             // 
-            this.gсNamePage.AppearanceCell.Options.UseTextOptions = true;
-            this.gсNamePage.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gсNamePage.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.gсNamePage.AppearanceHeader.Options.UseTextOptions = true;
-            this.gсNamePage.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gсNamePage.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.gсNamePage.Caption = "Адрес (дес.) датчика";
-            this.gсNamePage.ColumnEdit = this.repItButt_Address_FuelSensor;
-            this.gсNamePage.FieldName = "Address";
-            this.gсNamePage.MaxWidth = 500;
-            this.gсNamePage.MinWidth = 50;
-            this.gсNamePage.Name = "gсNamePage";
-            this.gсNamePage.OptionsEditForm.Caption = "Адрес (дес.) датчика:";
-            this.gсNamePage.Visible = true;
-            this.gсNamePage.VisibleIndex = 1;
-            this.gсNamePage.Width = 500;
+            this.gcAddress.AppearanceCell.Options.UseTextOptions = true;
+            this.gcAddress.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcAddress.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gcAddress.AppearanceHeader.Options.UseTextOptions = true;
+            this.gcAddress.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcAddress.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gcAddress.Caption = "Адрес (дес.) датчика";
+            this.gcAddress.ColumnEdit = this.repItButt_Address_FuelSensor;
+            this.gcAddress.FieldName = "Address";
+            this.gcAddress.MaxWidth = 500;
+            this.gcAddress.MinWidth = 50;
+            this.gcAddress.Name = "gcAddress";
+            this.gcAddress.OptionsEditForm.Caption = "Адрес (дес.) датчика:";
+            this.gcAddress.Visible = true;
+            this.gcAddress.VisibleIndex = 1;
+            this.gcAddress.Width = 500;
             // 
             // gcSensorType
             // 
@@ -768,7 +768,7 @@ namespace BelroLix
         private DevExpress.XtraGrid.GridControl gridFuelSensor;
         private DevExpress.XtraGrid.Views.Grid.GridView gvFuelSensor;
         private DevExpress.XtraGrid.Columns.GridColumn gcNumberPage;
-        private DevExpress.XtraGrid.Columns.GridColumn gсNamePage;
+        private DevExpress.XtraGrid.Columns.GridColumn gcAddress;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.CheckBox cbAdaptive;
         private System.Windows.Forms.NumericUpDown cbAdaptiveSens;
