@@ -202,7 +202,7 @@ namespace BelroLix
             {
                 string fuelSensorSettings_String = Encoding.UTF8.GetString(result);
 
-                config = DryIoc.Resolver.Resolve<IFuelSensorsSettings>(scope);
+                config = scope.Resolve<IFuelSensorsSettings>();
                 // PopulateObject merges into the existing object and appends to lists it already
                 // holds, so the settings are cleared first; otherwise sensors from an earlier read
                 // would stay in front of the new ones.
@@ -246,7 +246,7 @@ namespace BelroLix
         {
             List<string> list = new List<string>();
             // Added first so that interfaces[i] ends up at combo index i + 1. The SelectedIndex
-            // binding stores that index in serialInterface, so the order of config2.interfaces
+            // binding stores that index in serialInterface, so the order of the serial interfaces
             // must stay stable.
             list.Add("Отключен");
 
@@ -264,8 +264,8 @@ namespace BelroLix
         // [private method] FuelSensor_Load
         private void FuelSensor_Load(object sender, EventArgs e)
         {
-            ISerialInterfacesConfig config2 = DryIoc.Resolver.Resolve<ISerialInterfacesConfig>(scope);
-            SetIntefaces(config2.interfaces);
+            ISerialInterfacesConfig serialInterfaces = scope.Resolve<ISerialInterfacesConfig>();
+            SetIntefaces(serialInterfaces.interfaces);
 
             bsFuelSensorState.DataSource = null;
             bsFuelSensorState.DataSource = stateList;
@@ -414,7 +414,7 @@ namespace BelroLix
             this.label2 = new System.Windows.Forms.Label();
             this.gvFuelSensor = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gcNumberPage = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gсNamePage = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gcAddress = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gcSensorType = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemLookUpEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.gridFuelSensor = new DevExpress.XtraGrid.GridControl();
@@ -506,7 +506,7 @@ namespace BelroLix
             // 
             this.gvFuelSensor.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.gcNumberPage,
-            this.gсNamePage,
+            this.gcAddress,
             this.gcSensorType});
             this.gvFuelSensor.GridControl = this.gridFuelSensor;
             this.gvFuelSensor.Name = "gvFuelSensor";
@@ -542,24 +542,24 @@ namespace BelroLix
             this.gcNumberPage.VisibleIndex = 0;
             this.gcNumberPage.Width = 100;
             // 
-            // gсNamePage
+            // gcAddress
             // 
-            this.gсNamePage.AppearanceCell.Options.UseTextOptions = true;
-            this.gсNamePage.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gсNamePage.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.gсNamePage.AppearanceHeader.Options.UseTextOptions = true;
-            this.gсNamePage.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gсNamePage.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.gсNamePage.Caption = "Адрес (дес.) датчика";
-            this.gсNamePage.ColumnEdit = this.repItButt_Address_FuelSensor;
-            this.gсNamePage.FieldName = "Address";
-            this.gсNamePage.MaxWidth = 500;
-            this.gсNamePage.MinWidth = 50;
-            this.gсNamePage.Name = "gсNamePage";
-            this.gсNamePage.OptionsEditForm.Caption = "Адрес (дес.) датчика:";
-            this.gсNamePage.Visible = true;
-            this.gсNamePage.VisibleIndex = 1;
-            this.gсNamePage.Width = 500;
+            this.gcAddress.AppearanceCell.Options.UseTextOptions = true;
+            this.gcAddress.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcAddress.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gcAddress.AppearanceHeader.Options.UseTextOptions = true;
+            this.gcAddress.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcAddress.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.gcAddress.Caption = "Адрес (дес.) датчика";
+            this.gcAddress.ColumnEdit = this.repItButt_Address_FuelSensor;
+            this.gcAddress.FieldName = "Address";
+            this.gcAddress.MaxWidth = 500;
+            this.gcAddress.MinWidth = 50;
+            this.gcAddress.Name = "gcAddress";
+            this.gcAddress.OptionsEditForm.Caption = "Адрес (дес.) датчика:";
+            this.gcAddress.Visible = true;
+            this.gcAddress.VisibleIndex = 1;
+            this.gcAddress.Width = 500;
             // 
             // gcSensorType
             // 
@@ -768,7 +768,7 @@ namespace BelroLix
         private DevExpress.XtraGrid.GridControl gridFuelSensor;
         private DevExpress.XtraGrid.Views.Grid.GridView gvFuelSensor;
         private DevExpress.XtraGrid.Columns.GridColumn gcNumberPage;
-        private DevExpress.XtraGrid.Columns.GridColumn gсNamePage;
+        private DevExpress.XtraGrid.Columns.GridColumn gcAddress;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.CheckBox cbAdaptive;
         private System.Windows.Forms.NumericUpDown cbAdaptiveSens;
