@@ -79,7 +79,7 @@ namespace BelroLix
             this.row4});
             this.propScanerSettings.Size = new System.Drawing.Size(571, 89);
             this.propScanerSettings.TabIndex = 2;
-            this.propScanerSettings.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.Validating);
+            this.propScanerSettings.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.propScanerSettings_ValidatingEditor);
             // 
             // row
             // 

@@ -36,7 +36,7 @@ namespace BelroLix
             return true;
         }
 
-        private void PersonalDetectEdit_FormClosing(object sender, FormClosingEventArgs e)
+        private void CAN_Param_Parsing_Edit_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Only an OK close is checked. Cancel or the window's close button closes without
             // validation.
@@ -50,7 +50,7 @@ namespace BelroLix
         /// first_bit must be 1..64 and bits_size 1..32, as the row captions say; text that is not a
         /// whole number is rejected. Other rows are not range-checked here.
         /// </summary>
-        private void Validating(object sender, BaseContainerValidateEditorEventArgs e)
+        private void propScanerSettings_ValidatingEditor(object sender, BaseContainerValidateEditorEventArgs e)
         {
             var property = propScanerSettings.FocusedRow.Properties;
             if (property.FieldName == "first_bit")

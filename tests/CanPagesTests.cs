@@ -193,7 +193,7 @@ namespace BelroLix.Tests
                 {
                     grid.CurrentCell = grid.Rows[t.Item1].Cells[1];
                     var e = new BaseContainerValidateEditorEventArgs(t.Item2);
-                    Call(dialog, "Validating", null, e);
+                    Call(dialog, "propScanerSettings_ValidatingEditor", null, e);
                     return e.Valid;
                 }).ToArray();
                 Assert.Equal(new[] { false, false, false }, valid);
