@@ -112,8 +112,7 @@ namespace BelroLix.minetruck
 
                 // The decoded number is split at 100000. For 123456 the labels show "1,23456" and
                 // hex "01"+"5BA0".
-                string id_chars = (id / 100000).ToString() + "," + (id % 100000).ToString();
-                lbCurrentId.Text = id_chars;
+                lbCurrentId.Text = (id / 100000).ToString() + "," + (id % 100000).ToString();
                 lbIdHex.Text = (id / 100000).ToString("X2")  + (id % 100000).ToString("X4");
                 tbIdToList.Text = id.ToString();
             }
@@ -127,8 +126,7 @@ namespace BelroLix.minetruck
             // Serializes whatever the grid currently holds, so unsaved grid edits are sent as
             // well.
             string arr_str = JsonConvert.SerializeObject(this.config);
-            byte[] arr_bytes = System.Text.Encoding.UTF8.GetBytes(arr_str);
-            return arr_bytes;
+            return System.Text.Encoding.UTF8.GetBytes(arr_str);
         }
 
         public int WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
@@ -170,12 +168,12 @@ namespace BelroLix.minetruck
                 if (saveFileDialog1.FileName != "")
                 {
                     if (config == null) return;
-                    string filename = "";
+                    string text = "";
                     foreach (var card in config.cards)
                     {
-                        filename += card.id + " " + card.type + " " + card.lastname + " " + card.firstname + " " + card.secondname + "\r\n";
+                        text += card.id + " " + card.type + " " + card.lastname + " " + card.firstname + " " + card.secondname + "\r\n";
                     }
-                    File.WriteAllText(saveFileDialog1.FileName, filename);
+                    File.WriteAllText(saveFileDialog1.FileName, text);
                 }
             }
         }
