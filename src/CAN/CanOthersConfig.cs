@@ -97,8 +97,7 @@ namespace BelroLix.CAN
             set
             {
                 // The mask is not range-checked. Text that is not hex is stored as Int32.MaxValue.
-                int tmp_param_ID_mask = convertStringToInt(value);
-                param_ID_mask = tmp_param_ID_mask;
+                param_ID_mask = convertStringToInt(value);
             }
         }
 

@@ -11,8 +11,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using static BelroLix.M2;
-
 namespace BelroLix.minetruck
 {
     public partial class TaldaRenSettingsMode : ConfigBase, IDeviceState
@@ -431,8 +429,7 @@ namespace BelroLix.minetruck
             string json = JsonConvert.SerializeObject(config);
             // The payload is the JSON of config encoded as UTF-8, the same encoding used when
             // parsing the read result.
-            byte[] jsonbyte = Encoding.UTF8.GetBytes(json);
-            return jsonbyte;
+            return Encoding.UTF8.GetBytes(json);
         }
         public int WriteCallback(CmdStruct cmd, string subcommand, byte[] written, byte[] result, TransferError errCode)
         {
