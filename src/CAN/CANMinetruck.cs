@@ -216,7 +216,7 @@ namespace BelroLix.CAN
                     this.canParamConfigSpeed.tbBitSize.DataBindings.Clear();
                     this.canParamConfigSpeed.tbBitSize.DataBindings.Add("Text", config.canParams[i], "bitSize");
                     this.canParamConfigSpeed.tbCoef.DataBindings.Clear();
-                    this.canParamConfigSpeed.tbCoef.DataBindings.Add("Text", config.canParams[i], "k");
+                    this.canParamConfigSpeed.tbCoef.DataBindings.Add("Text", config.canParams[i], "coefficient");
                     this.canParamConfigSpeed.tbShift.DataBindings.Clear();
                     this.canParamConfigSpeed.tbShift.DataBindings.Add("Text", config.canParams[i], "shift");
                 }
@@ -231,7 +231,7 @@ namespace BelroLix.CAN
                     this.canParamMiliage.tbBitSize.DataBindings.Clear();
                     this.canParamMiliage.tbBitSize.DataBindings.Add("Text", config.canParams[i], "bitSize");
                     this.canParamMiliage.tbCoef.DataBindings.Clear();
-                    this.canParamMiliage.tbCoef.DataBindings.Add("Text", config.canParams[i], "k");
+                    this.canParamMiliage.tbCoef.DataBindings.Add("Text", config.canParams[i], "coefficient");
                     this.canParamMiliage.tbShift.DataBindings.Clear();
                     this.canParamMiliage.tbShift.DataBindings.Add("Text", config.canParams[i], "shift");
                 }
@@ -246,7 +246,7 @@ namespace BelroLix.CAN
                     this.canParamConfigRPM.tbBitSize.DataBindings.Clear();
                     this.canParamConfigRPM.tbBitSize.DataBindings.Add("Text", config.canParams[i], "bitSize");
                     this.canParamConfigRPM.tbCoef.DataBindings.Clear();
-                    this.canParamConfigRPM.tbCoef.DataBindings.Add("Text", config.canParams[i], "k");
+                    this.canParamConfigRPM.tbCoef.DataBindings.Add("Text", config.canParams[i], "coefficient");
                     this.canParamConfigRPM.tbShift.DataBindings.Clear();
                     this.canParamConfigRPM.tbShift.DataBindings.Add("Text", config.canParams[i], "shift");
                 }
@@ -261,7 +261,7 @@ namespace BelroLix.CAN
                     this.canParamConfigTemp.tbBitSize.DataBindings.Clear();
                     this.canParamConfigTemp.tbBitSize.DataBindings.Add("Text", config.canParams[i], "bitSize");
                     this.canParamConfigTemp.tbCoef.DataBindings.Clear();
-                    this.canParamConfigTemp.tbCoef.DataBindings.Add("Text", config.canParams[i], "k");
+                    this.canParamConfigTemp.tbCoef.DataBindings.Add("Text", config.canParams[i], "coefficient");
                     this.canParamConfigTemp.tbShift.DataBindings.Clear();
                     this.canParamConfigTemp.tbShift.DataBindings.Add("Text", config.canParams[i], "shift");
                 }
@@ -276,7 +276,7 @@ namespace BelroLix.CAN
                     this.canParamConfigFuelConsumption.tbBitSize.DataBindings.Clear();
                     this.canParamConfigFuelConsumption.tbBitSize.DataBindings.Add("Text", config.canParams[i], "bitSize");
                     this.canParamConfigFuelConsumption.tbCoef.DataBindings.Clear();
-                    this.canParamConfigFuelConsumption.tbCoef.DataBindings.Add("Text", config.canParams[i], "k");
+                    this.canParamConfigFuelConsumption.tbCoef.DataBindings.Add("Text", config.canParams[i], "coefficient");
                     this.canParamConfigFuelConsumption.tbShift.DataBindings.Clear();
                     this.canParamConfigFuelConsumption.tbShift.DataBindings.Add("Text", config.canParams[i], "shift");
                 }
@@ -291,7 +291,7 @@ namespace BelroLix.CAN
                     this.canParamConfigFuelLevel.tbBitSize.DataBindings.Clear();
                     this.canParamConfigFuelLevel.tbBitSize.DataBindings.Add("Text", config.canParams[i], "bitSize");
                     this.canParamConfigFuelLevel.tbCoef.DataBindings.Clear();
-                    this.canParamConfigFuelLevel.tbCoef.DataBindings.Add("Text", config.canParams[i], "k");
+                    this.canParamConfigFuelLevel.tbCoef.DataBindings.Add("Text", config.canParams[i], "coefficient");
                     this.canParamConfigFuelLevel.tbShift.DataBindings.Clear();
                     this.canParamConfigFuelLevel.tbShift.DataBindings.Add("Text", config.canParams[i], "shift");
                 } 
@@ -306,7 +306,7 @@ namespace BelroLix.CAN
                     this.canParamConfigIgnition.tbBitSize.DataBindings.Clear();
                     this.canParamConfigIgnition.tbBitSize.DataBindings.Add("Text", config.canParams[i], "bitSize");
                     this.canParamConfigIgnition.tbCoef.DataBindings.Clear();
-                    this.canParamConfigIgnition.tbCoef.DataBindings.Add("Text", config.canParams[i], "k");
+                    this.canParamConfigIgnition.tbCoef.DataBindings.Add("Text", config.canParams[i], "coefficient");
                     this.canParamConfigIgnition.tbShift.DataBindings.Clear();
                     this.canParamConfigIgnition.tbShift.DataBindings.Add("Text", config.canParams[i], "shift");
                 }

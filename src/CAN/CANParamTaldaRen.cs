@@ -41,7 +41,7 @@ namespace BelroLix.CAN
         public int bitSize { get; set; }
 
         [JsonProperty("k")]
-        public float k { get; set; }
+        public float coefficient { get; set; }
 
         [JsonProperty("shift")]
         public int shift { get; set; }
