@@ -67,14 +67,14 @@ namespace BelroLix.CAN
                 return 0;
             }
             var (cmd, content) = agDev.chat.ParseCommandJson(response);
-            var sjs = Encoding.UTF8.GetString(content);
+            var json = Encoding.UTF8.GetString(content);
             var result = new
             {
                 port = 0,
                 result = "",
                 scan_data = new List<ScanData>()
             };
-            var resp = JsonConvert.DeserializeAnonymousType(sjs, result);
+            var resp = JsonConvert.DeserializeAnonymousType(json, result);
             // Polling continues only while the device answers "OK". Any other result stops the
             // scan on the port named in the reply.
             if (resp.result == "OK")
@@ -117,13 +117,13 @@ namespace BelroLix.CAN
             else
             {
                 var (cmd, content) = agDev.chat.ParseCommandJson(response);
-                var sjs = Encoding.UTF8.GetString(content);
+                var json = Encoding.UTF8.GetString(content);
                 var result = new
                 {
                     port = 0,
                     result = ""
                 };
-                var resp = JsonConvert.DeserializeAnonymousType(sjs, result);
+                var resp = JsonConvert.DeserializeAnonymousType(json, result);
                 if (resp.result == "OK")
                 {
                     // The port echoed in the device reply is tracked, not the one that was
@@ -178,13 +178,13 @@ namespace BelroLix.CAN
             else
             {
                 var (cmd, content) = agDev.chat.ParseCommandJson(response);
-                var sjs = Encoding.UTF8.GetString(content);
+                var json = Encoding.UTF8.GetString(content);
                 var result = new
                 {
                     port = 0,
                     result = ""
                 };
-                var resp = JsonConvert.DeserializeAnonymousType(sjs, result);
+                var resp = JsonConvert.DeserializeAnonymousType(json, result);
                 // The timer stops only after the last tracked interface has been removed.
                 scannedInterfaces.Remove(resp.port);
                 if (scannedInterfaces.Count == 0)

@@ -102,14 +102,14 @@ namespace BelroLix.CAN
         {
             // Index 0 is the disabled entry, so interfaces[i] lands at index i + 1. With two
             // interfaces, canInterface 2 selects interfaces[1].
-            var tmp = new List<String>() { "Отключен" };
+            var items = new List<String>() { "Отключен" };
             for (var i = 0; i < interfaces.Count; i++)
             {
-                tmp.Add(interfaces[i].name);
+                items.Add(interfaces[i].name);
             }
 
             cbListInterfaces.DataSource = null;
-            cbListInterfaces.DataSource = tmp;
+            cbListInterfaces.DataSource = items;
         }
 
         public void UpdateState(JSONObjects.DeviceState state)
