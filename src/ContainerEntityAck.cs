@@ -27,7 +27,7 @@ namespace BelroLix
         {
             byte[] cnt = new byte[12 + data.Length];
 
-            cnt[0] = 127;
+            cnt[0] = AgtpContainerType.RESP;
             cnt[1] = (byte)(cnt.Length & 0xff);
             cnt[2] = (byte)((cnt.Length >> 8) & 0xff);
             cnt[3] = (byte)((cnt.Length >> 16) & 0xff);
