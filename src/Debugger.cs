@@ -125,9 +125,6 @@ namespace BelroLix
 
         public int WriteParamWriteCallback(CmdStruct cmd, String subcommand, byte[] written, byte[] result, TransferError errCode)
         {
-            String strWritten = Encoding.UTF8.GetString(written);
-            String strRes = Encoding.Unicode.GetString(result);
-
             if (written.SequenceEqual(result))
                 return (int)Errors.NO_ERROR;
 

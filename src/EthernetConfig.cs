@@ -323,8 +323,6 @@ namespace BelroLix
 
         public int Write(byte[] buff)
         {
-            int result = 0;
-
             // Incoming bytes are appended to the unconsumed tail, so a frame split across Write
             // calls is parsed once it is complete.
             int size = recvBuff.Length;
@@ -418,9 +416,7 @@ namespace BelroLix
             }
 
 
-            result = bytesToConsume;
-
-            return result;
+            return bytesToConsume;
         }
 
     }

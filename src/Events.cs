@@ -42,7 +42,6 @@ namespace BelroLix
                 string jsonString = System.Text.Encoding.UTF8.GetString(result);
                 var settings = JsonConvert.DeserializeObject<EventsSettings>(jsonString);
                 EventsJsonLoad(settings);
-                string jsonOutput = JsonConvert.SerializeObject(settings);
                 retval = 1;
             }
             return retval;

@@ -57,8 +57,7 @@ namespace BelroLix
             }
             set
             {
-                UInt64 ui = Convert.ToUInt64(value, 16);
-                this.value = ui;
+                this.value = Convert.ToUInt64(value, 16);
             }
         }
 
