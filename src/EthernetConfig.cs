@@ -14,12 +14,12 @@ namespace BelroLix
         {
             InitializeComponent();
 
-            DryContainer tmp = DryContainer.GetInstance();
+            DryContainer container = DryContainer.GetInstance();
             // Guarded so that creating a second EthernetConfig does not add a second registration
             // to the shared container.
-            if(!tmp.container.IsRegistered<IEthernetSettings>())
+            if(!container.container.IsRegistered<IEthernetSettings>())
             {
-                tmp.container.Register<IEthernetSettings, EthernetSettings>(Reuse.Scoped);
+                container.container.Register<IEthernetSettings, EthernetSettings>(Reuse.Scoped);
             }
 
 

@@ -50,7 +50,7 @@ namespace BelroLix
         /// </summary>
         public int ReadCallback(CmdStruct cmd, string subcommand, byte[] result, TransferError errCode)
         {
-            int error = -1;
+            int ret = -1;
 
             if (errCode == TransferError.success)
             {
@@ -65,10 +65,10 @@ namespace BelroLix
                 // again; one not shown yet binds in its Load.
                 if (Created)
                     LCS_Load(this, EventArgs.Empty);
-                error = 1;
+                ret = 1;
             }
 
-            return error;
+            return ret;
         }
 
 

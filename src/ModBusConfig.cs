@@ -133,33 +133,33 @@ namespace BelroLix
     }
     private string convertIntToString(int num)
     {
-      string address_str;
+      string str;
       try
       {
         switch (basement)
         {
           case 0: // binary
-            address_str = Convert.ToString(num, 2);
+            str = Convert.ToString(num, 2);
             break;
           case 1: // oct
-            address_str = Convert.ToString(num, 8);
+            str = Convert.ToString(num, 8);
             break;
           case 2: // decimal
-            address_str = Convert.ToString(num, 10);
+            str = Convert.ToString(num, 10);
             break;
           case 3: // hex
-            address_str = Convert.ToString(num, 16).ToUpper();
+            str = Convert.ToString(num, 16).ToUpper();
             break;
           default: //hex
-            address_str = Convert.ToString(num, 16).ToUpper();
+            str = Convert.ToString(num, 16).ToUpper();
             break;
         }
       }
       catch (Exception ex)
       {
-        address_str = "-";
+        str = "-";
       }
-      return address_str;
+      return str;
     }
     private int convertStringToInt(string str)
     {
