@@ -14,12 +14,12 @@ namespace BelroLix
         {
             InitializeComponent();
 
-            DryContainer tmp = DryContainer.GetInstance();
+            DryContainer container = DryContainer.GetInstance();
             // Guarded so that creating a second EthernetConfig does not add a second registration
             // to the shared container.
-            if(!tmp.container.IsRegistered<IEthernetSettings>())
+            if(!container.container.IsRegistered<IEthernetSettings>())
             {
-                tmp.container.Register<IEthernetSettings, EthernetSettings>(Reuse.Scoped);
+                container.container.Register<IEthernetSettings, EthernetSettings>(Reuse.Scoped);
             }
 
 
@@ -323,8 +323,6 @@ namespace BelroLix
 
         public int Write(byte[] buff)
         {
-            int result = 0;
-
             // Incoming bytes are appended to the unconsumed tail, so a frame split across Write
             // calls is parsed once it is complete.
             int size = recvBuff.Length;
@@ -418,9 +416,7 @@ namespace BelroLix
             }
 
 
-            result = bytesToConsume;
-
-            return result;
+            return bytesToConsume;
         }
 
     }
