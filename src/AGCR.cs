@@ -252,7 +252,7 @@ namespace BelroLix
         {
             // Must match exactly the Name given to the address column in InitializeComponent.
             // Edits in other columns raise no change notice.
-            if (e.Column.Name == "gсNamePage")
+            if (e.Column.Name == "gcAddress")
             {
                 config.NotifyConfigChanged();
             }
@@ -266,7 +266,7 @@ namespace BelroLix
         private DevExpress.XtraGrid.GridControl gridAGCR;
         private DevExpress.XtraGrid.Views.Grid.GridView gvAGCR;
         private DevExpress.XtraGrid.Columns.GridColumn gcNumberPage;
-        private DevExpress.XtraGrid.Columns.GridColumn gсNamePage;
+        private DevExpress.XtraGrid.Columns.GridColumn gcAddress;
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repItButt_Address_AGCR;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit_namePage;
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repItButtonEdit_page_name;
@@ -314,7 +314,7 @@ namespace BelroLix
             this.gridAGCR = new DevExpress.XtraGrid.GridControl();
             this.gvAGCR = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gcNumberPage = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gсNamePage = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gcAddress = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repItButt_Address_AGCR = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
             this.gcType = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repItType = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
@@ -400,7 +400,7 @@ namespace BelroLix
             // 
             this.gvAGCR.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.gcNumberPage,
-            this.gсNamePage,
+            this.gcAddress,
             this.gcType,
             this.gcRegistr,
             this.gcState,
@@ -441,19 +441,19 @@ namespace BelroLix
             this.gcNumberPage.VisibleIndex = 0;
             this.gcNumberPage.Width = 24;
             // 
-            // gсNamePage
+            // gcAddress
             // 
-            this.gсNamePage.AppearanceCell.Options.UseTextOptions = true;
-            this.gсNamePage.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gсNamePage.AppearanceHeader.Options.UseTextOptions = true;
-            this.gсNamePage.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gсNamePage.Caption = "Адрес (дес.) датчика AGCR";
-            this.gсNamePage.ColumnEdit = this.repItButt_Address_AGCR;
-            this.gсNamePage.FieldName = "Address";
-            this.gсNamePage.Name = "gсNamePage";
-            this.gсNamePage.Visible = true;
-            this.gсNamePage.VisibleIndex = 1;
-            this.gсNamePage.Width = 98;
+            this.gcAddress.AppearanceCell.Options.UseTextOptions = true;
+            this.gcAddress.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcAddress.AppearanceHeader.Options.UseTextOptions = true;
+            this.gcAddress.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcAddress.Caption = "Адрес (дес.) датчика AGCR";
+            this.gcAddress.ColumnEdit = this.repItButt_Address_AGCR;
+            this.gcAddress.FieldName = "Address";
+            this.gcAddress.Name = "gcAddress";
+            this.gcAddress.Visible = true;
+            this.gcAddress.VisibleIndex = 1;
+            this.gcAddress.Width = 98;
             // 
             // repItButt_Address_AGCR
             // 

@@ -1,4 +1,3 @@
-using BelroLix.utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
